@@ -1,0 +1,170 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+namespace Welledor
+{
+    public partial class ClassHylbar : Form
+    {
+        public bool b = false;
+        readonly SqlConnection con = new SqlConnection(ForDB.ConnFor);
+        public ClassHylbar()
+        {
+            InitializeComponent();
+        }
+
+        private void ClassHylbar_Load(object sender, EventArgs e)
+        {
+            if (!b)
+            {
+                ClassName();
+            }
+            else
+            {
+                HylbarName();
+            }
+        }
+
+        private void ClassName()
+        {
+            listBox1.Items.Clear();
+            SqlCommand cm = new SqlCommand("SELECT ClassName FROM Class", con);
+            con.Open();
+            SqlDataReader da = cm.ExecuteReader();
+            while (da.Read())
+            {
+                if (da[0] != DBNull.Value)
+                {
+                    listBox1.Items.Add(da.GetString(0));
+                }
+            }
+            con.Close();
+        }
+
+        private void HylbarName()
+        {
+            listBox1.Items.Clear();
+            SqlCommand cm = new SqlCommand("SELECT HylbarName FROM Hylbar", con);
+            con.Open();
+            SqlDataReader da = cm.ExecuteReader();
+            while (da.Read())
+            {
+                if (da[0] != DBNull.Value)
+                {
+                    listBox1.Items.Add(da.GetString(0));
+                }
+            }
+            con.Close();
+        }
+
+        private void BtSave_Click(object sender, EventArgs e)
+        {
+            if (txtID.Text == "")
+            {
+                if (!b)
+                {
+                    SqlCommand sd = new SqlCommand("INSERT INTO Class("
+                                               + "ClassName"
+                                               + ") VALUES("
+                                               + "@Name" + ")", con);
+                    sd.Parameters.AddWithValue("@Name", txtAdd.Text);
+                    con.Open();
+                    sd.ExecuteNonQuery();
+                    con.Close();
+                    ClassName();
+                }
+                else
+                {
+                    SqlCommand sd = new SqlCommand("INSERT INTO Hylbar("
+                                               + "HylbarName"
+                                               + ") VALUES("
+                                               + "@Name" + ")", con);
+                    sd.Parameters.AddWithValue("@Name", txtAdd.Text);
+                    con.Open();
+                    sd.ExecuteNonQuery();
+                    con.Close();
+                    HylbarName();
+                }
+
+            }
+            else
+            {
+                if (!b)
+                {
+                    SqlCommand sd = new SqlCommand("Update Class set " +
+                    "ClassName = @Name " +
+                    "where ID= @ID", con);
+                    sd.Parameters.AddWithValue("@Name", txtAdd.Text);
+                    sd.Parameters.AddWithValue("@ID", txtID.Text);
+                    con.Open();
+                    sd.ExecuteNonQuery();
+                    con.Close();
+                    ClassName();
+                }
+                else
+                {
+                    SqlCommand sd = new SqlCommand("Update Hylbar set " +
+                    "HylbarName = @Name " +
+                    "where ID= @ID", con);
+                    sd.Parameters.AddWithValue("@Name", txtAdd.Text);
+                    sd.Parameters.AddWithValue("@ID", txtID.Text);
+                    con.Open();
+                    sd.ExecuteNonQuery();
+                    con.Close();
+                    HylbarName();
+                }
+            }
+            btSave.Enabled = false;
+            txtID.Text = "";
+            txtAdd.Text = "";
+            txtAdd.Focus();
+        }
+
+        private void ListBox1_Click(object sender, EventArgs e)
+        {
+            if (listBox1.SelectedItem == null)
+            {
+                return;
+            }
+            txtID.Text = (Convert.ToInt32(listBox1.SelectedIndex) + 1).ToString();
+            txtAdd.Text = listBox1.SelectedItem.ToString();
+            if (!b)
+            {
+                lbTasagHylbar.Text = "Тасаг засах";
+            }
+            else
+            {
+                lbTasagHylbar.Text = "Хялбар товч засах";
+            }
+            txtAdd.Focus();
+        }
+
+        private void TxtAdd_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (txtAdd.Text == "")
+            {
+                btSave.Enabled = false;
+            }
+            else
+            {
+                btSave.Enabled = true;
+            }
+        }
+
+        private void LbTasagHylbar_Click(object sender, EventArgs e)
+        {
+            if (!b)
+            {
+                lbTasagHylbar.Text = "Тасаг нэмэх";
+            }
+            else
+            {
+                lbTasagHylbar.Text = "Хялбар товч нэмэх";
+            }
+            txtID.Text = "";
+            txtAdd.Text = "";
+            txtAdd.Focus();
+        }
+    }
+}

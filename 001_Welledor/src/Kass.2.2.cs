@@ -1,0 +1,947 @@
+using System;
+using System.Data.SqlClient;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using System.Security.Cryptography;
+using System.IO;
+using System.Windows.Forms.DataVisualization.Charting;
+using Newtonsoft.Json;
+using System.Net.Http.Headers;
+using Newtonsoft.Json.Converters;
+using System.Collections.Generic;
+using System.Data.OleDb;
+using ClosedXML.Excel;
+using RestSharp;
+
+
+namespace Welledor
+{
+    public partial class Kass : Form
+    {
+        private void BtEdit_Click(object sender, EventArgs e)
+        {
+            if (BarCodeLbox.Items == null || txtName.Text == "" || txtPrice.Text == "" || ComClass.Text == "")
+            {
+                MessageBox.Show("* Барааны нэр _ \n * Зарах үнэ _ \n * Баркод бүртгэх _ \n * Тасаг сонгох _ \n    \n заавал бүртгэх ёстой", "Бараа бүртгэл дутуу байна !!!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            else 
+            {
+                // If either wholesale field is empty, both are reset to 0, including one that was
+                // already filled.
+                if (txtWqty.Text == "" || txtWprice.Text == "")
+                {
+                    txtWqty.Text = "0";
+                    txtWprice.Text = "0";
+                }
+                // With no quick button chosen, HylbarID 0 is stored. TSearch treats 0 as "none"
+                // and clears the combo.
+                if(ComboHylbar.Text =="")
+                {
+                    HylbarID = 0;
+                }
+                string CodeType;
+                // b is false for a new item and true after TSearch has loaded an existing one. It
+                // chooses between INSERT and UPDATE.
+                if (!b)
+                {
+                    NewID();
+                    if (pictureBox1.Image == null)
+                    {
+                        
+                        // ClassID and HylbarID are ints, so they are concatenated as text; every
+                        // other value goes through parameters.
+                        SqlCommand act = new SqlCommand("INSERT INTO item(ItemID, ItemName, Price, WholeQty, WholePrice, ClassID, HylbarID, Unit, UpdateDate, ENXAT, Cost) VALUES(@id, @name, @price, @wqty, @wprice,'" + ClassID.ToString() + "','" + HylbarID.ToString() + "', @unit, getdate(), @nxat, @cost)", con);
+                        // Parameters are added before the connection opens. @pic is added
+                        // separately, only in the photo branch.
+                        AddItemParameters(act);
+                        con.Open();
+                        act.ExecuteNonQuery();
+                        con.Close();
+                    }
+                    else 
+                    { 
+                        SqlCommand act = new SqlCommand("INSERT INTO item(ItemID, ItemName, Price, WholeQty, WholePrice, ClassID, HylbarID, Unit, Pic, UpdateDate, ENXAT, Cost) VALUES(@id, @name, @price, @wqty, @wprice,'" + ClassID.ToString() + "','" + HylbarID.ToString() + "', @unit, @pic, getdate(), @nxat, @cost)", con);
+                        AddItemParameters(act);
+                        con.Open();
+                        MemoryStream ms = new MemoryStream();
+                        // The photo is always re-encoded as JPEG, whatever format it was loaded
+                        // from.
+                        pictureBox1.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        byte[] pic = ms.ToArray();
+                        act.Parameters.AddWithValue("@pic", pic);
+                        act.ExecuteNonQuery();
+                        con.Close();
+                    }
+
+                    // A code that fails the GTIN check is still stored, as UNDEFINED. The 978/979
+                    // test can only run on a valid GTIN, so the code has at least 8 characters and
+                    // Substring(0, 3) is in range.
+                    foreach (var item in BarCodeLbox.Items)
+                    {
+                        bool isGtin = IsValidGtin(item.ToString());
+                         if (isGtin == true)
+                                {
+                                    if (item.ToString().Substring(0, 3) == "978" || item.ToString().Substring(0, 3) == "979")
+                                    {
+                                        CodeType = "ISBN";
+                                    }
+                                    else
+                                    {
+                                        CodeType = "GS1";
+                                    }
+                                }
+                                else
+                                {
+                                    CodeType = "UNDEFINED";
+                                }
+                                SqlCommand Bar_cor = new SqlCommand("INSERT INTO BarCode(ItemID, BarCode, CodeType) VALUES(@id, @code, @type)", con);
+                                Bar_cor.Parameters.AddWithValue("@id", txtID.Text);
+                                Bar_cor.Parameters.AddWithValue("@code", item.ToString());
+                                Bar_cor.Parameters.AddWithValue("@type", CodeType);
+                                con.Open();
+                                Bar_cor.ExecuteNonQuery();
+                                con.Close();
+                    }
+                    // Opening stock is written only when a new item is created, as ActionItem row
+                    // type '1'. Updates never add stock here.
+                    if(txtUld.Text !="")
+                        {
+                            SqlCommand Act_a = new SqlCommand("INSERT INTO ActionItem (ActionID, WorkDate, ItemID, Qty) VALUES ('1', @date, @id, @qty)", con);
+                            Act_a.Parameters.AddWithValue("@date", Ognoo.Text);
+                            Act_a.Parameters.AddWithValue("@id", txtID.Text);
+                            Act_a.Parameters.AddWithValue("@qty", txtUld.Text);
+                            con.Open();
+                            Act_a.ExecuteNonQuery();
+                            con.Close();
+                        }
+                }
+                else 
+                {
+                    // Without a photo in the box the Pic column is left untouched. Clearing a
+                    // stored photo is done only by BtDelete.
+                    if (pictureBox1.Image == null)
+                    {
+                        SqlCommand Act = new SqlCommand("UPDATE item SET ItemName = @name, Price = @price, Cost = @cost, WholeQty = @wqty, WholePrice = @wprice, ClassID = '" + ClassID.ToString() + "', HylbarID = '" + HylbarID.ToString() + "', Unit = @unit, ENXAT = @nxat WHERE ItemID= @id", con);
+                        AddItemParameters(Act);
+                        con.Open();
+                        Act.ExecuteNonQuery();
+                        con.Close();
+                    }
+                    else
+                    {
+                        SqlCommand Act = new SqlCommand("UPDATE item SET ItemName = @name, Price = @price, Cost = @cost, WholeQty = @wqty,  WholePrice = @wprice, ClassID = '" + ClassID.ToString() + "', HylbarID = '" + HylbarID.ToString() + "', Unit = @unit, Pic = @pic, ENXAT = @nxat WHERE ItemID= @id", con);
+                        AddItemParameters(Act);
+                        con.Open();
+                        MemoryStream ms = new MemoryStream();
+                        pictureBox1.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        byte[] pic = ms.ToArray();
+                        Act.Parameters.AddWithValue("@pic", pic);
+                        Act.ExecuteNonQuery();
+                        con.Close();
+                    }
+                    // All of the item's barcodes are deleted and rebuilt from the list box, so the
+                    // list box must hold the item's complete set. A code removed from the list
+                    // disappears from the database.
+                    SqlCommand action = new SqlCommand("DELETE Barcode WHERE itemID = @id", con);
+                    action.Parameters.AddWithValue("@id", txtID.Text);
+                    con.Open();
+                    action.ExecuteNonQuery();
+                    con.Close();
+
+
+                    foreach (var item in BarCodeLbox.Items)
+                    {
+                        bool isGtin = IsValidGtin(item.ToString());
+                        if (isGtin == true)
+                        {
+                            if (item.ToString().Substring(0, 3) == "978" || item.ToString().Substring(0, 3) == "979")
+                            {
+                                CodeType = "ISBN";
+                            }
+                            else
+                            {
+                                CodeType = "GS1";
+                            }
+                        }
+                        else
+                        {
+                            CodeType = "UNDEFINED";
+                        }
+                        SqlCommand Bar_cor = new SqlCommand("INSERT INTO BarCode(ItemID, BarCode, CodeType) VALUES(@id, @code, @type)", con);
+                        Bar_cor.Parameters.AddWithValue("@id", txtID.Text);
+                        Bar_cor.Parameters.AddWithValue("@code", item.ToString());
+                        Bar_cor.Parameters.AddWithValue("@type", CodeType);
+                        con.Open();
+                        Bar_cor.ExecuteNonQuery();
+                        con.Close();
+                    }
+                }
+                // The list is refreshed before the form is cleared, and the button is disabled so
+                // the same save cannot be sent twice.
+                Hyl_Duud();
+                ItemClear();
+                MessageBox.Show("Бараа хадгалагдлаа");
+                ((System.Windows.Forms.Button)sender).Enabled = false;
+                TxtBBsearch.Focus();
+            }
+        }
+        /// <summary>
+        /// Shared by the INSERT and UPDATE commands. Values are passed as text, and the database
+        /// does the conversion.
+        /// </summary>
+        private void AddItemParameters(SqlCommand cmd)
+        {
+            cmd.Parameters.AddWithValue("@id", txtID.Text);
+            cmd.Parameters.AddWithValue("@name", txtName.Text);
+            cmd.Parameters.AddWithValue("@price", txtPrice.Text);
+            cmd.Parameters.AddWithValue("@wqty", txtWqty.Text);
+            cmd.Parameters.AddWithValue("@wprice", txtWprice.Text);
+            cmd.Parameters.AddWithValue("@unit", comboBox2.Text);
+            // Stored as the string "True" or "False". TSearch reads it back with GetBoolean.
+            cmd.Parameters.AddWithValue("@nxat", ChNXAT.Checked.ToString());
+            cmd.Parameters.AddWithValue("@cost", txtCost.Text);
+        }
+        public static bool IsValidGtin(string code)
+        {
+        // Only an all-digit code survives this check unchanged; any other character makes the
+        // stripped copy differ, so the code is rejected here.
+        if (code != new Regex("[^0-9]").Replace(code, ""))
+            {
+                return false;
+            }
+
+            // Every accepted length is left-padded with zeros to 14 digits, so one weighting
+            // covers GTIN-8, -12, -13 and -14. An empty string or any other length returns false.
+            switch (code.Length)
+            {
+                case 8:
+                    code = "000000" + code;
+                    break;
+                case 12:
+                    code = "00" + code;
+                    break;
+                case 13:
+                    code = "0" + code;
+                    break;
+                case 14:
+                    break;
+                default:
+                    return false;
+            }
+
+            // Digits at even positions 0..12 are weighted 3 and odd positions 1; position 13 is
+            // the check digit. Example: "4006381333931" pads to "04006381333931", the weighted sum
+            // is 89, and (10 - 9) % 10 = 1 matches the last digit, so it is valid.
+            int[] arrInt = new int[13];
+            arrInt[0] = int.Parse(code[0].ToString()) * 3;
+            arrInt[1] = int.Parse(code[1].ToString());
+            arrInt[2] = int.Parse(code[2].ToString()) * 3;
+            arrInt[3] = int.Parse(code[3].ToString());
+            arrInt[4] = int.Parse(code[4].ToString()) * 3;
+            arrInt[5] = int.Parse(code[5].ToString());
+            arrInt[6] = int.Parse(code[6].ToString()) * 3;
+            arrInt[7] = int.Parse(code[7].ToString());
+            arrInt[8] = int.Parse(code[8].ToString()) * 3;
+            arrInt[9] = int.Parse(code[9].ToString());
+            arrInt[10] = int.Parse(code[10].ToString()) * 3;
+            arrInt[11] = int.Parse(code[11].ToString());
+            arrInt[12] = int.Parse(code[12].ToString()) * 3;
+            int sum = arrInt[0] + arrInt[1] + arrInt[2] + arrInt[3] + arrInt[4] + arrInt[5] + arrInt[6] + arrInt[7] + arrInt[8] + arrInt[9] + arrInt[10] + arrInt[11] + arrInt[12];
+            // The outer % 10 turns a sum already ending in 0 into check digit 0 rather than 10.
+            int mod = (10 - (sum % 10)) % 10;
+            int iCheckSum = int.Parse(code[13].ToString());
+            return mod == iCheckSum;
+        }
+        private void TxtNewCode_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Allows letters, digits, + - . space * / and '^' (which is literal inside the class),
+            // plus backspace and Enter. Any other key is swallowed.
+            Regex rgx = new Regex("[^A-Z^a-z^0-9^+^\\-^.^ ^*^/^\\b^\\r\\n]");
+            if (rgx.IsMatch(e.KeyChar.ToString()))
+            {
+                e.Handled = true;
+            }
+            // Enter (13) commits the typed code to the list.
+            if (e.KeyChar == 13)
+            {
+                ShineBarCode();
+                btEdit.Enabled = true;
+            }
+            BarCodeDel.Enabled = false;
+        }
+        private void NewBarCode_Click(object sender, EventArgs e)
+        {
+            if (txtID.Text == "")
+            {
+                NewID();
+            }
+            // Builds a 14-character string laid out like a padded GTIN-8: six zeros, a 9, the item
+            // ID without its first digit, and a placeholder 1 where the check digit goes. The
+            // length assumes a 7-digit ID. Example: ID 5810001 gives "00000098100011".
+            string id_barcode = "0000009" + txtID.Text.Substring(1) + (1).ToString();
+            // Same weighting as IsValidGtin, over the first 13 characters only, so the placeholder
+            // 1 never enters the sum. For "00000098100011" the sum is 27 + 8 + 3 + 3 = 41 and the
+            // check digit is 9.
+            int[] arrInt = new int[13];
+            arrInt[0] = int.Parse(id_barcode[0].ToString()) * 3;
+            arrInt[1] = int.Parse(id_barcode[1].ToString());
+            arrInt[2] = int.Parse(id_barcode[2].ToString()) * 3;
+            arrInt[3] = int.Parse(id_barcode[3].ToString());
+            arrInt[4] = int.Parse(id_barcode[4].ToString()) * 3;
+            arrInt[5] = int.Parse(id_barcode[5].ToString());
+            arrInt[6] = int.Parse(id_barcode[6].ToString()) * 3;
+            arrInt[7] = int.Parse(id_barcode[7].ToString());
+            arrInt[8] = int.Parse(id_barcode[8].ToString()) * 3;
+            arrInt[9] = int.Parse(id_barcode[9].ToString());
+            arrInt[10] = int.Parse(id_barcode[10].ToString()) * 3;
+            arrInt[11] = int.Parse(id_barcode[11].ToString());
+            arrInt[12] = int.Parse(id_barcode[12].ToString()) * 3;
+            int sum = arrInt[0] + arrInt[1] + arrInt[2] + arrInt[3] + arrInt[4] + arrInt[5] + arrInt[6] + arrInt[7] + arrInt[8] + arrInt[9] + arrInt[10] + arrInt[11] + arrInt[12];
+            int mod = (10 - (sum % 10)) % 10;
+            // Parsing to int drops the leading zeros. The first 7 remaining digits plus the check
+            // digit give an 8-digit code, for example "98100019". IsValidGtin accepts that code,
+            // so it is saved as GS1.
+            string i_barcode = Convert.ToInt32(id_barcode).ToString();
+            string full_barcode = i_barcode.ToString().Substring(0, 7) + mod.ToString();
+
+            // A clash with a code already in the list disables NewBarCode, and that also stops the
+            // Add below.
+            foreach (var itm in BarCodeLbox.Items)
+            {
+                if (full_barcode == itm.ToString())
+                {
+                    txtNewCode.Text = "";
+                    NewBarCode.Enabled = false;
+                    MessageBox.Show("Энэ баркод давхцаж байна");
+                }
+            }
+            if (NewBarCode.Enabled == true)
+            {
+                BarCodeLbox.Items.Add(full_barcode);
+            }
+            btEdit.Enabled = true;
+            // NewBarCode stays disabled afterwards, so each click adds at most one generated code.
+            NewBarCode.Enabled = false;
+            txtNewCode.Focus();
+        }
+        private void NewID()
+        {
+            // Starting ID used only when the item table is empty, because MAX returns NULL then.
+            Int32 ii = 5810001;
+            // The next ID is MAX + 1 read just before the insert, so it must run before the item
+            // and barcode rows are written with txtID.
+            SqlCommand ID = new SqlCommand("SELECT MAX(ItemID) FROM item", con);
+            con.Open();
+            SqlDataReader sdr = ID.ExecuteReader();
+            while (sdr.Read())
+            {
+                if (sdr[0] != DBNull.Value)
+                {
+                    ii = sdr.GetInt32(0) + 1;
+                }
+                txtID.Text = ii.ToString();
+            }
+            con.Close();
+        }
+        private void ShineBarCode()
+        {
+            // Codes shorter than two characters are refused.
+            if (txtNewCode.Text.Length >= 2)
+            {
+                SqlCommand Bar_co = new SqlCommand("SELECT * FROM BarCode WHERE Barcode=@code", con);
+                Bar_co.Parameters.AddWithValue("@code", txtNewCode.Text);
+                con.Open();
+                SqlDataReader sdr = Bar_co.ExecuteReader();
+                
+                // Codes already stored for any item are refused first. After that, codes already
+                // pending in this form's list are refused.
+                if (sdr.HasRows)
+                {
+                    MessageBox.Show("Энэ код бүртгэлтэй байна", "Анхаар", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    txtNewCode.Text = "";
+                } 
+                else
+                {
+                    foreach (var ite in BarCodeLbox.Items)
+                    {
+                        if (txtNewCode.Text.ToString() == ite.ToString())
+                        {
+                            MessageBox.Show("Энэ баркод сая бүртгэгдсэн давхцаж байна", "Анхаар", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            txtNewCode.Text = ""; txtNewCode.Focus();
+                        }
+                    }
+
+                    // txtNewCode is emptied on either kind of duplicate, so only a fresh code
+                    // reaches the list.
+                    if (txtNewCode.Text != "")
+                    {
+                        BarCodeLbox.Items.Add(txtNewCode.Text);
+                        txtNewCode.Text = ""; txtNewCode.Focus();
+                    }
+                }
+                con.Close();
+            }
+            else
+            {
+                MessageBox.Show("Баркод нэг оронгоос их байх ёстой", "Анхаар", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+        }
+        private void BtClass_Click(object sender, EventArgs e)
+        {
+            ClassHylbar fc = new ClassHylbar();
+            fc.ShowDialog();
+            ClassTasag();
+        }
+        private void BtHylbar_Click(object sender, EventArgs e)
+        {
+            ClassHylbar fc = new ClassHylbar();
+            fc.lbTasagHylbar.Text = "Хялбар товч нэмэх"; fc.b = true;
+            fc.ShowDialog();
+            dataGridView1.DefaultCellStyle.Font = new Font("Arial Mon", 14);
+
+            SqlDataAdapter adapt = new SqlDataAdapter("SELECT HylbarName FROM Hylbar order by ID", con);
+            DataTable dt = new DataTable();
+            adapt.Fill(dt);
+            ListBox1.DataSource = dt;
+            ListBox1.DisplayMember = dt.Columns[0].ToString();
+
+            HylbarTasag();
+        }
+        private void ClassTasag()
+        {
+            ComClass.Items.Clear();
+            FilterClass.Items.Clear();
+            SqlCommand TClass = new SqlCommand("SELECT ClassName FROM Class", con);
+            con.Open();
+            SqlDataReader sdr = TClass.ExecuteReader();
+            while (sdr.Read())
+            {
+                if (sdr[0] != DBNull.Value)
+                {
+                    ComClass.Items.Add(sdr.GetString(0));
+                    FilterClass.Items.Add(sdr.GetString(0));
+                }
+            }
+            con.Close();
+        }
+        private void HylbarTasag()
+        {
+            ComboHylbar.Items.Clear();
+            SqlCommand THyl = new SqlCommand("SELECT HylbarName FROM Hylbar", con);
+            con.Open();
+            SqlDataReader sdr1 = THyl.ExecuteReader();
+            while (sdr1.Read())
+            {
+                if (sdr1[0] != DBNull.Value)
+                {
+                    ComboHylbar.Items.Add(sdr1.GetString(0));
+                }
+            }
+            con.Close();
+        }
+        private void ComClass_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The ID is taken as list position + 1, which assumes the Class rows load in ID order
+            // with no gaps.
+            ClassID = ComClass.SelectedIndex + 1;
+        }
+        private void ComboHylbar_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Same position + 1 mapping as ComClass, applied to Hylbar rows.
+            HylbarID = ComboHylbar.SelectedIndex + 1;
+        }
+        private void ComboHylbar_Click(object sender, EventArgs e)
+        {
+            // Clicking clears the selection so the user can save with no quick button; an empty
+            // combo then stores 0.
+            ComboHylbar.SelectedIndex = -1;
+        }
+        private void BarCodeDel_Click(object sender, EventArgs e)
+        {
+            DialogResult dialogResult = MessageBox.Show("Баркод устгах гэж байна. Зөв бол / YES / буцах бол / NO / дарна уу", "Анхааруулга", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+            if (dialogResult == DialogResult.Yes)
+            {
+                // Removes from the end so earlier indexes stay valid while items are removed.
+                for (int i = BarCodeLbox.SelectedItems.Count - 1; i >= 0; i--)
+                {
+                    BarCodeLbox.Items.Remove(BarCodeLbox.SelectedItems[i]);
+                }
+            }
+            ((System.Windows.Forms.Button)sender).Enabled = false;
+        }
+        private void BarCodeLbox_MouseClick(object sender, MouseEventArgs e)
+        {
+            // The first barcode in the list cannot be deleted, so the Delete button stays disabled
+            // for it.
+            if (BarCodeLbox.SelectedIndex == 0)
+            {
+                BarCodeDel.Enabled = false;
+            }
+            else
+            {
+                BarCodeDel.Enabled = true;
+            }
+        }
+        private void DelItem_Click(object sender, EventArgs e)
+        {
+            DialogResult dialogResult = MessageBox.Show("Энэ барааг устгах гэж байна. /Устгах бол YES /", "Анхааруулга", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+            if (dialogResult == DialogResult.Yes)
+            {
+                // The item row is deleted first and then its barcodes, each on its own connection
+                // open.
+                SqlCommand action = new SqlCommand("DELETE FROM Item WHERE itemID = @id", con);
+                action.Parameters.AddWithValue("@id", txtID.Text);
+                con.Open();
+                action.ExecuteNonQuery();
+                con.Close();
+
+                SqlCommand action2 = new SqlCommand("DELETE FROM Barcode WHERE itemID = @id", con);
+                action2.Parameters.AddWithValue("@id", txtID.Text);
+                con.Open();
+                action2.ExecuteNonQuery();
+                con.Close();
+                ItemClear();
+                MessageBox.Show("Бараа устгагдлаа");
+                ((System.Windows.Forms.Button)sender).Enabled = false;
+                TxtBBsearch.Focus();
+            }
+        }
+        private void TabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Tabs are matched by caption text, so renaming a tab silently drops its rule. The
+            // first, "Орлого" and "Шошиго" tabs relock the privileged controls. The others ask for
+            // the password.
+            if (TabControl1.SelectedTab.Text == "Хялбар товч")
+            {
+                UnPass();
+
+            }
+            if (TabControl1.SelectedTab.Text == "Шүүлт")
+            {
+                TxtPass();
+            }
+            if (TabControl1.SelectedTab.Text == "Бараа бүртгэл")
+            {
+                ItemClear();
+                TxtBBsearch.Focus();
+                TxtPass();
+            }
+            if (TabControl1.SelectedTab.Text == "Авлага")
+            {
+                if(CheckBelenMony.Checked)
+                {
+                    CheckBelenMony.Checked = false;
+                    CheckBelenMony.Text = "Орлого авах";
+                }
+                panlATootsoo.Visible = false;
+                TxtOrlogo.Text = ""; TxtAsearch.Focus();
+                TxtPass();
+            }
+            if (TabControl1.SelectedTab.Text == "Борлуулалт")
+            {
+                Sales();
+                TxtPass();
+                DatePicker1.Value = DateTime.Now;
+            }
+            if (TabControl1.SelectedTab.Text == "Статистик")
+            {
+                TxtPass();
+                lbOllsum.Text = "0"; lbuToo.Text = "0";
+                if (DGVs.RowCount > 0)
+                {
+                    ((DataTable)DGVs.DataSource).Rows.Clear();
+                    lbTailbar.Visible = false;
+                }
+                SecuretPass.Focus();
+            }
+            if (TabControl1.SelectedTab.Text == "Орлого")
+            {
+                UnPass();
+                TxtOsearch.Focus();
+            }
+            if (TabControl1.SelectedTab.Text == "Шошиго")
+            {
+                UnPass();
+                txtShSearch.Focus();
+            }
+        }
+        private void TxtPass()
+        {
+            // The password box appears only while export is disabled, which UnPass uses as the
+            // marker for "not unlocked".
+            if (btSendExcel.Enabled == false)
+            {
+                SecuretPass.Visible = true;
+                lbPass.Visible = true;
+            }
+        }
+        private void UnPass()
+        {
+            // Hides and locks every privileged control and makes grid column 3 read-only again.
+            Act = false;
+            btEdit.Visible = false;
+            BarCodeDel.Visible = false;
+            DelItem.Visible = false;
+            SecuretPass.Visible = false;
+            lbPass.Visible = false;
+            btSendExcel.Enabled = false;
+            panAshig.Visible = false; BtZeel.Visible = false;
+            btStfilter.Enabled = false;
+            txtBorlSum.Visible = false;
+            dataGridView1.Columns[3].ReadOnly = true;
+        }
+        private void TxtSearch_KeyUp(object sender, KeyEventArgs e)
+        {
+            // Ctrl+V is handled explicitly here, since only the listed characters pass the
+            // KeyPress filters.
+            if (e.KeyData == (Keys.V | Keys.Control)) (sender as TextBox).Paste();
+        }
+        private void TSearch(string BCode)
+        {
+            if (TxtBBsearch.Text != "")
+            {
+                // ItemClear runs first, so an empty txtID after the read means the barcode matched
+                // no item.
+                ItemClear();
+                con.Open();
+                // The subquery assumes a barcode belongs to at most one item.
+                SqlCommand sqlCommand = new SqlCommand("SELECT ItemID, ItemName, Price, WholeQty, WholePrice, ClassID, HylbarID, Unit, ENXAT, Cost FROM Item WHERE ItemID=(SELECT ItemID FROM Barcode WHERE Barcode=@code)", con);
+                sqlCommand.Parameters.AddWithValue("@code", BCode);
+                SqlDataReader sdr = sqlCommand.ExecuteReader();
+                while (sdr.Read())
+                {
+                    txtID.Text = sdr.GetInt32(0).ToString();
+                    txtName.Text = sdr.GetString(1);
+                    // Decimal prices are shown truncated to whole numbers.
+                    txtPrice.Text = Convert.ToInt32(sdr.GetDecimal(2)).ToString();
+                    txtWqty.Text = sdr.GetDouble(3).ToString();
+                    txtWprice.Text = Convert.ToInt32(sdr.GetDecimal(4)).ToString();
+                    ClassID = sdr.GetInt32(5);
+                    HylbarID = sdr.GetInt32(6);
+                    comboBox2.Text = sdr.GetString(7);
+                    BNXAT = sdr.GetBoolean(8);
+                    txtCost.Text = Convert.ToInt32(sdr.GetDecimal(9)).ToString();
+                }
+                con.Close();
+                if (txtID.Text != "")
+                {
+                    
+                    SqlCommand TBarcode = new SqlCommand("SELECT BarCode FROM Barcode WHERE ItemID= @id", con);
+                    TBarcode.Parameters.AddWithValue("@id", txtID.Text);
+                    con.Open();
+                    SqlDataReader sdrCode = TBarcode.ExecuteReader();
+                    while (sdrCode.Read())
+                    {
+                        BarCodeLbox.Items.Add(sdrCode["BarCode"]);
+                    }
+                    con.Close();
+                    if (ClassID > 0)
+                    {
+                        SqlCommand TClassname = new SqlCommand("SELECT ClassName FROM Class WHERE ID= '" + ClassID.ToString() + "'", con);
+                        con.Open();
+                        SqlDataReader sdr1 = TClassname.ExecuteReader();
+                        while (sdr1.Read())
+                        {
+                            ComClass.Text = sdr1.GetString(0);
+                        }
+                        con.Close();
+                    }
+                    if (HylbarID > 0)
+                    { 
+                        SqlCommand THylbarname = new SqlCommand("SELECT HylbarName FROM Hylbar WHERE ID= " + HylbarID.ToString(), con);
+                        con.Open();
+                        SqlDataReader sdr2 = THylbarname.ExecuteReader();
+                        while (sdr2.Read())
+                        {
+                            ComboHylbar.Text = sdr2.GetString(0);
+                        }
+                        con.Close();
+                    }
+                    else
+                    {
+                        ComboHylbar.SelectedIndex = -1;
+                    }
+                    // Items flagged ENXAT cannot have their name or unit changed and cannot get
+                    // generated barcodes.
+                    if(BNXAT)
+                    {
+                        NewBarCode.Enabled = false;
+                        txtName.Enabled = false;
+                        comboBox2.Enabled = false;
+                    }
+                    else
+                    {
+                        NewBarCode.Enabled = true;
+                        txtName.Enabled = true;
+                        comboBox2.Enabled = true;
+                    }
+                    ChNXAT.Checked = BNXAT;
+                    DelItem.Enabled = true;
+                    btEdit.Enabled = true;
+                    View();
+                    // Marks the form as editing an existing item, so the next save runs UPDATE.
+                    b = true;
+
+                    // Current stock is the sum of all ActionItem quantities. With no rows, SUM
+                    // gives NULL and the box shows an empty string. The field is read-only for
+                    // existing items.
+                    SqlDataAdapter adaptor = new SqlDataAdapter("SELECT sum(Qty) from ActionItem WHERE ItemID = @id", con);
+                    adaptor.SelectCommand.Parameters.AddWithValue("@id", txtID.Text);
+                    DataTable dt = new DataTable();
+                    adaptor.Fill(dt);
+                    txtUld.Text=Convert.ToString(dt.Rows[0][0].ToString());
+                    txtUld.Enabled = false;
+
+                }
+                else
+                {
+                    MessageBox.Show("Энэ код бүртгэлгүй байна", "Анхаар", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+
+                }
+                txtNewCode.Text = "";
+                TxtBBsearch.Text = "";
+
+                // The cost field shows only when cost is 0, so a missing cost can be entered.
+                // After a failed search the text stays as ItemClear left it.
+                if (txtCost.Text == "0")
+                {
+                    txtCost.Visible = true;
+                    lbAune.Visible = true;
+                }
+                else
+                {
+                    txtCost.Visible = false;
+                    lbAune.Visible = false;
+                }
+            }
+        }
+        private void TxtBBsearch_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Regex rgx = new Regex("[^A-Z^a-z^0-9^+^\\-^.^ ^*^/^\\b^\\r\\n]");
+            if (rgx.IsMatch(e.KeyChar.ToString()))
+            {
+                e.Handled = true;
+            }
+            else
+            if (e.KeyChar == 13)
+            {
+                TSearch(TxtBBsearch.Text);
+            }
+        }
+        private void DGItem_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+            {
+                // The right-clicked row is selected and its index kept in ind, which the menu
+                // handler reads later.
+                if (DGItem.HitTest(e.X, e.Y).RowIndex != -1)
+                {
+                    DataGridView.HitTestInfo htInfo = DGItem.HitTest(e.X, e.Y);
+                    DGItem.ClearSelection();
+                    DGItem.Rows[htInfo.RowIndex].Selected = true;
+                    ind = DGItem.HitTest(e.X, e.Y).RowIndex;
+                    // A new menu and handler are built on every right click.
+                    ContextMenuStrip contxtMenu = new ContextMenuStrip();
+                    contxtMenu.Items.Add("Бараа засварлах").Name = "Edit";
+                    contxtMenu.Items.Add("Борлуулалт шүүх").Name = "Filter";
+                    contxtMenu.Items.Add("Орлого, Зарлага").Name = "Income";
+                    contxtMenu.Show(DGItem, new Point(e.X, e.Y));
+                    contxtMenu.ItemClicked += new ToolStripItemClickedEventHandler(ItemEdit);
+                }
+
+            }
+        }
+        private void ItemEdit(object sender, System.Windows.Forms.ToolStripItemClickedEventArgs e)
+        {
+            // Grid columns used: 1 = item ID, 2 = barcode, 3 = name, 4 = price, 11 = cost.
+            switch (e.ClickedItem.Name.ToString())
+            {
+                case "Edit":
+                    TabControl1.SelectTab(tabPage3);
+                    TxtBBsearch.Text = DGItem.Rows[ind].Cells[2].Value.ToString();
+                    TSearch(TxtBBsearch.Text);
+                    txtPrice.Focus();
+                    break;
+                case "Filter":
+                    TabControl1.SelectTab(tabPage5);
+                    TxtBBorluulalt.Text = DGItem.Rows[ind].Cells[2].Value.ToString();
+                    Svalue = DGItem.Rows[ind].Cells[1].Value.ToString();
+                    SalesItem();
+                    break;
+                case "Income":
+                    TabControl1.SelectTab(tabPage7);
+                    OID.Text = DGItem.Rows[ind].Cells[1].Value.ToString();
+                    OName.Text = DGItem.Rows[ind].Cells[3].Value.ToString();
+                    txtOUne.Text = Convert.ToInt32(DGItem.Rows[ind].Cells[4].Value).ToString();
+                    // Both price and cost are kept so RbIncome can switch the unit price without
+                    // going back to the grid.
+                    ItemPrice = Convert.ToInt32(DGItem.Rows[ind].Cells[4].Value).ToString();
+
+                    // For income the unit price is the cost; otherwise it is the sale price.
+                    if (RbIncome.Checked)
+                    {
+                        txtOUne.Text = Convert.ToInt32(DGItem.Rows[ind].Cells[11].Value).ToString();
+                        ItemCost = Convert.ToInt32(DGItem.Rows[ind].Cells[11].Value).ToString();
+                    }
+                    // A zero unit price sends focus to the price box; otherwise focus goes to
+                    // quantity.
+                    if (txtOUne.Text == "0")
+                    {
+                        txtOUne.Focus();
+                    }
+                    else
+                    {
+                        TxtOToo.Focus();
+                    }
+                    break;
+            }
+        }
+        private void RbIncome_CheckedChanged(object sender, EventArgs e)
+        {
+           // Swaps between the values saved by ItemEdit. Both are empty until a row has been
+           // opened from the context menu.
+           if(RbIncome.Checked) 
+           {
+                txtOUne.Text = ItemCost;
+           }
+           else
+                txtOUne.Text = ItemPrice;
+
+            if (txtOUne.Text == "0")
+            {
+                txtOUne.Focus();
+            }
+            else
+            {
+                TxtOToo.Focus();
+            }
+        }
+        private void USB_Cam_Click(object sender, EventArgs e)
+        {
+            // While capturing, the browse and delete buttons are hidden so only BtPcSend can stop
+            // the camera.
+            webcam = new WebCam();
+            webcam.InitializeWebCam(ref pictureBox1);
+            webcam.Start();
+            USB_Cam.Visible = false;
+            BtBrowse.Visible = false;
+            BtDelete.Visible = false;
+            BtPcSend.Visible = true;
+        }
+        private void BtPcSend_Click(object sender, EventArgs e)
+        {
+            webcam.Stop();
+            BtPcSend.Visible = false;
+            USB_Cam.Visible = true;
+            BtBrowse.Visible = true;
+            BtDelete.Visible = true;
+        }
+        private void BtBrowse_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog opt = new OpenFileDialog
+            {
+                Filter = "JPG Files(*.jpg)|*.jpg|PNG Files(*.png)|*.png|All Files(*.*)|*.*"
+            };
+            if (opt.ShowDialog() == DialogResult.OK)
+            {
+                imgLocation = opt.FileName.ToString();
+                // Loaded by path. The image is re-encoded as JPEG when the item is saved.
+                pictureBox1.ImageLocation = imgLocation;
+            }
+        }
+        private void BtDelete_Click(object sender, EventArgs e)
+        {
+            DialogResult dialogResult = MessageBox.Show("Энэ барааны зураг устгах гэж байна. /Устгах бол YES /", "Анхааруулга", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+            if (dialogResult == DialogResult.Yes)
+            {
+                // The stored photo is cleared in the database immediately, without waiting for
+                // Save.
+                pictureBox1.Image = null;
+                imgLocation = "";
+                SqlCommand update = new SqlCommand("UPDATE Item SET Pic= null WHERE ItemID= @id", con);
+                update.Parameters.AddWithValue("@id", txtID.Text);
+                con.Open();
+                update.ExecuteNonQuery();
+                con.Close();
+                BtDelete.Enabled = false;
+            }
+        }
+        private void View()
+        {
+            con.Open();
+            SqlCommand cmd = new SqlCommand("SELECT Pic  FROM Item WHERE ItemID = @id", con);
+            cmd.Parameters.AddWithValue("@id", txtID.Text);
+            // A NULL Pic shows no photo. Otherwise the bytes are read with a second query.
+            if (cmd.ExecuteScalar() is DBNull)
+            {
+                pictureBox1.Image = null;
+            }
+            else
+            {
+                byte[] b = (byte[])cmd.ExecuteScalar();
+                MemoryStream ms = new MemoryStream(b);
+                pictureBox1.Image = Image.FromStream(ms);
+            }
+            con.Close();
+            // Delete is enabled only when a photo is shown.
+            if (pictureBox1.Image == null)
+            {
+                BtDelete.Enabled = false;
+            }
+            else
+            {
+                BtDelete.Enabled = true;
+            }
+        }
+        private void TxtSearch_Enter(object sender, EventArgs e)
+        {
+            English();
+        }
+        private void TxtSearch_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Regex rgx = new Regex("[^A-Z^a-z^0-9^+^\\-^.^ ^*^/^\\b^\\r\\n]");
+            if (rgx.IsMatch(e.KeyChar.ToString()))
+            {
+                e.Handled = true;
+            }
+            else
+            if (e.KeyChar == 13)
+            {
+                SqlCommand Barcode = new SqlCommand("SELECT ItemID, CodeType FROM Barcode WHERE Barcode=@code", con);
+                Barcode.Parameters.AddWithValue("@code", TxtSearch.Text);
+                con.Open();
+                SqlDataReader sdr = Barcode.ExecuteReader();
+                // If a barcode matches several rows, the last one read wins.
+                if (sdr.HasRows)
+                {
+                    string id2 = "";
+
+                    while (sdr.Read())
+                    {
+                        id2 = sdr.GetInt32(0).ToString();
+                        BarCodeType = sdr.GetString(1);
+                    }
+                    // The connection is closed before Search runs, since Search may open it again.
+                    con.Close();
+                    Search(id2);
+                    TxtSearch.Text = "";
+                }
+                else
+                {
+                    // timer2 is started before the blocking message box, so it runs while the box
+                    // is open.
+                    timer2.Interval = 1000;
+                    timer2.Enabled = true;
+                    MessageBox.Show("Энэ код бүртгэлгүй байна", "Анхаар", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    con.Close();
+                    TxtSearch.Text = "";
+                }
+            }
+        }
+    }
+}
