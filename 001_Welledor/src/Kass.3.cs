@@ -389,7 +389,7 @@ WHERE ClassID = (
 
             try
             {
-                var versionInfo = client.DownloadString(@"http://Welledor.example/version");
+                var versionInfo = client.DownloadString(Welledor.Properties.Settings.Default.UpdateUrl);
                 if (!versionInfo.Contains(lblVersion.Text))
                 {
                     result = MessageBox.Show("Үүнийг зөвшөөрөх бол Yes \n Түр татгалзах бол No дарна уу", "Програмд шинэчлэл хийгдэх гэж байна", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
