@@ -48,6 +48,11 @@ namespace Welledor
 
         public void Print()
         {
+            ShowPreview(CreateDocument());
+        }
+
+        private PrintDocument CreateDocument()
+        {
             var doc = new PrintDocument();
             // Paper size is given in hundredths of an inch, so 827 by 1169 is A4.
             doc.DefaultPageSettings.PaperSize = new PaperSize("A4", 827, 1169);
@@ -58,7 +63,15 @@ namespace Welledor
             // run must restart from row zero.
             doc.BeginPrint += (s, e) => _rowIndex = 0;
             doc.PrintPage += OnPrintPage;
+            return doc;
+        }
 
+        /// <summary>
+        /// Shows the document in a print preview with an added print button; the label printers
+        /// beside this one use it too.
+        /// </summary>
+        internal static void ShowPreview(PrintDocument doc)
+        {
             using (var preview = new PrintPreviewDialog
             {
                 Document = doc,
@@ -88,7 +101,7 @@ namespace Welledor
         /// <summary>
         /// Searches only the dialog's direct child controls and returns the first ToolStrip.
         /// </summary>
-        private ToolStrip GetToolStrip(PrintPreviewDialog preview)
+        private static ToolStrip GetToolStrip(PrintPreviewDialog preview)
         {
             foreach (Control c in preview.Controls)
                 if (c is ToolStrip ts)
@@ -235,7 +248,7 @@ namespace Welledor
             }
         }
 
-        private void DrawBarcode(Graphics g, string data, float x, float y, float w, float h)
+        internal static void DrawBarcode(Graphics g, string data, float x, float y, float w, float h)
         {
             var bw = new ZXing.BarcodeWriter();
             bw.Format = ZXing.BarcodeFormat.CODE_128;

@@ -51,3 +51,41 @@ namespace Welledor.Tests
         public static object Click(object o, string handler) => Call(o, handler, o, EventArgs.Empty);
     }
 }
+
+namespace Welledor.Tests
+{
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Runs an action that may open message boxes or modal dialogs: a WinForms timer closes each
+    /// window the action opens (or hands it to <paramref name="onDialog"/>) and records its text.
+    /// </summary>
+    static class Modal
+    {
+        public static List<string> Run(Action action, Func<Form, bool> onDialog = null)
+        {
+            var seen = new List<string>();
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && f.Visible && f.Modal).ToList())
+                {
+                    if (onDialog != null && onDialog(f)) continue;
+                    seen.Add(f.Text + ": " + string.Join(" ", AllText(f)));
+                    f.DialogResult = DialogResult.Cancel;
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
+        static IEnumerable<string> AllText(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(x => new[] { x.Text }.Concat(AllText(x)));
+    }
+}
