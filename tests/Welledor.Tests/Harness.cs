@@ -74,7 +74,9 @@ namespace Welledor.Tests
                 foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && f.Visible && f.Modal).ToList())
                 {
                     if (onDialog != null && onDialog(f)) continue;
-                    seen.Add(f.Text + ": " + string.Join(" ", AllText(f)));
+                    // Mono draws a message box's text itself, keeping it in a field.
+                    var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(f);
+                    seen.Add(f.Text + ": " + (text ?? string.Join(" ", AllText(f))));
                     f.DialogResult = DialogResult.Cancel;
                     f.Close();
                 }
@@ -87,5 +89,36 @@ namespace Welledor.Tests
 
         static IEnumerable<string> AllText(Control c) =>
             c.Controls.Cast<Control>().SelectMany(x => new[] { x.Text }.Concat(AllText(x)));
+    }
+}
+
+namespace Welledor.Tests
+{
+    using System.Diagnostics;
+    using System.Net;
+
+    /// <summary>Starts and stops the PosAPI stand-in (stubs/posapi.py) on 127.0.0.1:7080.</summary>
+    sealed class PosApi : IDisposable
+    {
+        readonly Process _p;
+
+        public static string Root => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+
+        public PosApi()
+        {
+            _p = Process.Start(new ProcessStartInfo("python3", Path.Combine(Root, "stubs", "posapi.py")) { UseShellExecute = false });
+            for (int i = 0; i < 100; i++)
+            {
+                try { new WebClient().DownloadString("http://127.0.0.1:7080/version"); return; }
+                catch (WebException) { System.Threading.Thread.Sleep(100); }
+            }
+            throw new InvalidOperationException("the PosAPI stand-in did not start");
+        }
+
+        public void Dispose()
+        {
+            if (!_p.HasExited) _p.Kill();
+            _p.WaitForExit();
+        }
     }
 }
