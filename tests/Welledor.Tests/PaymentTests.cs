@@ -60,7 +60,7 @@ namespace Welledor.Tests
         }
 
         [Fact]
-        public void Without_PosAPI_the_sale_is_stored_unpaid()
+        public void Without_PosAPI_the_sale_is_stored_unpaid_and_the_bills_window_issues_it_later()
         {
             Harness.FreshDb();
             int a = Item("Талх", 1500, "8650000000011", 10);
@@ -69,6 +69,19 @@ namespace Welledor.Tests
             Assert.Contains(boxes, m => m.Contains("Е-Баримт гараагүй"));
             Assert.Equal(0L, Harness.Scalar("SELECT IsPaid FROM Sales"));
             Assert.Equal(0L, Harness.Scalar("SELECT COUNT(*) FROM SalesSent"));
+
+            using (var bills = new Bill_Data { MyTin = "37900846788", BAID = "2301", Bnot = true })
+            {
+                bills.Show();
+                Assert.Equal(1, Harness.Field<DataGridView>(bills, "dgBills").Rows.Count);
+                Assert.Equal("Талх", Harness.Field<DataGridView>(bills, "dgItems").Rows[0].Cells["ItemName"].Value);
+                Assert.Single(Modal.Run(() => Harness.Click(bills, "BtBarimt_Click")));
+                Assert.Equal(0L, Harness.Scalar("SELECT IsPaid FROM Sales"));
+                using (new PosApi())
+                    Harness.Click(bills, "BtBarimt_Click");
+                Assert.Equal(1L, Harness.Scalar("SELECT IsPaid FROM Sales"));
+                Assert.Equal(1L, Harness.Scalar("SELECT COUNT(*) FROM SalesSent"));
+            }
         }
     }
 }
