@@ -106,6 +106,10 @@ namespace Welledor.Tests
 
         public PosApi()
         {
+            // The info API and the update server are the stand-in too. (Under the xunit runner Mono
+            // reads the runner's config file, not the test assembly's, so the settings are set here.)
+            Welledor.Properties.Settings.Default["InfoApiUrl"] = "http://127.0.0.1:7080/api/info/check/";
+            Welledor.Properties.Settings.Default["UpdateUrl"] = "http://127.0.0.1:7080/version";
             _p = Process.Start(new ProcessStartInfo("python3", Path.Combine(Root, "stubs", "posapi.py")) { UseShellExecute = false });
             for (int i = 0; i < 100; i++)
             {

@@ -378,7 +378,7 @@ GROUP BY a.ItemID, a.ItemName, a.Price;
                        PayNXAT      = @PayNXAT,
                        PurchaseDate = @PurchaseDate,
                        ComputerId   = @ComputerId
-                 WHERE ConfigID = 1;
+                 WHERE ConfigID = 1 AND StoreName IS NULL;
                 ";
                 
                 // These parameters are added only after the schema script has run, so that script
@@ -396,9 +396,9 @@ GROUP BY a.ItemID, a.ItemName, a.Price;
                 // use, so SQLite date functions such as strftime can read it.
                 cmd.Parameters.AddWithValue("@PurchaseDate", "2026-01-10");
                 cmd.Parameters.AddWithValue("@ComputerId", "00000000-0000-0000-0000-000000000000");
-                // The script has just ensured that the ConfigID 1 row exists, so this update
-                // always changes exactly one row. It runs on every start and replaces any values
-                // saved there earlier with the ones above.
+                // The script has just ensured that the ConfigID 1 row exists. The update fills it
+                // only while it has not been set (StoreName still NULL), so values saved there
+                // later by the settings window outlast every start.
                 cmd.ExecuteNonQuery();
 
             }

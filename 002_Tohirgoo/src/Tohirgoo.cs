@@ -6,30 +6,35 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Data.SqlClient;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using Tohirgoo.Properties;
+using Microsoft.Data.Sqlite;
+using Welledor.Class.Data;
+using Welledor.Properties;
+using BaraaCode = Tohirgoo.BaraaCode;
 
-namespace Tohirgoo
+namespace Welledor
 {
-    public class SetupForm : Form
+    public class Tohirgoo : Form
     {
-        private static string path = Path.GetFullPath("C:\\WelledorDatabase");
+        /// <summary>The new store name, saved by BtPassSave.</summary>
+        public event Action<string> OnSaved;
+        /// <summary>The saved company: registration number, district code, VAT payer, city-tax payer.</summary>
+        public event Action<string, string, bool, bool> OnUserBurtgelSaved;
 
         /// <summary>
         /// connect and con use the same connection string. The import loops open their own
         /// connections from connect and leave the shared con alone.
         /// </summary>
-        private string connect = "Data Source=(LocalDB)\\KassDB;AttachDbFilename=" + path + "\\WelledorDB.mdf;Integrated Security=True";
+        private string connect = ForDB.ConnLite;
         /// <summary>
         /// con is shared by all handlers. Each use opens and closes it, so it must be closed again
         /// before the next handler opens it.
         /// </summary>
-        private readonly SqlConnection con = new SqlConnection("Data Source=(LocalDB)\\KassDB;AttachDbFilename=" + path + "\\WelledorDB.mdf;Integrated Security=True");
+        private readonly SqliteConnection con = new SqliteConnection(ForDB.ConnLite);
 
         private string ognoo;
         private DataTable dt;
@@ -40,7 +45,7 @@ namespace Tohirgoo
         private string AimagCode;
         private IContainer components = null;
         private Label label1;
-        private TextBox txtName;
+        public TextBox txtName;
         private TextBox txtPass;
         private Label label2;
         private Button btSave;
@@ -80,7 +85,7 @@ namespace Tohirgoo
         private Button BtPassSave;
         private Label LbCompanCU;
 
-        public SetupForm()
+        public Tohirgoo()
         {
             // Text that parses as an int is looked up at 7 characters. Text that does not parse
             // sets Lenchar to 10. The lambda captures Lenchar, so the new value stays for later
@@ -99,10 +104,10 @@ namespace Tohirgoo
                     {
                         // This call turns the registration number into a TIN, and TinFind then
                         // uses the TIN to fetch the company details.
-                        RestClient client = new RestClient("https://api.ebarimt.mn/api/info/check/getTinInfo?regNo=" + txtCompaniReg.Text);
-                        RestRequest request = new RestRequest(Method.GET);
+                        RestClient client = new RestClient(Settings.Default.InfoApiUrl + "getTinInfo?regNo=" + txtCompaniReg.Text);
+                        RestRequest request = new RestRequest { Method = Method.Get };
                         request.AddHeader("Accept", "application/json");
-                        IRestResponse response = client.Execute(request);
+                        RestResponse response = client.Execute(request);
                         TinRequest Tinrequest = JsonConvert.DeserializeObject<TinRequest>(response.Content);
                         lbTIN.Text = Tinrequest.data;
                         TinFind();
@@ -133,9 +138,9 @@ namespace Tohirgoo
             // ognoo starts as a date-only string, and the stock import stores it as WorkDate.
             ognoo = DateTime.Now.ToString("yyyy-MM-dd");
             // Only row 1 is read. If that row is missing, both boxes stay empty.
-            SqlCommand cmd = new SqlCommand(@"SELECT BName, Password FROM UserBurtgel Where ID = 1", con);
+            SqliteCommand cmd = new SqliteCommand(@"SELECT IFNULL(StoreName, ''), IFNULL(StorePass, '') FROM AppConfig WHERE ConfigID = 1", con);
             con.Open();
-            SqlDataReader rd = cmd.ExecuteReader();
+            SqliteDataReader rd = cmd.ExecuteReader();
             while (rd.Read())
             {
                 txtName.Text = rd.GetString(0);
@@ -175,12 +180,13 @@ namespace Tohirgoo
         {
             // Only row 1 is updated. If that row is missing, nothing changes, but the message
             // still appears.
-            SqlCommand cmd = new SqlCommand(@"UPDATE UserBurtgel SET BName = @name, Password = @pass WHERE ID= 1", con);
+            SqliteCommand cmd = new SqliteCommand(@"UPDATE AppConfig SET StoreName = @name, StorePass = @pass WHERE ConfigID = 1", con);
             cmd.Parameters.AddWithValue("@name", txtName.Text);
             cmd.Parameters.AddWithValue("@pass", txtPass.Text);
             con.Open();
             cmd.ExecuteNonQuery();
             con.Close();
+            OnSaved?.Invoke(txtName.Text);
             MessageBox.Show("Засвар хадгалагдлаа");
         }
 
@@ -188,30 +194,17 @@ namespace Tohirgoo
         {
             if (txtCompaniReg.Text != "" && lbTIN.Text != "" && txtDistrictCode.Text != "")
             {
-                // Row 1 holds the receipt name and PIN, and row 2 holds the company. Removing
-                // every row above 1 first lets the INSERT below reuse Id 2 each time the form is
-                // saved.
-                SqlCommand cmd1 = new SqlCommand(@"DELETE UserBurtgel WHERE Id > 1", con);
-                con.Open();
-                cmd1.ExecuteNonQuery();
-                con.Close();
-                // ENot on row 1 stores the VAT flag as the text "True" or "False", which comes
-                // from bool.ToString.
-                SqlCommand cmd3 = new SqlCommand(@"UPDATE UserBurtgel SET ENot = '"
-                + ChVat.Checked.ToString() + "' WHERE ID= 1", con);
-                con.Open();
-                cmd3.ExecuteNonQuery();
-                con.Close();
-
-                // On row 2 the columns are reused: BName holds the registration number, Password
-                // holds the district code and ENot holds the city-payer flag.
-                SqlCommand cmd2 = new SqlCommand(@"INSERT INTO UserBurtgel(Id, BName, Password, ENot)VALUES(2, @reg, @district, @citi)", con);
+                // The company goes into the one AppConfig row: registration number, district code,
+                // VAT payer and city-tax payer flags as 1 or 0.
+                SqliteCommand cmd2 = new SqliteCommand(@"UPDATE AppConfig SET CompanyReg = @reg, AimCode = @district, PayVAT = @vat, PayNXAT = @citi WHERE ConfigID = 1", con);
                 cmd2.Parameters.AddWithValue("@reg", txtCompaniReg.Text);
                 cmd2.Parameters.AddWithValue("@district", txtDistrictCode.Text);
-                cmd2.Parameters.AddWithValue("@citi", chCiti.Checked.ToString());
+                cmd2.Parameters.AddWithValue("@vat", ChVat.Checked ? 1 : 0);
+                cmd2.Parameters.AddWithValue("@citi", chCiti.Checked ? 1 : 0);
                 con.Open();
                 cmd2.ExecuteNonQuery();
                 con.Close();
+                OnUserBurtgelSaved?.Invoke(txtCompaniReg.Text, txtDistrictCode.Text, ChVat.Checked, chCiti.Checked);
                 MessageBox.Show("Компаний бүртгэл хадгалагдлаа");
                 btSave.Enabled = false;
             }
@@ -226,9 +219,9 @@ namespace Tohirgoo
         {
             // MAX returns NULL on an empty item table. In that case NewItemID keeps its previous
             // value, which is the starting value the first time.
-            SqlCommand maxitemid = new SqlCommand("SELECT MAX(ItemID) FROM item", con);
+            SqliteCommand maxitemid = new SqliteCommand("SELECT MAX(ItemID) FROM item", con);
             con.Open();
-            SqlDataReader reader = maxitemid.ExecuteReader();
+            SqliteDataReader reader = maxitemid.ExecuteReader();
             while (reader.Read())
             {
                 if (reader[0] != DBNull.Value)
@@ -293,10 +286,10 @@ namespace Tohirgoo
                                     {
                                         try
                                         {
-                                            SqlCommand cmd2 = new SqlCommand("SELECT Barcode FROM Barcode WHERE Barcode=@barcode", con);
+                                            SqliteCommand cmd2 = new SqliteCommand("SELECT Barcode FROM Barcode WHERE Barcode=@barcode", con);
                                             cmd2.Parameters.AddWithValue("@barcode", dataTable.Rows[i]["BarCode"].ToString());
                                             con.Open();
-                                            SqlDataReader barcodeReader = cmd2.ExecuteReader();
+                                            SqliteDataReader barcodeReader = cmd2.ExecuteReader();
                                             // A barcode that already exists in the Barcode table
                                             // skips the whole row, so no Item is created for it.
                                             if (barcodeReader.HasRows)
@@ -307,16 +300,16 @@ namespace Tohirgoo
                                             {
                                                 Item item = new Item
                                                 {
-                                                    ItemID = NewItemID.ToString(),
+                                                    ItemID = NewItemID,
                                                     ItemName = dataTable.Rows[i]["ItemName"].ToString(),
-                                                    Price = dataTable.Rows[i]["Price"].ToString(),
-                                                    WholeQty = dataTable.Rows[i]["WholeQty"].ToString(),
-                                                    WholePrice = dataTable.Rows[i]["WholePrice"].ToString(),
-                                                    ClassID = dataTable.Rows[i]["ClassID"].ToString(),
-                                                    HylbarID = '0'.ToString(),
-                                                    hemj = dataTable.Rows[i]["hemj"].ToString(),
-                                                    UpdateDate = ognoo,
-                                                    ENXAT = dataTable.Rows[i]["ENXAT"].ToString()
+                                                    Price = Convert.ToDecimal(dataTable.Rows[i]["Price"]),
+                                                    WholeQty = Convert.ToDecimal(dataTable.Rows[i]["WholeQty"]),
+                                                    WholePrice = Convert.ToDecimal(dataTable.Rows[i]["WholePrice"]),
+                                                    ClassID = Convert.ToInt32(dataTable.Rows[i]["ClassID"]),
+                                                    HylbarID = 0,
+                                                    Unit = dataTable.Rows[i]["hemj"].ToString(),
+                                                    UpdateDate = DateTime.Parse(ognoo),
+                                                    ENXAT = "1" == dataTable.Rows[i]["ENXAT"].ToString() || bool.TryParse(dataTable.Rows[i]["ENXAT"].ToString(), out bool enxat) && enxat
                                                 };
                                                 items.Add(item);
 
@@ -356,9 +349,9 @@ namespace Tohirgoo
                                     // the database.
                                     try
                                     {
-                                        using (SqlConnection newCon = new SqlConnection(connect))
+                                        using (SqliteConnection newCon = new SqliteConnection(connect))
                                         {
-                                            SqlCommand newCmd = new SqlCommand("INSERT INTO BarCode (ItemID, BarCode, CodeType) VALUES (@param1, @param2, @param3)")
+                                            SqliteCommand newCmd = new SqliteCommand("INSERT INTO BarCode (ItemID, BarCode, CodeType) VALUES (@param1, @param2, @param3)")
                                             {
                                                 CommandType = CommandType.Text,
                                                 Connection = newCon
@@ -378,9 +371,9 @@ namespace Tohirgoo
                                             }
                                         }
 
-                                        using (SqlConnection newCon = new SqlConnection(connect))
+                                        using (SqliteConnection newCon = new SqliteConnection(connect))
                                         {
-                                            SqlCommand newCmd1 = new SqlCommand("INSERT INTO Item (ItemID, ItemName, Price, WholeQty, WholePrice, ClassID, HylbarID, Unit, UpdateDate, ENXAT) VALUES (@param1, @param2, @param3, @param4, @param5, @param6, @param7, @param8, @param9, @param10)")
+                                            SqliteCommand newCmd1 = new SqliteCommand("INSERT INTO Item (ItemID, ItemName, Price, WholeQty, WholePrice, ClassID, HylbarID, Unit, UpdateDate, ENXAT) VALUES (@param1, @param2, @param3, @param4, @param5, @param6, @param7, @param8, @param9, @param10)")
                                             {
                                                 CommandType = CommandType.Text,
                                                 Connection = newCon
@@ -395,9 +388,9 @@ namespace Tohirgoo
                                                 newCmd1.Parameters.AddWithValue("@param5", itload.WholePrice);
                                                 newCmd1.Parameters.AddWithValue("@param6", itload.ClassID);
                                                 newCmd1.Parameters.AddWithValue("@param7", itload.HylbarID);
-                                                newCmd1.Parameters.AddWithValue("@param8", itload.hemj);
-                                                newCmd1.Parameters.AddWithValue("@param9", itload.UpdateDate);
-                                                newCmd1.Parameters.AddWithValue("@param10", itload.ENXAT);
+                                                newCmd1.Parameters.AddWithValue("@param8", itload.Unit);
+                                                newCmd1.Parameters.AddWithValue("@param9", itload.UpdateDate.ToString("yyyy-MM-dd HH:mm:ss"));
+                                                newCmd1.Parameters.AddWithValue("@param10", itload.ENXAT ? 1 : 0);
                                                 newCon.Open();
                                                 newCmd1.ExecuteNonQuery();
                                                 newCmd1.Parameters.Clear();
@@ -477,9 +470,12 @@ namespace Tohirgoo
         {
             // This local dt hides the field dt, which still holds the branch list used by
             // ComBranch_SelectedIndexChanged.
-            SqlDataAdapter da = new SqlDataAdapter("select ItemID, BarCode, ItemName, Price from Baraa", con);
+            SqliteCommand da = new SqliteCommand("select ItemID, BarCode, ItemName, Price from Baraa", con);
             DataTable dt = new DataTable();
-            da.Fill(dt);
+            con.Open();
+            using (SqliteDataReader rd = da.ExecuteReader())
+                dt.Load(rd);
+            con.Close();
             SaveFileDialog saveFileDialog = new SaveFileDialog
             {
                 Filter = "Excel Workbook|*.xlsx"
@@ -564,10 +560,9 @@ namespace Tohirgoo
                                         {
                                             BUld bUld = new BUld
                                             {
-                                                ActionID = "1",
                                                 WorkDate = ognoo,
-                                                ItemID = dataTable.Rows[i]["ItemID"].ToString(),
-                                                Qty = dataTable.Rows[i]["Qty"].ToString()
+                                                ItemID = Convert.ToInt32(dataTable.Rows[i]["ItemID"]),
+                                                Qty = Convert.ToDecimal(dataTable.Rows[i]["Qty"])
                                             };
                                             builts.Add(bUld);
                                         }
@@ -579,12 +574,16 @@ namespace Tohirgoo
                                         // rows go in, even when no row in the file had a Qty. The
                                         // import therefore replaces the stock rather than adding
                                         // to it.
-                                        SqlCommand dltCmd = new SqlCommand("DELETE FROM ActionItem;", con);
+                                        SqliteCommand dltCmd = new SqliteCommand("DELETE FROM ActionItem;", con);
                                         _ = dltCmd.ExecuteNonQuery();
+                                        // The new stock is one ActionHeader of ActionType 1 (opening stock).
+                                        SqliteCommand headCmd = new SqliteCommand("INSERT INTO ActionHeader (ActionType, WorkDate) VALUES (1, @date); SELECT last_insert_rowid();", con);
+                                        headCmd.Parameters.AddWithValue("@date", ognoo);
+                                        int actionId = Convert.ToInt32(headCmd.ExecuteScalar());
                                         con.Close();
-                                        using (SqlConnection newCon = new SqlConnection(connect))
+                                        using (SqliteConnection newCon = new SqliteConnection(connect))
                                         {
-                                            SqlCommand newCmd = new SqlCommand("INSERT INTO ActionItem (ActionID, WorkDate, ItemID, Qty) VALUES (@param1, @param2, @param3, @param4)")
+                                            SqliteCommand newCmd = new SqliteCommand("INSERT INTO ActionItem (ActionID, ItemID, Qty) VALUES (@param1, @param3, @param4)")
                                             {
                                                 CommandType = CommandType.Text,
                                                 Connection = newCon
@@ -592,8 +591,7 @@ namespace Tohirgoo
 
                                             foreach (BUld buldload in builts)
                                             {
-                                                newCmd.Parameters.AddWithValue("@param1", buldload.ActionID);
-                                                newCmd.Parameters.AddWithValue("@param2", buldload.WorkDate);
+                                                newCmd.Parameters.AddWithValue("@param1", actionId);
                                                 newCmd.Parameters.AddWithValue("@param3", buldload.ItemID);
                                                 newCmd.Parameters.AddWithValue("@param4", buldload.Qty);
                                                 newCon.Open();
@@ -625,18 +623,18 @@ namespace Tohirgoo
         /// </summary>
         private void TinFind()
         {
-            RestClient client = new RestClient("https://api.ebarimt.mn/api/info/check/getInfo?tin=" + lbTIN.Text);
-            RestRequest request = new RestRequest(Method.GET);
+            RestClient client = new RestClient(Settings.Default.InfoApiUrl + "getInfo?tin=" + lbTIN.Text);
+            RestRequest request = new RestRequest { Method = Method.Get };
             request.AddHeader("Accept", "application/json");
-            IRestResponse response = client.Execute(request);
+            RestResponse response = client.Execute(request);
             CompaniInfo Tinrequest = JsonConvert.DeserializeObject<CompaniInfo>(response.Content);
-            lbCompName.Text = Tinrequest.data.name;
-            ChFree.Checked = Tinrequest.data.freeProject;
-            chCiti.Checked = Tinrequest.data.cityPayer;
-            ChVat.Checked = Tinrequest.data.vatPayer;
-            ChFound.Checked = Tinrequest.data.found;
-            lbCompDate.Text = Tinrequest.data.vatpayerRegisteredDate;
-            ChGover.Checked = Tinrequest.data.isGovernment;
+            lbCompName.Text = Tinrequest.Data.Name;
+            ChFree.Checked = Tinrequest.Data.FreeProject;
+            chCiti.Checked = Tinrequest.Data.CityPayer;
+            ChVat.Checked = Tinrequest.Data.VatPayer;
+            ChFound.Checked = Tinrequest.Data.Found;
+            lbCompDate.Text = Tinrequest.Data.VatpayerRegisteredDate;
+            ChGover.Checked = Tinrequest.Data.IsGovernment;
 
         }
 
@@ -705,12 +703,12 @@ namespace Tohirgoo
 
         private void AimagCombo()
         {
-            var client1 = new RestClient("https://api.ebarimt.mn/api/info/check/getBranchInfo");
-            var request1 = new RestRequest(Method.GET);
+            var client1 = new RestClient(Settings.Default.InfoApiUrl + "getBranchInfo");
+            var request1 = new RestRequest { Method = Method.Get };
             request1.AddHeader("Accept", "application/javascript, application/xml, application/json");
-            IRestResponse response1 = client1.Execute(request1);
+            RestResponse response1 = client1.Execute(request1);
             DistrictAdress Branchrequest = JsonConvert.DeserializeObject<DistrictAdress>(response1.Content);
-            dt = ConvertToDataTable(Branchrequest.data);
+            dt = ConvertToDataTable(Branchrequest.Data);
             // Keeps one row per branchName, the one with the lowest branchCode, so each district
             // appears once in ComBranch. CopyToDataTable throws if the service returns no rows.
             DataTable dtIndexGroup = dt.AsEnumerable().GroupBy(r => new { FieldBranchName = r["branchName"] })
@@ -794,7 +792,7 @@ namespace Tohirgoo
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SetupForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Tohirgoo));
             label1 = new Label();
             txtName = new TextBox();
             txtPass = new TextBox();
