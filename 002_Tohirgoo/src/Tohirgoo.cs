@@ -344,33 +344,11 @@ namespace Welledor
                                             _ = MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                         }
                                     }
-                                    // Barcodes are written before items. Each row is committed on
-                                    // its own connection, so rows written before a failure stay in
-                                    // the database.
+                                    // Items are written before their barcodes, which refer to them.
+                                    // Each row is committed on its own connection, so rows written
+                                    // before a failure stay in the database.
                                     try
                                     {
-                                        using (SqliteConnection newCon = new SqliteConnection(connect))
-                                        {
-                                            SqliteCommand newCmd = new SqliteCommand("INSERT INTO BarCode (ItemID, BarCode, CodeType) VALUES (@param1, @param2, @param3)")
-                                            {
-                                                CommandType = CommandType.Text,
-                                                Connection = newCon
-                                            };
-
-                                            foreach (BaraaCode bcodeload in codes)
-                                            {
-                                                newCmd.Parameters.AddWithValue("@param1", bcodeload.ItemID);
-                                                newCmd.Parameters.AddWithValue("@param2", bcodeload.BarCode);
-                                                newCmd.Parameters.AddWithValue("@param3", bcodeload.CodeType);
-                                                newCon.Open();
-                                                newCmd.ExecuteNonQuery();
-                                                // Parameters are cleared after each row so the same
-                                                // command can add them again for the next one.
-                                                newCmd.Parameters.Clear();
-                                                newCon.Close();
-                                            }
-                                        }
-
                                         using (SqliteConnection newCon = new SqliteConnection(connect))
                                         {
                                             SqliteCommand newCmd1 = new SqliteCommand("INSERT INTO Item (ItemID, ItemName, Price, WholeQty, WholePrice, ClassID, HylbarID, Unit, UpdateDate, ENXAT) VALUES (@param1, @param2, @param3, @param4, @param5, @param6, @param7, @param8, @param9, @param10)")
@@ -397,6 +375,28 @@ namespace Welledor
                                                 newCon.Close();
                                             }
                                         }
+                                        using (SqliteConnection newCon = new SqliteConnection(connect))
+                                        {
+                                            SqliteCommand newCmd = new SqliteCommand("INSERT INTO BarCode (ItemID, BarCode, CodeType) VALUES (@param1, @param2, @param3)")
+                                            {
+                                                CommandType = CommandType.Text,
+                                                Connection = newCon
+                                            };
+
+                                            foreach (BaraaCode bcodeload in codes)
+                                            {
+                                                newCmd.Parameters.AddWithValue("@param1", bcodeload.ItemID);
+                                                newCmd.Parameters.AddWithValue("@param2", bcodeload.BarCode);
+                                                newCmd.Parameters.AddWithValue("@param3", bcodeload.CodeType);
+                                                newCon.Open();
+                                                newCmd.ExecuteNonQuery();
+                                                // Parameters are cleared after each row so the same
+                                                // command can add them again for the next one.
+                                                newCmd.Parameters.Clear();
+                                                newCon.Close();
+                                            }
+                                        }
+
                                         _ = MessageBox.Show(count + " _  ширхэг Бараа бүртгэгдлээ", "Амжилттай", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                     }
                                     catch (Exception ex)

@@ -16,6 +16,9 @@ namespace Welledor.Tests
         /// <summary>Deletes the database file and runs the program's bootstrap on a new one.</summary>
         public static void FreshDb()
         {
+            // Connections that a window left open hold the shared cache of the old file.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             SqliteConnection.ClearAllPools();
             foreach (var suffix in new[] { "", "-wal", "-shm" })
                 File.Delete(ForDB.DbPath + suffix);
@@ -86,6 +89,15 @@ namespace Welledor.Tests
             finally { timer.Stop(); timer.Dispose(); }
             return seen;
         }
+
+        /// <summary>Answers Mono's open or save file dialog with the given path.</summary>
+        public static Func<Form, bool> PickFile(string path) => f =>
+        {
+            if (f.GetType().FullName != "System.Windows.Forms.CommonDialog+DialogForm") return false;
+            f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
+            f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            return true;
+        };
 
         static IEnumerable<string> AllText(Control c) =>
             c.Controls.Cast<Control>().SelectMany(x => new[] { x.Text }.Concat(AllText(x)));
