@@ -1,5 +1,6 @@
 using System;
-using System.Data.SqlClient;
+using Microsoft.Data.Sqlite;
+using Welledor.Class.Data;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -55,27 +56,23 @@ namespace Welledor
                         
                         // ClassID and HylbarID are ints, so they are concatenated as text; every
                         // other value goes through parameters.
-                        SqlCommand act = new SqlCommand("INSERT INTO item(ItemID, ItemName, Price, WholeQty, WholePrice, ClassID, HylbarID, Unit, UpdateDate, ENXAT, Cost) VALUES(@id, @name, @price, @wqty, @wprice,'" + ClassID.ToString() + "','" + HylbarID.ToString() + "', @unit, getdate(), @nxat, @cost)", con);
+                        SqliteCommand act = new SqliteCommand("INSERT INTO item(ItemID, ItemName, Price, WholeQty, WholePrice, ClassID, HylbarID, Unit, UpdateDate, ENXAT, Cost) VALUES(@id, @name, @price, @wqty, @wprice,'" + ClassID.ToString() + "','" + HylbarID.ToString() + "', @unit, datetime('now','localtime'), @nxat, @cost)", conn);
                         // Parameters are added before the connection opens. @pic is added
                         // separately, only in the photo branch.
                         AddItemParameters(act);
-                        con.Open();
+                        conn.Open();
                         act.ExecuteNonQuery();
-                        con.Close();
+                        conn.Close();
                     }
                     else 
                     { 
-                        SqlCommand act = new SqlCommand("INSERT INTO item(ItemID, ItemName, Price, WholeQty, WholePrice, ClassID, HylbarID, Unit, Pic, UpdateDate, ENXAT, Cost) VALUES(@id, @name, @price, @wqty, @wprice,'" + ClassID.ToString() + "','" + HylbarID.ToString() + "', @unit, @pic, getdate(), @nxat, @cost)", con);
+                        SqliteCommand act = new SqliteCommand("INSERT INTO item(ItemID, ItemName, Price, WholeQty, WholePrice, ClassID, HylbarID, Unit, PicUrl, UpdateDate, ENXAT, Cost) VALUES(@id, @name, @price, @wqty, @wprice,'" + ClassID.ToString() + "','" + HylbarID.ToString() + "', @unit, @pic, datetime('now','localtime'), @nxat, @cost)", conn);
                         AddItemParameters(act);
-                        con.Open();
-                        MemoryStream ms = new MemoryStream();
-                        // The photo is always re-encoded as JPEG, whatever format it was loaded
-                        // from.
-                        pictureBox1.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
-                        byte[] pic = ms.ToArray();
-                        act.Parameters.AddWithValue("@pic", pic);
+                        conn.Open();
+                        // The photo is saved as a JPEG file named after the item; its path is stored.
+                        act.Parameters.AddWithValue("@pic", SaveItemImageFullPath(pictureBox1.Image, Convert.ToInt32(txtID.Text)));
                         act.ExecuteNonQuery();
-                        con.Close();
+                        conn.Close();
                     }
 
                     // A code that fails the GTIN check is still stored, as UNDEFINED. The 978/979
@@ -99,25 +96,25 @@ namespace Welledor
                                 {
                                     CodeType = "UNDEFINED";
                                 }
-                                SqlCommand Bar_cor = new SqlCommand("INSERT INTO BarCode(ItemID, BarCode, CodeType) VALUES(@id, @code, @type)", con);
+                                SqliteCommand Bar_cor = new SqliteCommand("INSERT INTO BarCode(ItemID, BarCode, CodeType) VALUES(@id, @code, @type)", conn);
                                 Bar_cor.Parameters.AddWithValue("@id", txtID.Text);
                                 Bar_cor.Parameters.AddWithValue("@code", item.ToString());
                                 Bar_cor.Parameters.AddWithValue("@type", CodeType);
-                                con.Open();
+                                conn.Open();
                                 Bar_cor.ExecuteNonQuery();
-                                con.Close();
+                                conn.Close();
                     }
-                    // Opening stock is written only when a new item is created, as ActionItem row
-                    // type '1'. Updates never add stock here.
+                    // Opening stock is written only when a new item is created, as an ActionHeader of
+                    // type 1 with its ActionItem row. Updates never add stock here.
                     if(txtUld.Text !="")
                         {
-                            SqlCommand Act_a = new SqlCommand("INSERT INTO ActionItem (ActionID, WorkDate, ItemID, Qty) VALUES ('1', @date, @id, @qty)", con);
+                            SqliteCommand Act_a = new SqliteCommand("INSERT INTO ActionHeader (ActionType, WorkDate) VALUES (1, @date); INSERT INTO ActionItem (ActionID, ItemID, Qty) VALUES (last_insert_rowid(), @id, @qty)", conn);
                             Act_a.Parameters.AddWithValue("@date", Ognoo.Text);
                             Act_a.Parameters.AddWithValue("@id", txtID.Text);
                             Act_a.Parameters.AddWithValue("@qty", txtUld.Text);
-                            con.Open();
+                            conn.Open();
                             Act_a.ExecuteNonQuery();
-                            con.Close();
+                            conn.Close();
                         }
                 }
                 else 
@@ -126,32 +123,29 @@ namespace Welledor
                     // stored photo is done only by BtDelete.
                     if (pictureBox1.Image == null)
                     {
-                        SqlCommand Act = new SqlCommand("UPDATE item SET ItemName = @name, Price = @price, Cost = @cost, WholeQty = @wqty, WholePrice = @wprice, ClassID = '" + ClassID.ToString() + "', HylbarID = '" + HylbarID.ToString() + "', Unit = @unit, ENXAT = @nxat WHERE ItemID= @id", con);
+                        SqliteCommand Act = new SqliteCommand("UPDATE item SET ItemName = @name, Price = @price, Cost = @cost, WholeQty = @wqty, WholePrice = @wprice, ClassID = '" + ClassID.ToString() + "', HylbarID = '" + HylbarID.ToString() + "', Unit = @unit, ENXAT = @nxat WHERE ItemID= @id", conn);
                         AddItemParameters(Act);
-                        con.Open();
+                        conn.Open();
                         Act.ExecuteNonQuery();
-                        con.Close();
+                        conn.Close();
                     }
                     else
                     {
-                        SqlCommand Act = new SqlCommand("UPDATE item SET ItemName = @name, Price = @price, Cost = @cost, WholeQty = @wqty,  WholePrice = @wprice, ClassID = '" + ClassID.ToString() + "', HylbarID = '" + HylbarID.ToString() + "', Unit = @unit, Pic = @pic, ENXAT = @nxat WHERE ItemID= @id", con);
+                        SqliteCommand Act = new SqliteCommand("UPDATE item SET ItemName = @name, Price = @price, Cost = @cost, WholeQty = @wqty,  WholePrice = @wprice, ClassID = '" + ClassID.ToString() + "', HylbarID = '" + HylbarID.ToString() + "', Unit = @unit, PicUrl = @pic, ENXAT = @nxat WHERE ItemID= @id", conn);
                         AddItemParameters(Act);
-                        con.Open();
-                        MemoryStream ms = new MemoryStream();
-                        pictureBox1.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
-                        byte[] pic = ms.ToArray();
-                        Act.Parameters.AddWithValue("@pic", pic);
+                        conn.Open();
+                        Act.Parameters.AddWithValue("@pic", SaveItemImageFullPath(pictureBox1.Image, Convert.ToInt32(txtID.Text)));
                         Act.ExecuteNonQuery();
-                        con.Close();
+                        conn.Close();
                     }
                     // All of the item's barcodes are deleted and rebuilt from the list box, so the
                     // list box must hold the item's complete set. A code removed from the list
                     // disappears from the database.
-                    SqlCommand action = new SqlCommand("DELETE Barcode WHERE itemID = @id", con);
+                    SqliteCommand action = new SqliteCommand("DELETE FROM Barcode WHERE itemID = @id", conn);
                     action.Parameters.AddWithValue("@id", txtID.Text);
-                    con.Open();
+                    conn.Open();
                     action.ExecuteNonQuery();
-                    con.Close();
+                    conn.Close();
 
 
                     foreach (var item in BarCodeLbox.Items)
@@ -172,13 +166,13 @@ namespace Welledor
                         {
                             CodeType = "UNDEFINED";
                         }
-                        SqlCommand Bar_cor = new SqlCommand("INSERT INTO BarCode(ItemID, BarCode, CodeType) VALUES(@id, @code, @type)", con);
+                        SqliteCommand Bar_cor = new SqliteCommand("INSERT INTO BarCode(ItemID, BarCode, CodeType) VALUES(@id, @code, @type)", conn);
                         Bar_cor.Parameters.AddWithValue("@id", txtID.Text);
                         Bar_cor.Parameters.AddWithValue("@code", item.ToString());
                         Bar_cor.Parameters.AddWithValue("@type", CodeType);
-                        con.Open();
+                        conn.Open();
                         Bar_cor.ExecuteNonQuery();
-                        con.Close();
+                        conn.Close();
                     }
                 }
                 // The list is refreshed before the form is cleared, and the button is disabled so
@@ -191,20 +185,19 @@ namespace Welledor
             }
         }
         /// <summary>
-        /// Shared by the INSERT and UPDATE commands. Values are passed as text, and the database
-        /// does the conversion.
+        /// Shared by the INSERT and UPDATE commands. Money and quantities go in as numbers and the
+        /// city-tax flag as 1 or 0.
         /// </summary>
-        private void AddItemParameters(SqlCommand cmd)
+        private void AddItemParameters(SqliteCommand cmd)
         {
             cmd.Parameters.AddWithValue("@id", txtID.Text);
             cmd.Parameters.AddWithValue("@name", txtName.Text);
-            cmd.Parameters.AddWithValue("@price", txtPrice.Text);
-            cmd.Parameters.AddWithValue("@wqty", txtWqty.Text);
-            cmd.Parameters.AddWithValue("@wprice", txtWprice.Text);
+            cmd.Parameters.AddWithValue("@price", (long)ToDec(txtPrice.Text));
+            cmd.Parameters.AddWithValue("@wqty", (long)ToDec(txtWqty.Text));
+            cmd.Parameters.AddWithValue("@wprice", (long)ToDec(txtWprice.Text));
             cmd.Parameters.AddWithValue("@unit", comboBox2.Text);
-            // Stored as the string "True" or "False". TSearch reads it back with GetBoolean.
-            cmd.Parameters.AddWithValue("@nxat", ChNXAT.Checked.ToString());
-            cmd.Parameters.AddWithValue("@cost", txtCost.Text);
+            cmd.Parameters.AddWithValue("@nxat", ChNXAT.Checked ? 1 : 0);
+            cmd.Parameters.AddWithValue("@cost", (long)ToDec(txtCost.Text));
         }
         public static bool IsValidGtin(string code)
         {
@@ -335,9 +328,9 @@ namespace Welledor
             Int32 ii = 5810001;
             // The next ID is MAX + 1 read just before the insert, so it must run before the item
             // and barcode rows are written with txtID.
-            SqlCommand ID = new SqlCommand("SELECT MAX(ItemID) FROM item", con);
-            con.Open();
-            SqlDataReader sdr = ID.ExecuteReader();
+            SqliteCommand ID = new SqliteCommand("SELECT MAX(ItemID) FROM item", conn);
+            conn.Open();
+            SqliteDataReader sdr = ID.ExecuteReader();
             while (sdr.Read())
             {
                 if (sdr[0] != DBNull.Value)
@@ -346,17 +339,17 @@ namespace Welledor
                 }
                 txtID.Text = ii.ToString();
             }
-            con.Close();
+            conn.Close();
         }
         private void ShineBarCode()
         {
             // Codes shorter than two characters are refused.
             if (txtNewCode.Text.Length >= 2)
             {
-                SqlCommand Bar_co = new SqlCommand("SELECT * FROM BarCode WHERE Barcode=@code", con);
+                SqliteCommand Bar_co = new SqliteCommand("SELECT * FROM BarCode WHERE Barcode=@code", conn);
                 Bar_co.Parameters.AddWithValue("@code", txtNewCode.Text);
-                con.Open();
-                SqlDataReader sdr = Bar_co.ExecuteReader();
+                conn.Open();
+                SqliteDataReader sdr = Bar_co.ExecuteReader();
                 
                 // Codes already stored for any item are refused first. After that, codes already
                 // pending in this form's list are refused.
@@ -384,7 +377,7 @@ namespace Welledor
                         txtNewCode.Text = ""; txtNewCode.Focus();
                     }
                 }
-                con.Close();
+                conn.Close();
             }
             else
             {
@@ -404,11 +397,7 @@ namespace Welledor
             fc.ShowDialog();
             dataGridView1.DefaultCellStyle.Font = new Font("Arial Mon", 14);
 
-            SqlDataAdapter adapt = new SqlDataAdapter("SELECT HylbarName FROM Hylbar order by ID", con);
-            DataTable dt = new DataTable();
-            adapt.Fill(dt);
-            ListBox1.DataSource = dt;
-            ListBox1.DisplayMember = dt.Columns[0].ToString();
+            ListHylbar();
 
             HylbarTasag();
         }
@@ -416,9 +405,9 @@ namespace Welledor
         {
             ComClass.Items.Clear();
             FilterClass.Items.Clear();
-            SqlCommand TClass = new SqlCommand("SELECT ClassName FROM Class", con);
-            con.Open();
-            SqlDataReader sdr = TClass.ExecuteReader();
+            SqliteCommand TClass = new SqliteCommand("SELECT ClassName FROM Class WHERE ID != 0 ORDER BY ID", conn);
+            conn.Open();
+            SqliteDataReader sdr = TClass.ExecuteReader();
             while (sdr.Read())
             {
                 if (sdr[0] != DBNull.Value)
@@ -427,14 +416,14 @@ namespace Welledor
                     FilterClass.Items.Add(sdr.GetString(0));
                 }
             }
-            con.Close();
+            conn.Close();
         }
         private void HylbarTasag()
         {
             ComboHylbar.Items.Clear();
-            SqlCommand THyl = new SqlCommand("SELECT HylbarName FROM Hylbar", con);
-            con.Open();
-            SqlDataReader sdr1 = THyl.ExecuteReader();
+            SqliteCommand THyl = new SqliteCommand("SELECT HylbarName FROM Hylbar WHERE ID != 0 ORDER BY ID", conn);
+            conn.Open();
+            SqliteDataReader sdr1 = THyl.ExecuteReader();
             while (sdr1.Read())
             {
                 if (sdr1[0] != DBNull.Value)
@@ -442,7 +431,7 @@ namespace Welledor
                     ComboHylbar.Items.Add(sdr1.GetString(0));
                 }
             }
-            con.Close();
+            conn.Close();
         }
         private void ComClass_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -494,17 +483,17 @@ namespace Welledor
             {
                 // The item row is deleted first and then its barcodes, each on its own connection
                 // open.
-                SqlCommand action = new SqlCommand("DELETE FROM Item WHERE itemID = @id", con);
+                SqliteCommand action = new SqliteCommand("DELETE FROM Item WHERE itemID = @id", conn);
                 action.Parameters.AddWithValue("@id", txtID.Text);
-                con.Open();
+                conn.Open();
                 action.ExecuteNonQuery();
-                con.Close();
+                conn.Close();
 
-                SqlCommand action2 = new SqlCommand("DELETE FROM Barcode WHERE itemID = @id", con);
+                SqliteCommand action2 = new SqliteCommand("DELETE FROM Barcode WHERE itemID = @id", conn);
                 action2.Parameters.AddWithValue("@id", txtID.Text);
-                con.Open();
+                conn.Open();
                 action2.ExecuteNonQuery();
-                con.Close();
+                conn.Close();
                 ItemClear();
                 MessageBox.Show("Бараа устгагдлаа");
                 ((System.Windows.Forms.Button)sender).Enabled = false;
@@ -583,7 +572,7 @@ namespace Welledor
         private void UnPass()
         {
             // Hides and locks every privileged control and makes grid column 3 read-only again.
-            Act = false;
+            Ac = false;
             btEdit.Visible = false;
             BarCodeDel.Visible = false;
             DelItem.Visible = false;
@@ -600,348 +589,6 @@ namespace Welledor
             // Ctrl+V is handled explicitly here, since only the listed characters pass the
             // KeyPress filters.
             if (e.KeyData == (Keys.V | Keys.Control)) (sender as TextBox).Paste();
-        }
-        private void TSearch(string BCode)
-        {
-            if (TxtBBsearch.Text != "")
-            {
-                // ItemClear runs first, so an empty txtID after the read means the barcode matched
-                // no item.
-                ItemClear();
-                con.Open();
-                // The subquery assumes a barcode belongs to at most one item.
-                SqlCommand sqlCommand = new SqlCommand("SELECT ItemID, ItemName, Price, WholeQty, WholePrice, ClassID, HylbarID, Unit, ENXAT, Cost FROM Item WHERE ItemID=(SELECT ItemID FROM Barcode WHERE Barcode=@code)", con);
-                sqlCommand.Parameters.AddWithValue("@code", BCode);
-                SqlDataReader sdr = sqlCommand.ExecuteReader();
-                while (sdr.Read())
-                {
-                    txtID.Text = sdr.GetInt32(0).ToString();
-                    txtName.Text = sdr.GetString(1);
-                    // Decimal prices are shown truncated to whole numbers.
-                    txtPrice.Text = Convert.ToInt32(sdr.GetDecimal(2)).ToString();
-                    txtWqty.Text = sdr.GetDouble(3).ToString();
-                    txtWprice.Text = Convert.ToInt32(sdr.GetDecimal(4)).ToString();
-                    ClassID = sdr.GetInt32(5);
-                    HylbarID = sdr.GetInt32(6);
-                    comboBox2.Text = sdr.GetString(7);
-                    BNXAT = sdr.GetBoolean(8);
-                    txtCost.Text = Convert.ToInt32(sdr.GetDecimal(9)).ToString();
-                }
-                con.Close();
-                if (txtID.Text != "")
-                {
-                    
-                    SqlCommand TBarcode = new SqlCommand("SELECT BarCode FROM Barcode WHERE ItemID= @id", con);
-                    TBarcode.Parameters.AddWithValue("@id", txtID.Text);
-                    con.Open();
-                    SqlDataReader sdrCode = TBarcode.ExecuteReader();
-                    while (sdrCode.Read())
-                    {
-                        BarCodeLbox.Items.Add(sdrCode["BarCode"]);
-                    }
-                    con.Close();
-                    if (ClassID > 0)
-                    {
-                        SqlCommand TClassname = new SqlCommand("SELECT ClassName FROM Class WHERE ID= '" + ClassID.ToString() + "'", con);
-                        con.Open();
-                        SqlDataReader sdr1 = TClassname.ExecuteReader();
-                        while (sdr1.Read())
-                        {
-                            ComClass.Text = sdr1.GetString(0);
-                        }
-                        con.Close();
-                    }
-                    if (HylbarID > 0)
-                    { 
-                        SqlCommand THylbarname = new SqlCommand("SELECT HylbarName FROM Hylbar WHERE ID= " + HylbarID.ToString(), con);
-                        con.Open();
-                        SqlDataReader sdr2 = THylbarname.ExecuteReader();
-                        while (sdr2.Read())
-                        {
-                            ComboHylbar.Text = sdr2.GetString(0);
-                        }
-                        con.Close();
-                    }
-                    else
-                    {
-                        ComboHylbar.SelectedIndex = -1;
-                    }
-                    // Items flagged ENXAT cannot have their name or unit changed and cannot get
-                    // generated barcodes.
-                    if(BNXAT)
-                    {
-                        NewBarCode.Enabled = false;
-                        txtName.Enabled = false;
-                        comboBox2.Enabled = false;
-                    }
-                    else
-                    {
-                        NewBarCode.Enabled = true;
-                        txtName.Enabled = true;
-                        comboBox2.Enabled = true;
-                    }
-                    ChNXAT.Checked = BNXAT;
-                    DelItem.Enabled = true;
-                    btEdit.Enabled = true;
-                    View();
-                    // Marks the form as editing an existing item, so the next save runs UPDATE.
-                    b = true;
-
-                    // Current stock is the sum of all ActionItem quantities. With no rows, SUM
-                    // gives NULL and the box shows an empty string. The field is read-only for
-                    // existing items.
-                    SqlDataAdapter adaptor = new SqlDataAdapter("SELECT sum(Qty) from ActionItem WHERE ItemID = @id", con);
-                    adaptor.SelectCommand.Parameters.AddWithValue("@id", txtID.Text);
-                    DataTable dt = new DataTable();
-                    adaptor.Fill(dt);
-                    txtUld.Text=Convert.ToString(dt.Rows[0][0].ToString());
-                    txtUld.Enabled = false;
-
-                }
-                else
-                {
-                    MessageBox.Show("Энэ код бүртгэлгүй байна", "Анхаар", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-
-                }
-                txtNewCode.Text = "";
-                TxtBBsearch.Text = "";
-
-                // The cost field shows only when cost is 0, so a missing cost can be entered.
-                // After a failed search the text stays as ItemClear left it.
-                if (txtCost.Text == "0")
-                {
-                    txtCost.Visible = true;
-                    lbAune.Visible = true;
-                }
-                else
-                {
-                    txtCost.Visible = false;
-                    lbAune.Visible = false;
-                }
-            }
-        }
-        private void TxtBBsearch_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            Regex rgx = new Regex("[^A-Z^a-z^0-9^+^\\-^.^ ^*^/^\\b^\\r\\n]");
-            if (rgx.IsMatch(e.KeyChar.ToString()))
-            {
-                e.Handled = true;
-            }
-            else
-            if (e.KeyChar == 13)
-            {
-                TSearch(TxtBBsearch.Text);
-            }
-        }
-        private void DGItem_MouseClick(object sender, MouseEventArgs e)
-        {
-            if (e.Button == MouseButtons.Right)
-            {
-                // The right-clicked row is selected and its index kept in ind, which the menu
-                // handler reads later.
-                if (DGItem.HitTest(e.X, e.Y).RowIndex != -1)
-                {
-                    DataGridView.HitTestInfo htInfo = DGItem.HitTest(e.X, e.Y);
-                    DGItem.ClearSelection();
-                    DGItem.Rows[htInfo.RowIndex].Selected = true;
-                    ind = DGItem.HitTest(e.X, e.Y).RowIndex;
-                    // A new menu and handler are built on every right click.
-                    ContextMenuStrip contxtMenu = new ContextMenuStrip();
-                    contxtMenu.Items.Add("Бараа засварлах").Name = "Edit";
-                    contxtMenu.Items.Add("Борлуулалт шүүх").Name = "Filter";
-                    contxtMenu.Items.Add("Орлого, Зарлага").Name = "Income";
-                    contxtMenu.Show(DGItem, new Point(e.X, e.Y));
-                    contxtMenu.ItemClicked += new ToolStripItemClickedEventHandler(ItemEdit);
-                }
-
-            }
-        }
-        private void ItemEdit(object sender, System.Windows.Forms.ToolStripItemClickedEventArgs e)
-        {
-            // Grid columns used: 1 = item ID, 2 = barcode, 3 = name, 4 = price, 11 = cost.
-            switch (e.ClickedItem.Name.ToString())
-            {
-                case "Edit":
-                    TabControl1.SelectTab(tabPage3);
-                    TxtBBsearch.Text = DGItem.Rows[ind].Cells[2].Value.ToString();
-                    TSearch(TxtBBsearch.Text);
-                    txtPrice.Focus();
-                    break;
-                case "Filter":
-                    TabControl1.SelectTab(tabPage5);
-                    TxtBBorluulalt.Text = DGItem.Rows[ind].Cells[2].Value.ToString();
-                    Svalue = DGItem.Rows[ind].Cells[1].Value.ToString();
-                    SalesItem();
-                    break;
-                case "Income":
-                    TabControl1.SelectTab(tabPage7);
-                    OID.Text = DGItem.Rows[ind].Cells[1].Value.ToString();
-                    OName.Text = DGItem.Rows[ind].Cells[3].Value.ToString();
-                    txtOUne.Text = Convert.ToInt32(DGItem.Rows[ind].Cells[4].Value).ToString();
-                    // Both price and cost are kept so RbIncome can switch the unit price without
-                    // going back to the grid.
-                    ItemPrice = Convert.ToInt32(DGItem.Rows[ind].Cells[4].Value).ToString();
-
-                    // For income the unit price is the cost; otherwise it is the sale price.
-                    if (RbIncome.Checked)
-                    {
-                        txtOUne.Text = Convert.ToInt32(DGItem.Rows[ind].Cells[11].Value).ToString();
-                        ItemCost = Convert.ToInt32(DGItem.Rows[ind].Cells[11].Value).ToString();
-                    }
-                    // A zero unit price sends focus to the price box; otherwise focus goes to
-                    // quantity.
-                    if (txtOUne.Text == "0")
-                    {
-                        txtOUne.Focus();
-                    }
-                    else
-                    {
-                        TxtOToo.Focus();
-                    }
-                    break;
-            }
-        }
-        private void RbIncome_CheckedChanged(object sender, EventArgs e)
-        {
-           // Swaps between the values saved by ItemEdit. Both are empty until a row has been
-           // opened from the context menu.
-           if(RbIncome.Checked) 
-           {
-                txtOUne.Text = ItemCost;
-           }
-           else
-                txtOUne.Text = ItemPrice;
-
-            if (txtOUne.Text == "0")
-            {
-                txtOUne.Focus();
-            }
-            else
-            {
-                TxtOToo.Focus();
-            }
-        }
-        private void USB_Cam_Click(object sender, EventArgs e)
-        {
-            // While capturing, the browse and delete buttons are hidden so only BtPcSend can stop
-            // the camera.
-            webcam = new WebCam();
-            webcam.InitializeWebCam(ref pictureBox1);
-            webcam.Start();
-            USB_Cam.Visible = false;
-            BtBrowse.Visible = false;
-            BtDelete.Visible = false;
-            BtPcSend.Visible = true;
-        }
-        private void BtPcSend_Click(object sender, EventArgs e)
-        {
-            webcam.Stop();
-            BtPcSend.Visible = false;
-            USB_Cam.Visible = true;
-            BtBrowse.Visible = true;
-            BtDelete.Visible = true;
-        }
-        private void BtBrowse_Click(object sender, EventArgs e)
-        {
-            OpenFileDialog opt = new OpenFileDialog
-            {
-                Filter = "JPG Files(*.jpg)|*.jpg|PNG Files(*.png)|*.png|All Files(*.*)|*.*"
-            };
-            if (opt.ShowDialog() == DialogResult.OK)
-            {
-                imgLocation = opt.FileName.ToString();
-                // Loaded by path. The image is re-encoded as JPEG when the item is saved.
-                pictureBox1.ImageLocation = imgLocation;
-            }
-        }
-        private void BtDelete_Click(object sender, EventArgs e)
-        {
-            DialogResult dialogResult = MessageBox.Show("Энэ барааны зураг устгах гэж байна. /Устгах бол YES /", "Анхааруулга", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
-            if (dialogResult == DialogResult.Yes)
-            {
-                // The stored photo is cleared in the database immediately, without waiting for
-                // Save.
-                pictureBox1.Image = null;
-                imgLocation = "";
-                SqlCommand update = new SqlCommand("UPDATE Item SET Pic= null WHERE ItemID= @id", con);
-                update.Parameters.AddWithValue("@id", txtID.Text);
-                con.Open();
-                update.ExecuteNonQuery();
-                con.Close();
-                BtDelete.Enabled = false;
-            }
-        }
-        private void View()
-        {
-            con.Open();
-            SqlCommand cmd = new SqlCommand("SELECT Pic  FROM Item WHERE ItemID = @id", con);
-            cmd.Parameters.AddWithValue("@id", txtID.Text);
-            // A NULL Pic shows no photo. Otherwise the bytes are read with a second query.
-            if (cmd.ExecuteScalar() is DBNull)
-            {
-                pictureBox1.Image = null;
-            }
-            else
-            {
-                byte[] b = (byte[])cmd.ExecuteScalar();
-                MemoryStream ms = new MemoryStream(b);
-                pictureBox1.Image = Image.FromStream(ms);
-            }
-            con.Close();
-            // Delete is enabled only when a photo is shown.
-            if (pictureBox1.Image == null)
-            {
-                BtDelete.Enabled = false;
-            }
-            else
-            {
-                BtDelete.Enabled = true;
-            }
-        }
-        private void TxtSearch_Enter(object sender, EventArgs e)
-        {
-            English();
-        }
-        private void TxtSearch_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            Regex rgx = new Regex("[^A-Z^a-z^0-9^+^\\-^.^ ^*^/^\\b^\\r\\n]");
-            if (rgx.IsMatch(e.KeyChar.ToString()))
-            {
-                e.Handled = true;
-            }
-            else
-            if (e.KeyChar == 13)
-            {
-                SqlCommand Barcode = new SqlCommand("SELECT ItemID, CodeType FROM Barcode WHERE Barcode=@code", con);
-                Barcode.Parameters.AddWithValue("@code", TxtSearch.Text);
-                con.Open();
-                SqlDataReader sdr = Barcode.ExecuteReader();
-                // If a barcode matches several rows, the last one read wins.
-                if (sdr.HasRows)
-                {
-                    string id2 = "";
-
-                    while (sdr.Read())
-                    {
-                        id2 = sdr.GetInt32(0).ToString();
-                        BarCodeType = sdr.GetString(1);
-                    }
-                    // The connection is closed before Search runs, since Search may open it again.
-                    con.Close();
-                    Search(id2);
-                    TxtSearch.Text = "";
-                }
-                else
-                {
-                    // timer2 is started before the blocking message box, so it runs while the box
-                    // is open.
-                    timer2.Interval = 1000;
-                    timer2.Enabled = true;
-                    MessageBox.Show("Энэ код бүртгэлгүй байна", "Анхаар", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    con.Close();
-                    TxtSearch.Text = "";
-                }
-            }
         }
     }
 }

@@ -5,20 +5,13 @@ using System.Net.Http;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
 using System.Threading;
-using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Newtonsoft.Json;
 using RestSharp;
-using System.Web.Script.Serialization;
-using WebCam_Capture;
 using ZXing;
 using Microsoft.Win32;
-using System.Data.SqlClient;
-using System.IO.Ports;
-using CrystalDecisions.CrystalReports.Engine;
 using ClosedXML.Excel;
-using FoxLearn.License;
 using Microsoft.VisualBasic;
 using Image = System.Drawing.Image;
 using Point = System.Drawing.Point;
@@ -69,7 +62,7 @@ namespace Welledor
             DataGridViewCellStyle dataGridViewCellStyle33 = new DataGridViewCellStyle();
             TabControl1 = new TabControl();
             tabPage1 = new TabPage();
-            panel6 = new Panel();
+            PanHylbar = new Panel();
             ListBox1 = new ListBox();
             tabPage2 = new TabPage();
             DGItem = new DataGridView();
@@ -81,10 +74,9 @@ namespace Welledor
             WholePrice = new DataGridViewTextBoxColumn();
             ClassIDs = new DataGridViewTextBoxColumn();
             HylbarIDs = new DataGridViewTextBoxColumn();
-            Fhemj = new DataGridViewTextBoxColumn();
+            hemj = new DataGridViewTextBoxColumn();
             FENXAT = new DataGridViewCheckBoxColumn();
             Cost = new DataGridViewTextBoxColumn();
-            CodeType1 = new DataGridViewTextBoxColumn();
             panel11 = new Panel();
             btSendExcel = new Button();
             panUld = new Panel();
@@ -200,26 +192,26 @@ namespace Welledor
             label29 = new Label();
             lbTdun = new Label();
             DGVTItems = new DataGridView();
-            ItemI = new DataGridViewTextBoxColumn();
+            ItemIDs = new DataGridViewTextBoxColumn();
             dataGridViewTextBoxColumn1 = new DataGridViewTextBoxColumn();
-            TypeName = new DataGridViewTextBoxColumn();
+            BarCodes = new DataGridViewTextBoxColumn();
             ItemNam = new DataGridViewTextBoxColumn();
             dataGridViewTextBoxColumn3 = new DataGridViewTextBoxColumn();
-            Pric = new DataGridViewTextBoxColumn();
+            Prices = new DataGridViewTextBoxColumn();
             PriceAmounts = new DataGridViewTextBoxColumn();
-            UpdateDate1 = new DataGridViewTextBoxColumn();
-            PriceType1 = new DataGridViewTextBoxColumn();
-            label14 = new Label();
+            ItemUpdateDate = new DataGridViewTextBoxColumn();
+            PriceTypes = new DataGridViewTextBoxColumn();
+            SalesItemID = new DataGridViewTextBoxColumn();
+            LbSumView = new Label();
             txtBorlSum = new Label();
             DGTolon = new DataGridView();
+            SalesID = new DataGridViewTextBoxColumn();
             SalesNo = new DataGridViewTextBoxColumn();
             Time = new DataGridViewTextBoxColumn();
             WorkDate = new DataGridViewTextBoxColumn();
             TotalQty = new DataGridViewTextBoxColumn();
-            TotalVAT = new DataGridViewTextBoxColumn();
             TotalAmounts = new DataGridViewTextBoxColumn();
             Cash = new DataGridViewTextBoxColumn();
-            TotalNXAT = new DataGridViewTextBoxColumn();
             isPaid = new DataGridViewTextBoxColumn();
             UpdateDate0 = new DataGridViewTextBoxColumn();
             invoice = new DataGridViewTextBoxColumn();
@@ -273,8 +265,8 @@ namespace Welledor
             lbBaraanii_Too = new Label();
             dataGridView5 = new DataGridView();
             dataGridViewTextBoxColumn13 = new DataGridViewTextBoxColumn();
-            dataGridViewTextBoxColumn14 = new DataGridViewTextBoxColumn();
-            dataGridViewTextBoxColumn15 = new DataGridViewTextBoxColumn();
+            BarCode1 = new DataGridViewTextBoxColumn();
+            ItemName1 = new DataGridViewTextBoxColumn();
             Price_percent = new DataGridViewTextBoxColumn();
             dataGridViewCheckBoxColumn1 = new DataGridViewCheckBoxColumn();
             Zurag = new DataGridViewImageColumn();
@@ -316,14 +308,15 @@ namespace Welledor
             Qty = new DataGridViewTextBoxColumn();
             VAT = new DataGridViewTextBoxColumn();
             Amount = new DataGridViewTextBoxColumn();
-            hemj = new DataGridViewTextBoxColumn();
+            Unit = new DataGridViewTextBoxColumn();
             NXATdun = new DataGridViewTextBoxColumn();
             ENXAT = new DataGridViewCheckBoxColumn();
             PriceType = new DataGridViewTextBoxColumn();
-            CodeType = new DataGridViewTextBoxColumn();
+            CType = new DataGridViewTextBoxColumn();
             panel2 = new Panel();
-            Lbzero = new Label();
-            BtActivated = new Button();
+            Activat = new Label();
+            Trial = new Button();
+            BtCancel = new Button();
             btRefresh = new Button();
             panel4 = new Panel();
             Lestpanel = new Panel();
@@ -361,7 +354,8 @@ namespace Welledor
             шалгахToolStripMenuItem = new ToolStripMenuItem();
             AboutToolStripMenuItem = new ToolStripMenuItem();
             updateToolStripMenuItem = new ToolStripMenuItem();
-            activatedToolStripMenuItem = new ToolStripMenuItem();
+            listenzToolStripMenuItem = new ToolStripMenuItem();
+            тохиргооЦэсToolStripMenuItem = new ToolStripMenuItem();
             label4 = new Label();
             TxtSearch = new TextBox();
             timer1 = new System.Windows.Forms.Timer(components);
@@ -439,7 +433,7 @@ namespace Welledor
             // 
             tabPage1.BackColor = SystemColors.Control;
             tabPage1.BorderStyle = BorderStyle.Fixed3D;
-            tabPage1.Controls.Add(panel6);
+            tabPage1.Controls.Add(PanHylbar);
             tabPage1.Controls.Add(ListBox1);
             tabPage1.Font = new Font("Microsoft Sans Serif", 9.75F);
             tabPage1.ForeColor = Color.Black;
@@ -450,14 +444,15 @@ namespace Welledor
             tabPage1.TabIndex = 0;
             tabPage1.Text = "Хялбар товч";
             // 
-            // panel6
+            // PanHylbar
             // 
-            panel6.BackColor = Color.Azure;
-            panel6.Dock = DockStyle.Fill;
-            panel6.Location = new Point(100, 3);
-            panel6.Name = "panel6";
-            panel6.Size = new Size(526, 462);
-            panel6.TabIndex = 2;
+            PanHylbar.BackColor = Color.Azure;
+            PanHylbar.Dock = DockStyle.Fill;
+            PanHylbar.Location = new Point(100, 3);
+            PanHylbar.Name = "PanHylbar";
+            PanHylbar.SizeChanged += PanHylbar_SizeChanged;
+            PanHylbar.Size = new Size(526, 462);
+            PanHylbar.TabIndex = 2;
             // 
             // ListBox1
             // 
@@ -492,7 +487,7 @@ namespace Welledor
             DGItem.AllowUserToResizeRows = false;
             DGItem.BackgroundColor = SystemColors.Window;
             DGItem.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            DGItem.Columns.AddRange(new DataGridViewColumn[] { ItemID, BarCode, ItemName, Price, WholeQty, WholePrice, ClassIDs, HylbarIDs, Fhemj, FENXAT, Cost, CodeType1 });
+            DGItem.Columns.AddRange(new DataGridViewColumn[] { ItemID, BarCode, ItemName, Price, WholeQty, WholePrice, ClassIDs, HylbarIDs, hemj, FENXAT, Cost });
             DGItem.Dock = DockStyle.Fill;
             DGItem.GridColor = SystemColors.ActiveCaption;
             DGItem.Location = new Point(3, 90);
@@ -505,6 +500,7 @@ namespace Welledor
             DGItem.Click += DGItem_Click;
             DGItem.MouseClick += DGItem_MouseClick;
             DGItem.MouseDoubleClick += DGItem_MouseDoubleClick;
+            DGItem.KeyDown += DGItem_KeyDown;
             // 
             // ItemID
             // 
@@ -590,14 +586,14 @@ namespace Welledor
             HylbarIDs.Visible = false;
             HylbarIDs.Width = 150;
             // 
-            // Fhemj
+            // hemj
             // 
-            Fhemj.DataPropertyName = "Unit";
-            Fhemj.HeaderText = "хэмжээ";
-            Fhemj.MinimumWidth = 8;
-            Fhemj.Name = "Fhemj";
-            Fhemj.Visible = false;
-            Fhemj.Width = 150;
+            hemj.DataPropertyName = "Unit";
+            hemj.HeaderText = "хэмжээ";
+            hemj.MinimumWidth = 8;
+            hemj.Name = "hemj";
+            hemj.Visible = false;
+            hemj.Width = 150;
             // 
             // FENXAT
             // 
@@ -617,13 +613,6 @@ namespace Welledor
             Cost.HeaderText = "Авсан үнэ";
             Cost.Name = "Cost";
             Cost.Visible = false;
-            // 
-            // CodeType1
-            // 
-            CodeType1.DataPropertyName = "CodeType";
-            CodeType1.HeaderText = "CodeType";
-            CodeType1.Name = "CodeType1";
-            CodeType1.Visible = false;
             // 
             // panel11
             // 
@@ -1940,7 +1929,8 @@ namespace Welledor
             DGVAvlaga.RowHeadersWidth = 62;
             DGVAvlaga.Size = new Size(218, 270);
             DGVAvlaga.TabIndex = 20;
-            DGVAvlaga.CellEndEdit += DGVAvlaga_CellEndEdit;
+            DGVAvlaga.CurrentCellDirtyStateChanged += DGVAvlaga_CurrentCellDirtyStateChanged;
+            DGVAvlaga.CellValueChanged += DGVAvlaga_CellValueChanged;
             // 
             // AID
             // 
@@ -2020,7 +2010,7 @@ namespace Welledor
             tabPage5.Controls.Add(label29);
             tabPage5.Controls.Add(lbTdun);
             tabPage5.Controls.Add(DGVTItems);
-            tabPage5.Controls.Add(label14);
+            tabPage5.Controls.Add(LbSumView);
             tabPage5.Controls.Add(txtBorlSum);
             tabPage5.Controls.Add(DGTolon);
             tabPage5.Controls.Add(panel16);
@@ -2087,7 +2077,7 @@ namespace Welledor
             DGVTItems.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             DGVTItems.BackgroundColor = SystemColors.Window;
             DGVTItems.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            DGVTItems.Columns.AddRange(new DataGridViewColumn[] { ItemI, dataGridViewTextBoxColumn1, TypeName, ItemNam, dataGridViewTextBoxColumn3, Pric, PriceAmounts, UpdateDate1, PriceType1 });
+            DGVTItems.Columns.AddRange(new DataGridViewColumn[] { ItemIDs, dataGridViewTextBoxColumn1, BarCodes, ItemNam, dataGridViewTextBoxColumn3, Prices, PriceAmounts, ItemUpdateDate, PriceTypes, SalesItemID });
             DGVTItems.Location = new Point(273, 70);
             DGVTItems.Name = "DGVTItems";
             DGVTItems.ReadOnly = true;
@@ -2099,15 +2089,15 @@ namespace Welledor
             DGVTItems.CellFormatting += DGVTItems_CellFormatting;
             DGVTItems.DoubleClick += DGVTItems_DoubleClick;
             // 
-            // ItemI
+            // ItemIDs
             // 
-            ItemI.DataPropertyName = "ItemID";
-            ItemI.HeaderText = "Сигмент";
-            ItemI.MinimumWidth = 8;
-            ItemI.Name = "ItemI";
-            ItemI.ReadOnly = true;
-            ItemI.Visible = false;
-            ItemI.Width = 150;
+            ItemIDs.DataPropertyName = "ItemID";
+            ItemIDs.HeaderText = "Сигмент";
+            ItemIDs.MinimumWidth = 8;
+            ItemIDs.Name = "ItemIDs";
+            ItemIDs.ReadOnly = true;
+            ItemIDs.Visible = false;
+            ItemIDs.Width = 150;
             // 
             // dataGridViewTextBoxColumn1
             // 
@@ -2119,15 +2109,15 @@ namespace Welledor
             dataGridViewTextBoxColumn1.Visible = false;
             dataGridViewTextBoxColumn1.Width = 80;
             // 
-            // TypeName
+            // BarCodes
             // 
-            TypeName.DataPropertyName = "BarCode";
-            TypeName.HeaderText = "Баркод";
-            TypeName.MinimumWidth = 8;
-            TypeName.Name = "TypeName";
-            TypeName.ReadOnly = true;
-            TypeName.Visible = false;
-            TypeName.Width = 70;
+            BarCodes.DataPropertyName = "BarCodes";
+            BarCodes.HeaderText = "Баркод";
+            BarCodes.MinimumWidth = 8;
+            BarCodes.Name = "BarCodes";
+            BarCodes.ReadOnly = true;
+            BarCodes.Visible = false;
+            BarCodes.Width = 70;
             // 
             // ItemNam
             // 
@@ -2149,18 +2139,18 @@ namespace Welledor
             dataGridViewTextBoxColumn3.ReadOnly = true;
             dataGridViewTextBoxColumn3.Width = 40;
             // 
-            // Pric
+            // Prices
             // 
-            Pric.DataPropertyName = "Price";
+            Prices.DataPropertyName = "Prices";
             dataGridViewCellStyle8.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle8.Format = "N0";
             dataGridViewCellStyle8.NullValue = null;
-            Pric.DefaultCellStyle = dataGridViewCellStyle8;
-            Pric.HeaderText = "Үнэ";
-            Pric.MinimumWidth = 8;
-            Pric.Name = "Pric";
-            Pric.ReadOnly = true;
-            Pric.Width = 50;
+            Prices.DefaultCellStyle = dataGridViewCellStyle8;
+            Prices.HeaderText = "Үнэ";
+            Prices.MinimumWidth = 8;
+            Prices.Name = "Prices";
+            Prices.ReadOnly = true;
+            Prices.Width = 50;
             // 
             // PriceAmounts
             // 
@@ -2175,40 +2165,49 @@ namespace Welledor
             PriceAmounts.ReadOnly = true;
             PriceAmounts.Width = 60;
             // 
-            // UpdateDate1
+            // ItemUpdateDate
             // 
-            UpdateDate1.DataPropertyName = "UpdateDate";
+            ItemUpdateDate.DataPropertyName = "UpdateDate";
             dataGridViewCellStyle10.Format = "d";
             dataGridViewCellStyle10.NullValue = null;
-            UpdateDate1.DefaultCellStyle = dataGridViewCellStyle10;
-            UpdateDate1.HeaderText = "ognoo";
-            UpdateDate1.MinimumWidth = 8;
-            UpdateDate1.Name = "UpdateDate1";
-            UpdateDate1.ReadOnly = true;
-            UpdateDate1.Visible = false;
-            UpdateDate1.Width = 150;
+            ItemUpdateDate.DefaultCellStyle = dataGridViewCellStyle10;
+            ItemUpdateDate.HeaderText = "ognoo";
+            ItemUpdateDate.MinimumWidth = 8;
+            ItemUpdateDate.Name = "ItemUpdateDate";
+            ItemUpdateDate.ReadOnly = true;
+            ItemUpdateDate.Visible = false;
+            ItemUpdateDate.Width = 150;
             // 
-            // PriceType1
+            // PriceTypes
             // 
-            PriceType1.DataPropertyName = "PriceType";
-            PriceType1.HeaderText = "PriceType";
-            PriceType1.MinimumWidth = 8;
-            PriceType1.Name = "PriceType1";
-            PriceType1.ReadOnly = true;
-            PriceType1.Visible = false;
-            PriceType1.Width = 150;
+            PriceTypes.DataPropertyName = "PriceTypes";
+            PriceTypes.HeaderText = "PriceType";
+            PriceTypes.MinimumWidth = 8;
+            PriceTypes.Name = "PriceTypes";
+            PriceTypes.ReadOnly = true;
+            PriceTypes.Visible = false;
+            PriceTypes.Width = 150;
             // 
-            // label14
+            // SalesItemID
             // 
-            label14.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            label14.AutoSize = true;
-            label14.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 204);
-            label14.ForeColor = Color.Black;
-            label14.Location = new Point(63, 451);
-            label14.Name = "label14";
-            label14.Size = new Size(86, 13);
-            label14.TabIndex = 162;
-            label14.Text = "Борлуулсан дүн";
+            SalesItemID.DataPropertyName = "SalesItemID";
+            SalesItemID.HeaderText = "SalesItemID";
+            SalesItemID.Name = "SalesItemID";
+            SalesItemID.ReadOnly = true;
+            SalesItemID.Visible = false;
+            // 
+            // LbSumView
+            // 
+            LbSumView.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            LbSumView.AutoSize = true;
+            LbSumView.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 204);
+            LbSumView.ForeColor = Color.Black;
+            LbSumView.Location = new Point(63, 451);
+            LbSumView.Name = "LbSumView";
+            LbSumView.Size = new Size(86, 13);
+            LbSumView.TabIndex = 162;
+            LbSumView.Text = "Борлуулсан дүн";
+            LbSumView.DoubleClick += LbSumView_DoubleClick;
             // 
             // txtBorlSum
             // 
@@ -2230,7 +2229,7 @@ namespace Welledor
             DGTolon.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
             DGTolon.BackgroundColor = SystemColors.Window;
             DGTolon.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            DGTolon.Columns.AddRange(new DataGridViewColumn[] { SalesNo, Time, WorkDate, TotalQty, TotalVAT, TotalAmounts, Cash, TotalNXAT, isPaid, UpdateDate0, invoice, CompTin });
+            DGTolon.Columns.AddRange(new DataGridViewColumn[] { SalesID, SalesNo, Time, WorkDate, TotalQty, TotalAmounts, Cash, isPaid, UpdateDate0, invoice, CompTin });
             DGTolon.Location = new Point(20, 70);
             DGTolon.Name = "DGTolon";
             DGTolon.ReadOnly = true;
@@ -2240,6 +2239,14 @@ namespace Welledor
             DGTolon.Size = new Size(225, 376);
             DGTolon.TabIndex = 160;
             DGTolon.Click += DGTolon_Click;
+            // 
+            // SalesID
+            // 
+            SalesID.DataPropertyName = "SalesID";
+            SalesID.HeaderText = "SalesID";
+            SalesID.Name = "SalesID";
+            SalesID.ReadOnly = true;
+            SalesID.Visible = false;
             // 
             // SalesNo
             // 
@@ -2283,20 +2290,6 @@ namespace Welledor
             TotalQty.ReadOnly = true;
             TotalQty.Width = 40;
             // 
-            // TotalVAT
-            // 
-            TotalVAT.DataPropertyName = "TotalVAT";
-            dataGridViewCellStyle13.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dataGridViewCellStyle13.Format = "N0";
-            dataGridViewCellStyle13.NullValue = null;
-            TotalVAT.DefaultCellStyle = dataGridViewCellStyle13;
-            TotalVAT.HeaderText = "НӨТ";
-            TotalVAT.MinimumWidth = 8;
-            TotalVAT.Name = "TotalVAT";
-            TotalVAT.ReadOnly = true;
-            TotalVAT.Visible = false;
-            TotalVAT.Width = 60;
-            // 
             // TotalAmounts
             // 
             TotalAmounts.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
@@ -2319,16 +2312,6 @@ namespace Welledor
             Cash.ReadOnly = true;
             Cash.Visible = false;
             Cash.Width = 150;
-            // 
-            // TotalNXAT
-            // 
-            TotalNXAT.DataPropertyName = "TotalNXAT";
-            TotalNXAT.HeaderText = "НХАТ";
-            TotalNXAT.MinimumWidth = 8;
-            TotalNXAT.Name = "TotalNXAT";
-            TotalNXAT.ReadOnly = true;
-            TotalNXAT.Visible = false;
-            TotalNXAT.Width = 150;
             // 
             // isPaid
             // 
@@ -2974,7 +2957,7 @@ namespace Welledor
             dataGridViewCellStyle21.WrapMode = DataGridViewTriState.True;
             dataGridView5.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle21;
             dataGridView5.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            dataGridView5.Columns.AddRange(new DataGridViewColumn[] { dataGridViewTextBoxColumn13, dataGridViewTextBoxColumn14, dataGridViewTextBoxColumn15, Price_percent, dataGridViewCheckBoxColumn1, Zurag });
+            dataGridView5.Columns.AddRange(new DataGridViewColumn[] { dataGridViewTextBoxColumn13, BarCode1, ItemName1, Price_percent, dataGridViewCheckBoxColumn1, Zurag });
             dataGridView5.Location = new Point(20, 94);
             dataGridView5.Name = "dataGridView5";
             dataGridView5.RowHeadersVisible = false;
@@ -2989,17 +2972,17 @@ namespace Welledor
             dataGridViewTextBoxColumn13.Visible = false;
             dataGridViewTextBoxColumn13.Width = 90;
             // 
-            // dataGridViewTextBoxColumn14
+            // BarCode1
             // 
-            dataGridViewTextBoxColumn14.HeaderText = "BarCode";
-            dataGridViewTextBoxColumn14.Name = "dataGridViewTextBoxColumn14";
-            dataGridViewTextBoxColumn14.ReadOnly = true;
+            BarCode1.HeaderText = "BarCode";
+            BarCode1.Name = "BarCode1";
+            BarCode1.ReadOnly = true;
             // 
-            // dataGridViewTextBoxColumn15
+            // ItemName1
             // 
-            dataGridViewTextBoxColumn15.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            dataGridViewTextBoxColumn15.HeaderText = "Барааны нэр";
-            dataGridViewTextBoxColumn15.Name = "dataGridViewTextBoxColumn15";
+            ItemName1.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            ItemName1.HeaderText = "Барааны нэр";
+            ItemName1.Name = "ItemName1";
             // 
             // Price_percent
             // 
@@ -3437,7 +3420,7 @@ namespace Welledor
             dataGridView1.AllowUserToResizeRows = false;
             dataGridView1.BackgroundColor = Color.White;
             dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            dataGridView1.Columns.AddRange(new DataGridViewColumn[] { ID, Code, Baraa, Une, Qty, VAT, Amount, hemj, NXATdun, ENXAT, PriceType, CodeType });
+            dataGridView1.Columns.AddRange(new DataGridViewColumn[] { ID, Code, Baraa, Une, Qty, VAT, Amount, Unit, NXATdun, ENXAT, PriceType, CType });
             dataGridView1.Dock = DockStyle.Fill;
             dataGridView1.EditMode = DataGridViewEditMode.EditOnF2;
             dataGridView1.Location = new Point(0, 0);
@@ -3530,13 +3513,13 @@ namespace Welledor
             Amount.ReadOnly = true;
             Amount.Width = 70;
             // 
-            // hemj
+            // Unit
             // 
-            hemj.HeaderText = "хэмжигдэхүүн";
-            hemj.MinimumWidth = 8;
-            hemj.Name = "hemj";
-            hemj.Visible = false;
-            hemj.Width = 150;
+            Unit.HeaderText = "хэмжигдэхүүн";
+            Unit.MinimumWidth = 8;
+            Unit.Name = "Unit";
+            Unit.Visible = false;
+            Unit.Width = 150;
             // 
             // NXATdun
             // 
@@ -3565,17 +3548,18 @@ namespace Welledor
             PriceType.Visible = false;
             PriceType.Width = 150;
             // 
-            // CodeType
+            // CType
             // 
-            CodeType.HeaderText = "CodeType";
-            CodeType.Name = "CodeType";
-            CodeType.Visible = false;
+            CType.HeaderText = "CType";
+            CType.Name = "CType";
+            CType.Visible = false;
             // 
             // panel2
             // 
             panel2.BackColor = SystemColors.MenuHighlight;
-            panel2.Controls.Add(Lbzero);
-            panel2.Controls.Add(BtActivated);
+            panel2.Controls.Add(Activat);
+            panel2.Controls.Add(Trial);
+            panel2.Controls.Add(BtCancel);
             panel2.Controls.Add(btRefresh);
             panel2.Controls.Add(panel4);
             panel2.Controls.Add(RowCount);
@@ -3588,29 +3572,42 @@ namespace Welledor
             panel2.Size = new Size(1164, 93);
             panel2.TabIndex = 61;
             // 
-            // Lbzero
+            // Activat
             // 
-            Lbzero.AutoSize = true;
-            Lbzero.Location = new Point(421, 63);
-            Lbzero.Name = "Lbzero";
-            Lbzero.Size = new Size(10, 13);
-            Lbzero.TabIndex = 177;
-            Lbzero.Text = ".";
-            Lbzero.Visible = false;
-            Lbzero.DoubleClick += Lbzero_DoubleClick;
+            Activat.AutoSize = true;
+            Activat.Location = new Point(421, 63);
+            Activat.Name = "Activat";
+            Activat.Size = new Size(10, 13);
+            Activat.TabIndex = 177;
+            Activat.Text = ".";
+            Activat.Visible = false;
+            Activat.MouseDoubleClick += Activat_MouseDoubleClick;
             // 
-            // BtActivated
+            // Trial
             // 
-            BtActivated.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            BtActivated.ForeColor = Color.DarkCyan;
-            BtActivated.Location = new Point(437, 58);
-            BtActivated.Name = "BtActivated";
-            BtActivated.Size = new Size(69, 23);
-            BtActivated.TabIndex = 176;
-            BtActivated.Text = "Activated";
-            BtActivated.UseVisualStyleBackColor = true;
-            BtActivated.Visible = false;
-            BtActivated.Click += BtActivated_Click;
+            Trial.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            Trial.ForeColor = Color.DarkCyan;
+            Trial.Location = new Point(437, 58);
+            Trial.Name = "Trial";
+            Trial.Size = new Size(69, 23);
+            Trial.TabIndex = 176;
+            Trial.Text = "Trial";
+            Trial.UseVisualStyleBackColor = true;
+            Trial.Visible = false;
+            Trial.Click += Trial_Click;
+            // 
+            // BtCancel
+            // 
+            BtCancel.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            BtCancel.ForeColor = Color.DarkCyan;
+            BtCancel.Location = new Point(512, 58);
+            BtCancel.Name = "BtCancel";
+            BtCancel.Size = new Size(69, 23);
+            BtCancel.TabIndex = 178;
+            BtCancel.Text = "Cancel";
+            BtCancel.UseVisualStyleBackColor = true;
+            BtCancel.Visible = false;
+            BtCancel.Click += BtCancel_Click;
             // 
             // btRefresh
             // 
@@ -3708,6 +3705,7 @@ namespace Welledor
             sebPassword.Text = "Идэвхижүүлэх код оруулна уу";
             sebPassword.Visible = false;
             sebPassword.Click += SebPassword_Click;
+            sebPassword.TextChanged += SebPassword_TextChanged;
             // 
             // lblDays
             // 
@@ -4009,7 +4007,7 @@ namespace Welledor
             // 
             // comandToolStripMenuItem
             // 
-            comandToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { баримтИлгээхToolStripMenuItem, мэдээлэлToolStripMenuItem, шалгахToolStripMenuItem, AboutToolStripMenuItem, updateToolStripMenuItem, activatedToolStripMenuItem });
+            comandToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { баримтИлгээхToolStripMenuItem, мэдээлэлToolStripMenuItem, шалгахToolStripMenuItem, AboutToolStripMenuItem, updateToolStripMenuItem, listenzToolStripMenuItem, тохиргооЦэсToolStripMenuItem });
             comandToolStripMenuItem.Name = "comandToolStripMenuItem";
             comandToolStripMenuItem.Size = new Size(69, 49);
             comandToolStripMenuItem.Text = "Comand";
@@ -4055,13 +4053,20 @@ namespace Welledor
             updateToolStripMenuItem.Text = "Update";
             updateToolStripMenuItem.Click += UpdateToolStripMenuItem_Click;
             // 
-            // activatedToolStripMenuItem
+            // listenzToolStripMenuItem
             // 
-            activatedToolStripMenuItem.Name = "activatedToolStripMenuItem";
-            activatedToolStripMenuItem.ShortcutKeys = Keys.F9 | Keys.Shift | Keys.Control;
-            activatedToolStripMenuItem.Size = new Size(213, 22);
-            activatedToolStripMenuItem.Text = "Activated";
-            activatedToolStripMenuItem.Click += ActivatedToolStripMenuItem_Click;
+            listenzToolStripMenuItem.Name = "listenzToolStripMenuItem";
+            listenzToolStripMenuItem.ShortcutKeys = Keys.F9 | Keys.Shift | Keys.Control;
+            listenzToolStripMenuItem.Size = new Size(213, 22);
+            listenzToolStripMenuItem.Text = "Activated";
+            listenzToolStripMenuItem.Click += ListenzToolStripMenuItem_Click;
+            // 
+            // тохиргооЦэсToolStripMenuItem
+            // 
+            тохиргооЦэсToolStripMenuItem.Name = "тохиргооЦэсToolStripMenuItem";
+            тохиргооЦэсToolStripMenuItem.Size = new Size(213, 22);
+            тохиргооЦэсToolStripMenuItem.Text = "Тохиргоо";
+            тохиргооЦэсToolStripMenuItem.Click += Tohirgoo_Click;
             // 
             // label4
             // 
@@ -4111,6 +4116,7 @@ namespace Welledor
             Text = "WELLEDOR Касс";
             WindowState = FormWindowState.Maximized;
             Load += Kass_Load;
+            Shown += Kass_Shown;
             TabControl1.ResumeLayout(false);
             tabPage1.ResumeLayout(false);
             tabPage2.ResumeLayout(false);

@@ -28,7 +28,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RestSharp;
 using SQLitePCL;
-using Tulpar;
 using Welledor.Class.Data;
 using Application = System.Windows.Forms.Application;
 using Button = System.Windows.Forms.Button;
@@ -211,6 +210,7 @@ LIMIT 1;";
                 NewBarCode.Enabled = false;
                 DelItem.Enabled = true;
                 btEdit.Enabled = true;
+                b = true;
 
                 // View reads PicUrl by txtID, so it must run after txtID has been filled.
                 View(); // image

@@ -870,23 +870,6 @@ namespace Welledor
             lbTdun.Text = string.Format("{0:#,###0}", double.Parse(lbTdun.Text));
         }
 
-        private void DGVTItems_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
-        {
-
-            if (DGVTItems.SelectedCells.Count > 0)
-            {
-                DataGridViewCell cell = (DataGridViewCell)DGVTItems.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                // The tooltip takes the first 10 characters of column 7; a shorter value makes
-                // Substring throw.
-                cell.ToolTipText = DGVTItems.Rows[e.RowIndex].Cells[7].Value.ToString().Substring(0, 10);
-                
-                
-            }
-
-        }
-
-
-
         //======= ТООЛЛОГО=========
         private void BtStfilter_Click(object sender, EventArgs e)
         {

@@ -432,6 +432,21 @@ WHERE WorkDate BETWEEN @d1 AND @d2
             }
         }
 
+        private void DGVTItems_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+
+            if (DGVTItems.SelectedCells.Count > 0)
+            {
+                DataGridViewCell cell = (DataGridViewCell)DGVTItems.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                // The tooltip takes the first 10 characters of column 7; a shorter value makes
+                // Substring throw.
+                cell.ToolTipText = DGVTItems.Rows[e.RowIndex].Cells[7].Value.ToString().Substring(0, 10);
+                
+                
+            }
+
+        }
+
         private void OfilterDGV_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (OfilterDGV.SelectedCells.Count > 0)

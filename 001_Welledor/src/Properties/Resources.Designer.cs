@@ -38,5 +38,35 @@ namespace Welledor.Properties {
                 return ((System.Drawing.Bitmap)(ResourceManager.GetObject("Benjigarner_Softdimension_Excel")));
             }
         }
+        
+        internal static System.Drawing.Bitmap Save {
+            get {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("Save")));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Recycle_Bin {
+            get {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("Recycle_Bin")));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Pixelmixer_Basic_Print {
+            get {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("Pixelmixer_Basic_Print")));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap help1 {
+            get {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("help1")));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap _8509797 {
+            get {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("_8509797")));
+            }
+        }
     }
 }
