@@ -481,9 +481,9 @@ namespace Welledor
             DialogResult dialogResult = MessageBox.Show("Энэ барааг устгах гэж байна. /Устгах бол YES /", "Анхааруулга", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
             if (dialogResult == DialogResult.Yes)
             {
-                // The item row is deleted first and then its barcodes, each on its own connection
-                // open.
-                SqliteCommand action = new SqliteCommand("DELETE FROM Item WHERE itemID = @id", conn);
+                // The item's stock rows go first, since ActionItem restricts deleting its item; then
+                // the item and its barcodes, each on its own connection open.
+                SqliteCommand action = new SqliteCommand("DELETE FROM ActionItem WHERE ItemID = @id; DELETE FROM Item WHERE itemID = @id", conn);
                 action.Parameters.AddWithValue("@id", txtID.Text);
                 conn.Open();
                 action.ExecuteNonQuery();

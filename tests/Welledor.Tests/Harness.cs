@@ -50,6 +50,23 @@ namespace Welledor.Tests
         public static object Call(object o, string name, params object[] args) =>
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
 
+        /// <summary>The main window as the program starts it, on a new database.</summary>
+        public static Kass StartKass()
+        {
+            FreshDb();
+            var k = new Kass();
+            // Kass_Load starts timer2, which closes the next message box: its first tick passes here.
+            Modal.Run(() =>
+            {
+                k.Show();
+                for (int i = 0; i < 20; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            });
+            return k;
+        }
+
+        public static void Key(object o, string handler, char key) =>
+            Call(o, handler, o, new System.Windows.Forms.KeyPressEventArgs(key));
+
         /// <summary>A handler's call with plain event arguments.</summary>
         public static object Click(object o, string handler) => Call(o, handler, o, EventArgs.Empty);
     }
@@ -96,6 +113,15 @@ namespace Welledor.Tests
             if (f.GetType().FullName != "System.Windows.Forms.CommonDialog+DialogForm") return false;
             f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = path;
             f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            return true;
+        };
+
+        /// <summary>Answers a message box by its button (Yes, No, OK).</summary>
+        public static Func<Form, bool> Answer(string button) => f =>
+        {
+            var b = f.Controls.OfType<Button>().FirstOrDefault(x => x.Text == button);
+            if (b == null) return false;
+            b.PerformClick();
             return true;
         };
 
