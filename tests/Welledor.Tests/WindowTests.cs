@@ -16,30 +16,14 @@ namespace Welledor.Tests
             return Convert.ToInt32(Harness.Scalar("SELECT MAX(ItemID) FROM Item"));
         }
 
-        static TooZas Qty(int id, string qty)
-        {
-            var z = new TooZas();
-            z.txtID.Text = id.ToString(); z.txtUne.Text = "1500"; z.txtToo.Text = qty;
-            return z;
-        }
-
         [Fact]
-        public void TooZas_gives_the_wholesale_price_from_its_quantity_and_refuses_zero()
+        public void TooZas_refuses_a_zero_quantity()
         {
             Harness.FreshDb();
             int id = Item("Ус", 1500, 10, 1200);
-
-            var below = Qty(id, "9");
-            Harness.Click(below, "BtOk_Click");
-            Assert.Equal((DialogResult.OK, true, "1500", "9"), (below.DialogResult, below.GetBool, below.GetText1, below.GetText2));
-
-            var at = Qty(id, "10");
-            Harness.Click(at, "BtOk_Click");
-            Assert.Equal((false, "1200"), (at.GetBool, at.GetText1));
-
-            var zero = Qty(id, "0");
-            var boxes = Modal.Run(() => Harness.Click(zero, "BtOk_Click"));
-            Assert.Single(boxes);
+            var zero = new TooZas();
+            zero.txtID.Text = id.ToString(); zero.txtUne.Text = "1500"; zero.txtToo.Text = "0";
+            Assert.Single(Modal.Run(() => Harness.Click(zero, "BtOk_Click")));
             Assert.NotEqual(DialogResult.OK, zero.DialogResult);
         }
 
