@@ -5,23 +5,35 @@ using Xunit;
 
 namespace Welledor.Tests
 {
-    public class SettingsTests
+    public class SettingsTests : IClassFixture<KassFixture>
     {
+        readonly Kass k;
+        public SettingsTests(KassFixture f) { k = f.Kass; }
+
+        /// <summary>Opens the settings window from the main window's menu and works it.</summary>
+        void Settings(Action<Tohirgoo> work)
+        {
+            using (new PosApi())
+                Modal.Run(() => Harness.Click(k, "Tohirgoo_Click"), f =>
+                {
+                    if (!(f is Tohirgoo t)) return false;
+                    work(t);
+                    t.Close();
+                    return true;
+                });
+        }
+
         [Fact]
-        public void Store_name_is_saved_raised_and_outlasts_a_new_start()
+        public void Store_name_reaches_the_main_window_and_outlasts_a_new_start()
         {
             Harness.FreshDb();
-            string saved = null;
-            using (new PosApi())
-            using (var f = new Tohirgoo())
+            Settings(t =>
             {
-                f.OnSaved += n => saved = n;
-                Modal.Run(() => f.Show());
-                f.txtName.Text = "Нарны дэлгүүр";
-                Modal.Run(() => Harness.Click(f, "BtPassSave_Click"));
-                Assert.NotNull(f.Icon);
-            }
-            Assert.Equal("Нарны дэлгүүр", saved);
+                Assert.NotNull(t.Icon);
+                t.txtName.Text = "Нарны дэлгүүр";
+                Modal.Run(() => Harness.Click(t, "BtPassSave_Click"));
+            });
+            Assert.Equal("Нарны дэлгүүр", k.Bill_Name);
             Harness.Rebootstrap();
             Assert.Equal("Нарны дэлгүүр", Harness.Scalar("SELECT StoreName FROM AppConfig"));
         }
@@ -30,12 +42,8 @@ namespace Welledor.Tests
         public void Company_is_found_by_its_number_and_saved_with_its_district()
         {
             Harness.FreshDb();
-            using (new PosApi())
-            using (var f = new Tohirgoo())
+            Settings(f =>
             {
-                (string reg, string district, bool vat, bool city) got = default;
-                f.OnUserBurtgelSaved += (r, d, v, c) => got = (r, d, v, c);
-                Modal.Run(() => f.Show());
                 Harness.Field<TextBox>(f, "txtCompaniReg").Text = "6123456";
                 Assert.Equal("Нарны худалдаа ХХК", Harness.Field<Label>(f, "lbCompName").Text);
                 Harness.Field<ComboBox>(f, "ComBranch").SelectedValue = "25";
@@ -43,8 +51,8 @@ namespace Welledor.Tests
                 sub.SelectedIndex = -1;
                 sub.SelectedValue = "03";
                 Modal.Run(() => Harness.Click(f, "btSave_Click"));
-                Assert.Equal(("6123456", "2503", true, true), got);
-            }
+            });
+            Assert.Equal(("6123456", "2503", true, true), (Harness.Field<Label>(k, "label4").Text, Harness.Field<string>(k, "BAID"), Harness.Field<bool>(k, "Bnot"), Harness.Field<bool>(k, "NXAT")));
             Assert.Equal("2503", Harness.Scalar("SELECT AimCode FROM AppConfig"));
         }
     }
