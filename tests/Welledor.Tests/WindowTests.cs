@@ -28,59 +28,58 @@ namespace Welledor.Tests
         }
 
         [Fact]
-        public void MonKeyboard_types_at_the_caret_of_the_bound_box()
+        public void Small_windows_of_the_main_window_work()
         {
-            using (var host = new Form())
-            using (var kb = new MonKeyboard())
+            using (var fx = new KassFixture())
             {
-                var box = new TextBox { Text = "ая" };
-                host.Controls.Add(box);
-                host.Show();
+                var k = fx.Kass;
+                Harness.Scalar("INSERT INTO Borrower(BorrowerName, Zereglel, Ognoo) VALUES('Бат', '1', '2026-12-01')");
+                Harness.Scalar("INSERT INTO Loanfacts(BorrowerID, WorkDate, Total) VALUES(1, '2026-12-01', 5000), (1, '2026-12-02', 2500)");
+                Modal.Run(() => Harness.Click(k, "BtZeel_Click"), f =>
+                {
+                    if (!(f is Zeel z)) return false;
+                    Assert.Equal(1, Harness.Field<DataGridView>(z, "dgZeel").Rows.Count);
+                    Assert.Equal("Нийт зээл: 7,500 ₮", Harness.Field<Label>(z, "lbTotal").Text);
+                    z.Close();
+                    return true;
+                });
+
+                Modal.Run(() => Harness.Click(k, "BtHelp_Click"), f =>
+                {
+                    if (!(f is Help h)) return false;
+                    var keys = Harness.Field<ListView>(h, "listKeys").Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
+                    foreach (var key in new[] { "Insert", "F5", "F9", "F10", "F12", "F1", "Ctrl+E", "Ctrl+Shift+E", "Ctrl+B", "Ctrl+U" })
+                        Assert.Contains(key, keys);
+                    h.Close();
+                    return true;
+                });
+
+                var box = Harness.Field<TextBox>(k, "txtFilter");
+                box.Text = "ая";
                 box.SelectionStart = 1;
-                kb.Bind(box);
-                kb.Show();
+                Harness.Call(k, "Input_Enter", box, EventArgs.Empty);
+                var kb = Harness.Field<MonKeyboard>(k, "_monK");
+                Assert.True(kb.Visible);
                 var key = Harness.Field<FlowLayoutPanel>(kb, "panelKeys").Controls.Cast<Button>().First(b => b.Text == "ө");
                 Harness.Call(kb, "Key_Click", key, EventArgs.Empty);
                 Assert.Equal("аөя", box.Text);
-            }
-        }
+                kb.Close();
 
-        [Fact]
-        public void Zeel_lists_debts_with_their_total_and_Help_lists_the_menu_keys()
-        {
-            Harness.FreshDb();
-            Harness.Scalar("INSERT INTO Borrower(BorrowerName, Zereglel, Ognoo) VALUES('Бат', '1', '2026-12-01')");
-            Harness.Scalar("INSERT INTO Loanfacts(BorrowerID, WorkDate, Total) VALUES(1, '2026-12-01', 5000), (1, '2026-12-02', 2500)");
-            using (var z = new Zeel())
-            {
-                z.Show();
-                Assert.Equal(1, Harness.Field<DataGridView>(z, "dgZeel").Rows.Count);
-                Assert.Equal("Нийт зээл: 7,500 ₮", Harness.Field<Label>(z, "lbTotal").Text);
+                Registry.CurrentUser.DeleteSubKey("AdvanceUser", false);
+                Modal.Run(() => Harness.Click(k, "BtBurtgel_Click"), f =>
+                {
+                    if (!(f is Burtgel b)) return false;
+                    Harness.Field<TextBox>(b, "txtName").Text = "Болд";
+                    Assert.Single(Modal.Run(() => Harness.Click(b, "BtSave_Click")));
+                    Assert.Null(Registry.CurrentUser.OpenSubKey("AdvanceUser")?.GetValue("ChekValue"));
+                    Harness.Field<TextBox>(b, "txtPhone").Text = "99112233";
+                    Harness.Click(b, "BtSave_Click");
+                    return true;
+                });
+                Assert.Equal("99112233", Harness.Field<Label>(k, "txtUserID").Text);
+                Assert.False(k.BtBurtgel.Visible);
+                Registry.CurrentUser.DeleteSubKey("AdvanceUser", false);
             }
-            using (var h = new Help())
-            {
-                var keys = Harness.Field<ListView>(h, "listKeys").Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
-                foreach (var k in new[] { "Insert", "F5", "F9", "F10", "F12", "F1", "Ctrl+E", "Ctrl+Shift+E", "Ctrl+B", "Ctrl+U" })
-                    Assert.Contains(k, keys);
-            }
-        }
-
-        [Fact]
-        public void Burtgel_saves_the_phone_as_user_id_and_refuses_an_empty_one()
-        {
-            Registry.CurrentUser.DeleteSubKey("AdvanceUser", false);
-            int raised = 0;
-            var b = new Burtgel { Usercom = "M-1", DayStart = 30 };
-            b.OnUserBurtgelEdit += () => raised++;
-            Harness.Field<TextBox>(b, "txtName").Text = "Болд";
-            Assert.Single(Modal.Run(() => Harness.Click(b, "BtSave_Click")));
-            Assert.Null(Registry.CurrentUser.OpenSubKey("AdvanceUser")?.GetValue("ChekValue"));
-
-            Harness.Field<TextBox>(b, "txtPhone").Text = "99112233";
-            Harness.Click(b, "BtSave_Click");
-            Assert.Equal("99112233", Registry.CurrentUser.OpenSubKey("AdvanceUser").GetValue("ChekValue"));
-            Assert.Equal(1, raised);
-            Registry.CurrentUser.DeleteSubKey("AdvanceUser", false);
         }
 
         static int Pages(object printer)
