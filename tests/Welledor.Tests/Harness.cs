@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using Microsoft.Data.Sqlite;
 using Welledor.Class.Data;
@@ -16,12 +17,24 @@ namespace Welledor.Tests
         /// <summary>Deletes the database file and runs the program's bootstrap on a new one.</summary>
         public static void FreshDb()
         {
-            // Connections that a window left open hold the shared cache of the old file.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
             SqliteConnection.ClearAllPools();
             foreach (var suffix in new[] { "", "-wal", "-shm" })
                 File.Delete(ForDB.DbPath + suffix);
+            Rebootstrap();
+            // A connection that a window left open keeps the old file's shared cache alive: empty it.
+            using (var con = new SqliteConnection(ForDB.ConnLite))
+            {
+                con.Open();
+                var tables = new System.Collections.Generic.List<string>();
+                using (var cmd = new SqliteCommand("SELECT name FROM sqlite_master WHERE type = 'table'", con))
+                using (var r = cmd.ExecuteReader())
+                    while (r.Read()) tables.Add(r.GetString(0));
+                using (var cmd = con.CreateCommand())
+                {
+                    cmd.CommandText = "PRAGMA foreign_keys = OFF;" + string.Concat(tables.Select(t => "DELETE FROM \"" + t + "\";"));
+                    cmd.ExecuteNonQuery();
+                }
+            }
             Rebootstrap();
         }
 
@@ -49,6 +62,21 @@ namespace Welledor.Tests
 
         public static object Call(object o, string name, params object[] args) =>
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+
+        /// <summary>
+        /// A new database with a class, a quick group and two items with stock: Ус (class 1, quick
+        /// group 1, sold wholesale from 10, city tax) and Талх.
+        /// </summary>
+        public static void Shop()
+        {
+            FreshDb();
+            Scalar("INSERT INTO Class(ClassName) VALUES('Хүнс')");
+            Scalar("INSERT INTO Hylbar(HylbarName) VALUES('Ундаа')");
+            Scalar("INSERT INTO Item(ItemID, ItemName, Price, WholeQty, WholePrice, ClassID, HylbarID, ENXAT, Cost) VALUES(1, 'Ус', 1100, 10, 900, 1, 1, 1, 800), (2, 'Талх', 2000, 0, 0, 0, 0, 0, 1500)");
+            Scalar("INSERT INTO BarCode(BarCode, ItemID, CodeType) VALUES('4901234567894', 1, 'GS1'), ('8650000000028', 2, 'GS1')");
+            Scalar("INSERT INTO ActionHeader(ActionType, WorkDate) VALUES(1, '2026-12-01')");
+            Scalar("INSERT INTO ActionItem(ActionID, ItemID, Qty) VALUES(1, 1, 20), (1, 2, 5)");
+        }
 
         /// <summary>The main window as the program starts it, on a new database.</summary>
         public static Kass StartKass()
@@ -87,12 +115,14 @@ namespace Welledor.Tests
         public static List<string> Run(Action action, Func<Form, bool> onDialog = null)
         {
             var seen = new List<string>();
+            var opened = new List<Form>();
             var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && f.Visible && f.Modal).ToList())
                 {
+                    if (!opened.Contains(f)) opened.Add(f);
                     if (onDialog != null && onDialog(f)) continue;
                     // Mono draws a message box's text itself, keeping it in a field.
                     var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(f);
@@ -104,6 +134,10 @@ namespace Welledor.Tests
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
+            // Closed modal windows are not disposed by their callers; under Mono the finalizer of one
+            // that owns a message box lays out a half-finalized form and ends the process.
+            for (int i = opened.Count - 1; i >= 0; i--)
+                if (!opened[i].IsDisposed) opened[i].Dispose();
             return seen;
         }
 

@@ -13,15 +13,9 @@ namespace Welledor.Tests
         T F<T>(string name) => Harness.Field<T>(k, name);
         DataGridView Sale => F<DataGridView>("dataGridView1");
 
-        /// <summary>Two items with stock, the first in quick group 1 and sold wholesale from 10.</summary>
         void Shop()
         {
-            Harness.FreshDb();
-            Harness.Scalar("INSERT INTO Hylbar(HylbarName) VALUES('Ундаа')");
-            Harness.Scalar("INSERT INTO Item(ItemID, ItemName, Price, WholeQty, WholePrice, HylbarID, ENXAT) VALUES(1, 'Ус', 1100, 10, 900, 1, 1), (2, 'Талх', 2000, 0, 0, 0, 0)");
-            Harness.Scalar("INSERT INTO BarCode(BarCode, ItemID, CodeType) VALUES('4901234567894', 1, 'GS1'), ('8650000000028', 2, 'GS1')");
-            Harness.Scalar("INSERT INTO ActionHeader(ActionType, WorkDate) VALUES(1, '2026-12-01')");
-            Harness.Scalar("INSERT INTO ActionItem(ActionID, ItemID, Qty) VALUES(1, 1, 20), (1, 2, 5)");
+            Harness.Shop();
             Sale.Rows.Clear();
         }
 
