@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -78,6 +79,64 @@ namespace Welledor.Tests
             Modal.Run(() => Harness.Call(k, "DelItem_Click", F<Button>("DelItem"), EventArgs.Empty), Modal.Answer("Yes"));
             Assert.Equal(0L, Harness.Scalar("SELECT COUNT(*) FROM Item"));
             Assert.Equal(0L, Harness.Scalar("SELECT COUNT(*) FROM BarCode"));
+        }
+
+        static Func<Form, bool> AddIn(string name) => f =>
+        {
+            if (!(f is ClassHylbar c)) return false;
+            Harness.Field<TextBox>(c, "txtAdd").Text = name;
+            Harness.Click(c, "BtSave_Click");
+            c.Close();
+            return true;
+        };
+
+        [Fact]
+        public void Classes_and_quick_groups_are_added_and_listed()
+        {
+            Harness.FreshDb();
+            Modal.Run(() => Harness.Click(k, "BtClass_Click"), AddIn("Хүнс"));
+            Modal.Run(() => Harness.Click(k, "BtHylbar_Click"), AddIn("Ундаа"));
+            Assert.Equal(new object[] { "Хүнс" }, F<ComboBox>("ComClass").Items.Cast<object>().ToArray());
+            Assert.Equal(new object[] { "Хүнс" }, F<ComboBox>("FilterClass").Items.Cast<object>().ToArray());
+            Assert.Equal(new object[] { "Ундаа" }, F<ListBox>("ListBox1").Items.Cast<object>().ToArray());
+            Assert.Equal(new object[] { "Ундаа" }, F<ComboBox>("ComboHylbar").Items.Cast<object>().ToArray());
+            F<ComboBox>("ComboHylbar").SelectedIndex = 0;
+            Assert.Equal(1, Harness.Field<int>(k, "HylbarID"));
+        }
+
+        [Fact]
+        public void Item_photo_from_the_camera_shows_on_its_quick_button_and_is_deleted_then_one_from_a_file()
+        {
+            Harness.Shop();
+            Harness.Call(k, "ClassTasag");
+            Harness.Call(k, "HylbarTasag");
+            F<TextBox>("TxtBBsearch").Text = "4901234567894";
+            Harness.Key(k, "TxtBBsearch_KeyPress", '\r');
+            Harness.Click(k, "USB_Cam_Click");
+            System.Threading.Thread.Sleep(300);
+            Harness.Click(k, "BtPcSend_Click");
+            var photo = F<PictureBox>("pictureBox1");
+            Assert.NotNull(photo.Image);
+            Modal.Run(() => Harness.Call(k, "BtEdit_Click", F<Button>("btEdit"), EventArgs.Empty));
+            string pic = (string)Harness.Scalar("SELECT PicUrl FROM Item WHERE ItemID = 1");
+            Assert.True(System.IO.File.Exists(pic));
+
+            Harness.Call(k, "ListHylbar");
+            F<ListBox>("ListBox1").SelectedIndex = 0;
+            Harness.Call(k, "Hyl_Duud");
+            Assert.NotNull(F<Panel>("PanHylbar").Controls.OfType<Button>().Single().BackgroundImage);
+
+            F<TextBox>("TxtBBsearch").Text = "4901234567894";
+            Harness.Key(k, "TxtBBsearch_KeyPress", '\r');
+            Modal.Run(() => Harness.Click(k, "BtDelete_Click"), Modal.Answer("Yes"));
+            Assert.Equal(DBNull.Value, Harness.Scalar("SELECT PicUrl FROM Item WHERE ItemID = 1"));
+            Assert.False(System.IO.File.Exists(pic));
+            Assert.Null(photo.Image);
+
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".png");
+            using (var bmp = new System.Drawing.Bitmap(20, 20)) bmp.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            Modal.Run(() => Harness.Click(k, "BtBrowse_Click"), Modal.PickFile(file));
+            Assert.NotNull(photo.Image);
         }
     }
 }
