@@ -630,6 +630,7 @@ VALUES(@bid, @wd, @total, 0);
         si.Qty,
         si.Price AS Prices,
         si.PriceAmounts,
+        si.UpdateDate,
         si.PriceType AS PriceTypes
     FROM SalesItem si
     JOIN Sales s ON s.SalesID = si.SalesID
