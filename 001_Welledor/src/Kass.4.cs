@@ -387,9 +387,10 @@ WHERE WorkDate BETWEEN @d1 AND @d2
             using (SqliteConnection conn = new SqliteConnection(Class.Data.ForDB.ConnLite))
             using (SqliteCommand cmd = new SqliteCommand(sql, conn))
             {
-                // WorkDate-ыг энгийн ISO text гэж үзээд шууд string параметр болгож өгнө
-                string d1 = dateTimeOZ1.Value.ToString("yyyy-MM-dd HH:mm:ss");
-                string d2 = dateTimeOZ2.Value.ToString("yyyy-MM-dd HH:mm:ss");
+                // WorkDate-ыг энгийн ISO text гэж үзээд шууд string параметр болгож өгнө: the first
+                // day from its start, the last day to its end.
+                string d1 = dateTimeOZ1.Value.ToString("yyyy-MM-dd 00:00:00");
+                string d2 = dateTimeOZ2.Value.ToString("yyyy-MM-dd 23:59:59");
 
                 cmd.Parameters.AddWithValue("@d1", d1);
                 cmd.Parameters.AddWithValue("@d2", d2);
