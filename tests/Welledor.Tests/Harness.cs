@@ -92,6 +92,14 @@ namespace Welledor.Tests
             return k;
         }
 
+        /// <summary>Selects the main window's tab with this caption, as a click on it does.</summary>
+        public static void Tab(Kass k, string text)
+        {
+            var tabs = Field<System.Windows.Forms.TabControl>(k, "TabControl1");
+            foreach (System.Windows.Forms.TabPage page in tabs.TabPages)
+                if (page.Text == text) tabs.SelectedTab = page;
+        }
+
         public static void Key(object o, string handler, char key) =>
             Call(o, handler, o, new System.Windows.Forms.KeyPressEventArgs(key));
 

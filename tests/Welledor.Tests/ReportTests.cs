@@ -11,13 +11,6 @@ namespace Welledor.Tests
         public ReportTests(KassFixture f) { k = f.Kass; }
 
         T F<T>(string name) => Harness.Field<T>(k, name);
-        void Tab(string text)
-        {
-            var tabs = F<TabControl>("TabControl1");
-            foreach (TabPage page in tabs.TabPages)
-                if (page.Text == text) tabs.SelectedTab = page;
-        }
-
         static readonly string Today = DateTime.Now.ToString("yyyy-MM-dd");
 
         /// <summary>Two sales today (at 09 and 14 o'clock) and one on another day.</summary>
@@ -36,7 +29,7 @@ namespace Welledor.Tests
         public void Sales_of_a_day_with_total_a_sales_items_and_an_items_sales_over_dates()
         {
             Sold();
-            Modal.Run(() => Tab("Борлуулалт"));
+            Modal.Run(() => Harness.Tab(k, "Борлуулалт"));
             F<DateTimePicker>("DateTimePicker1").Value = DateTime.Now.AddDays(-10);
             var bills = F<DataGridView>("DGTolon");
             Assert.Equal((2, "4,200"), (bills.Rows.Count, F<Label>("txtBorlSum").Text));
@@ -54,7 +47,7 @@ namespace Welledor.Tests
         public void Month_statistics_and_a_days_sales_by_hour()
         {
             Sold();
-            Modal.Run(() => Tab("Статистик"));
+            Modal.Run(() => Harness.Tab(k, "Статистик"));
             F<NumericUpDown>("YearUpDown").Text = DateTime.Now.Year.ToString();
             F<NumericUpDown>("HourUpDown").Text = DateTime.Now.Month.ToString();
             Harness.Click(k, "BtStfilter_Click");

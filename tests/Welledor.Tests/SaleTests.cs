@@ -44,6 +44,15 @@ namespace Welledor.Tests
         }
 
         [Fact]
+        public void F10_prints_the_current_slip_to_the_default_printer()
+        {
+            Shop();
+            Scan("4901234567894");
+            Assert.Empty(Modal.Run(() => Harness.Click(k, "БаримтХэвлэх_Click")));
+            Assert.Equal(1, Sale.Rows.Count);
+        }
+
+        [Fact]
         public void Quick_group_buttons_add_their_items()
         {
             Shop();
