@@ -258,29 +258,35 @@ INSERT INTO ActionItem(ActionID, ItemID, Qty) VALUES(@act, @i, -@q);";
                 Graphics g = e.Graphics;
                 var font = new Font("Courier New", 7, FontStyle.Bold);
                 var head = new Font("Courier New", 8, FontStyle.Bold);
-                float y = 0, h = font.GetHeight() + 5;
-                g.DrawString(billName, new Font("Courier New", 11, FontStyle.Bold), Brushes.Black, 30, y);
-                g.DrawString(when, head, Brushes.Black, 0, y += 30);
-                g.DrawString("Барааны нэр".PadLeft(6) + "Үнэ".PadLeft(6) + "Тоо".PadLeft(4) + "Дүн".PadLeft(5), head, Brushes.Black, 0, y += 25);
-                y += 5;
+                float y = 0;
+                void Line(string text, Font f, float x = 0)
+                {
+                    g.DrawString(text, f, Brushes.Black, x, y);
+                    y += f.GetHeight(g) + 5;
+                }
+                Line(billName, new Font("Courier New", 11, FontStyle.Bold), 30);
+                Line(when, head);
+                Line("Барааны нэр".PadLeft(6) + "Үнэ".PadLeft(6) + "Тоо".PadLeft(4) + "Дүн".PadLeft(5), head);
                 foreach (var l in lines)
-                    g.DrawString(l[0].PadRight(16).Substring(0, 14) + l[2].PadLeft(6) + l[1].PadLeft(4) + l[3].PadLeft(7), font, Brushes.Black, 0, y += h);
-                g.DrawLine(new Pen(Color.Black, 3), 0, y += h + 5, 189, y);
-                g.DrawString("Төлөх дүн: " + total, font, Brushes.Black, 0, y += 5);
-                g.DrawString("Бэлэн:     " + cash, font, Brushes.Black, 0, y += h);
-                g.DrawString("Хариулт:   " + change, font, Brushes.Black, 0, y += h);
+                    Line(l[0].PadRight(16).Substring(0, 14) + l[2].PadLeft(6) + l[1].PadLeft(4) + l[3].PadLeft(7), font);
+                g.DrawLine(new Pen(Color.Black, 3), 0, y, 189, y);
+                y += 6;
+                Line("Төлөх дүн: " + total, font);
+                Line("Бэлэн:     " + cash, font);
+                Line("Хариулт:   " + change, font);
                 if (!string.IsNullOrEmpty(billId))
                 {
-                    g.DrawString("ДДТД: " + billId, font, Brushes.Black, new RectangleF(0, y += h, 190, 2 * h));
-                    y += h;
+                    Line("ДДТД: " + billId, font);
                     if (!string.IsNullOrEmpty(lottery))
-                        g.DrawString("Сугалаа: " + lottery, head, Brushes.Black, 0, y += h);
+                        Line("Сугалаа: " + lottery, head);
                     if (!string.IsNullOrEmpty(qrData))
+                    {
                         using (var qr = zXingHelp.QrBitmap(qrData, 150))
-                            g.DrawImage(qr, 20, y += h, 150, 150);
-                    y += 150;
+                            g.DrawImage(qr, 20, y + 10, 150, 150);
+                        y += 165;
+                    }
                 }
-                g.DrawString("Үйлчлүүлсэнд баярлалаа", font, Brushes.Black, 10, y + h + 10);
+                Line("Үйлчлүүлсэнд баярлалаа", font, 10);
             };
             try
             {
