@@ -120,6 +120,7 @@ namespace Welledor.Tests
             Assert.Equal(("1,900", "0", 0), (F<Label>("txthariu").Text, F<Label>("txtSum").Text, Sale.Rows.Count));
             Assert.Equal(2L, Harness.Scalar("SELECT COUNT(*) FROM SalesItem"));
             Assert.Equal(19.0, Harness.Scalar("SELECT Qty FROM Remainder WHERE ItemID = 1"));
+            Assert.Equal(4.0, Harness.Scalar("SELECT Qty FROM Remainder WHERE ItemID = 2"));
             Assert.Equal(1L, Harness.Scalar("SELECT IsPaid FROM Sales"));
         }
 
