@@ -20,7 +20,6 @@ namespace Welledor.Tests
             SqliteConnection.ClearAllPools();
             foreach (var suffix in new[] { "", "-wal", "-shm" })
                 File.Delete(ForDB.DbPath + suffix);
-            Rebootstrap();
             // A connection that a window left open keeps the old file's shared cache alive: empty it.
             using (var con = new SqliteConnection(ForDB.ConnLite))
             {

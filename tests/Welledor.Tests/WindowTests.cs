@@ -9,20 +9,11 @@ namespace Welledor.Tests
 {
     public class WindowTests
     {
-        static int Item(string name, int price, int wholeQty = 0, int wholePrice = 0)
-        {
-            Harness.Scalar("INSERT INTO Item(ItemName, Price, WholeQty, WholePrice) VALUES(@n, @p, @q, @w)",
-                ("@n", name), ("@p", price), ("@q", wholeQty), ("@w", wholePrice));
-            return Convert.ToInt32(Harness.Scalar("SELECT MAX(ItemID) FROM Item"));
-        }
-
         [Fact]
         public void TooZas_refuses_a_zero_quantity()
         {
-            Harness.FreshDb();
-            int id = Item("Ус", 1500, 10, 1200);
             var zero = new TooZas();
-            zero.txtID.Text = id.ToString(); zero.txtUne.Text = "1500"; zero.txtToo.Text = "0";
+            zero.txtID.Text = "1"; zero.txtUne.Text = "1500"; zero.txtToo.Text = "0";
             Assert.Single(Modal.Run(() => Harness.Click(zero, "BtOk_Click")));
             Assert.NotEqual(DialogResult.OK, zero.DialogResult);
         }
