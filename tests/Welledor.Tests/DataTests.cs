@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using Welledor.Class.Data;
 using Xunit;
 
@@ -19,48 +18,6 @@ namespace Welledor.Tests
 
             Assert.Equal("Талх", Harness.Scalar("SELECT ItemName FROM Item"));
             Assert.Equal(1L, Harness.Scalar("SELECT COUNT(*) FROM Class WHERE ID=0"));
-        }
-
-        [Fact]
-        public void ClassHylbar_adds_renames_classes_and_adds_quick_groups()
-        {
-            Harness.FreshDb();
-            using (var f = new ClassHylbar())
-            {
-                f.Show();
-                var list = Harness.Field<ListBox>(f, "listBox1");
-                var txt = Harness.Field<TextBox>(f, "txtAdd");
-                Assert.Empty(list.Items);               // row 0 is not listed
-
-                txt.Text = "Хүнс";
-                Harness.Click(f, "BtSave_Click");
-                Assert.Equal(new object[] { "Хүнс" }, list.Items.Cast());
-
-                list.SelectedIndex = 0;
-                Harness.Click(f, "ListBox1_Click");
-                txt.Text = "Ундаа";
-                Harness.Click(f, "BtSave_Click");
-                Assert.Equal(new object[] { "Ундаа" }, list.Items.Cast());
-                Assert.Equal(2L, Harness.Scalar("SELECT COUNT(*) FROM Class"));
-            }
-            using (var f = new ClassHylbar { b = true })
-            {
-                f.Show();
-                Harness.Field<TextBox>(f, "txtAdd").Text = "Сүү";
-                Harness.Click(f, "BtSave_Click");
-                Assert.Equal(new object[] { "Сүү" }, Harness.Field<ListBox>(f, "listBox1").Items.Cast());
-                Assert.Equal("Сүү", Harness.Scalar("SELECT HylbarName FROM Hylbar WHERE ID=1"));
-            }
-        }
-    }
-
-    static class ListExt
-    {
-        public static object[] Cast(this ListBox.ObjectCollection items)
-        {
-            var a = new object[items.Count];
-            items.CopyTo(a, 0);
-            return a;
         }
     }
 }

@@ -18,6 +18,7 @@ namespace Welledor.Tests
         public static void FreshDb()
         {
             SqliteConnection.ClearAllPools();
+            Directory.CreateDirectory(ForDB.DataDir);   // as the bootstrap does on a new machine
             foreach (var suffix in new[] { "", "-wal", "-shm" })
                 File.Delete(ForDB.DbPath + suffix);
             // A connection that a window left open keeps the old file's shared cache alive: empty it.

@@ -81,23 +81,32 @@ namespace Welledor.Tests
             Assert.Equal(0L, Harness.Scalar("SELECT COUNT(*) FROM BarCode"));
         }
 
-        static Func<Form, bool> AddIn(string name) => f =>
+        /// <summary>Adds a name in the ClassHylbar window, then renames it when a new name is given.</summary>
+        static Func<Form, bool> AddIn(string name, string rename = null) => f =>
         {
             if (!(f is ClassHylbar c)) return false;
             Harness.Field<TextBox>(c, "txtAdd").Text = name;
             Harness.Click(c, "BtSave_Click");
+            if (rename != null)
+            {
+                Harness.Field<ListBox>(c, "listBox1").SelectedIndex = 0;
+                Harness.Click(c, "ListBox1_Click");
+                Harness.Field<TextBox>(c, "txtAdd").Text = rename;
+                Harness.Click(c, "BtSave_Click");
+            }
             c.Close();
             return true;
         };
 
         [Fact]
-        public void Classes_and_quick_groups_are_added_and_listed()
+        public void Classes_and_quick_groups_are_added_renamed_and_listed()
         {
             Harness.FreshDb();
-            Modal.Run(() => Harness.Click(k, "BtClass_Click"), AddIn("Хүнс"));
+            Modal.Run(() => Harness.Click(k, "BtClass_Click"), AddIn("Хүнс", "Ундаа, хүнс"));
             Modal.Run(() => Harness.Click(k, "BtHylbar_Click"), AddIn("Ундаа"));
-            Assert.Equal(new object[] { "Хүнс" }, F<ComboBox>("ComClass").Items.Cast<object>().ToArray());
-            Assert.Equal(new object[] { "Хүнс" }, F<ComboBox>("FilterClass").Items.Cast<object>().ToArray());
+            Assert.Equal(2L, Harness.Scalar("SELECT COUNT(*) FROM Class"));   // row 0 and the renamed one
+            Assert.Equal(new object[] { "Ундаа, хүнс" }, F<ComboBox>("ComClass").Items.Cast<object>().ToArray());
+            Assert.Equal(new object[] { "Ундаа, хүнс" }, F<ComboBox>("FilterClass").Items.Cast<object>().ToArray());
             Assert.Equal(new object[] { "Ундаа" }, F<ListBox>("ListBox1").Items.Cast<object>().ToArray());
             Assert.Equal(new object[] { "Ундаа" }, F<ComboBox>("ComboHylbar").Items.Cast<object>().ToArray());
             F<ComboBox>("ComboHylbar").SelectedIndex = 0;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -58,7 +59,8 @@ namespace Welledor.Tests
             Harness.Click(k, "DGVs_Click");
             var chart = F<Chart>("chart1");
             Assert.True(chart.Visible);
-            Assert.Equal(new[] { 2200.0, 2000.0 }, new[] { chart.Series[0].Points[0].YValue, chart.Series[0].Points[1].YValue });
+            var hours = (System.Data.DataTable)chart.DataSource;
+            Assert.Equal(new object[] { 2200L, 2000L }, hours.Rows.Cast<System.Data.DataRow>().Select(r => r["Orlogo"]).ToArray());
         }
     }
 }

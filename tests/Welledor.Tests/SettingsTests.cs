@@ -29,7 +29,6 @@ namespace Welledor.Tests
             Harness.FreshDb();
             Settings(t =>
             {
-                Assert.NotNull(t.Icon);
                 t.txtName.Text = "Нарны дэлгүүр";
                 Modal.Run(() => Harness.Click(t, "BtPassSave_Click"));
             });

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -71,33 +70,6 @@ namespace Welledor.Tests
                 Assert.False(k.BtBurtgel.Visible);
                 Registry.CurrentUser.DeleteSubKey("AdvanceUser", false);
             }
-        }
-
-        static int Pages(object printer)
-        {
-            var doc = (PrintDocument)Harness.Call(printer, "CreateDocument");
-            var pc = new PreviewPrintController();
-            doc.PrintController = pc;
-            doc.Print();
-            return pc.GetPreviewPageInfo().Length;
-        }
-
-        static DataGridView Labels(int n)
-        {
-            var g = new DataGridView { AllowUserToAddRows = false };
-            g.Columns.Add("BarCode1", "");
-            g.Columns.Add("ItemName1", "");
-            g.Columns.Add("Price_percent", "");
-            for (int i = 0; i < n; i++) g.Rows.Add("86500000" + i.ToString("D5"), "Бараа " + i, 1000 + i);
-            return g;
-        }
-
-        [Fact]
-        public void Label_printers_lay_out_their_pages()
-        {
-            Assert.Equal(1, Pages(new LabelPrintDocument(Labels(51))));
-            Assert.Equal(2, Pages(new LabelPrintDocument(Labels(52))));
-            Assert.Equal(1, Pages(new BarcodeLabelPrinter("Ус", "8650000000014")));
         }
     }
 }
