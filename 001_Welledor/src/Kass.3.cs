@@ -493,7 +493,7 @@ WHERE ClassID = (
             {
                 string itemName = row.Cells[2].Value.ToString().PadRight(16).Substring(0, 14);
                 string Name = row.Cells[4].Value.ToString().PadLeft(4); 
-                string itemPrice = Convert.ToInt32(row.Cells[3].Value).ToString().PadLeft(6);
+                string itemPrice = Convert.ToInt32(Convert.ToDouble(row.Cells[3].Value)).ToString().PadLeft(6);
                 string ItemSum = Convert.ToInt32(row.Cells[6].Value).ToString().PadLeft(7);
                 string itemLine = itemName + itemPrice + Name + ItemSum;
                 
