@@ -3938,7 +3938,6 @@ namespace Welledor
             menuStrip1.Dock = DockStyle.None;
             menuStrip1.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             menuStrip1.ImageScalingSize = new Size(24, 24);
-            menuStrip1.Items.AddRange(new ToolStripItem[] { MОНГар, TooToolStripMenuItem, TolborF5ToolStripMenuItem, БаримтХэвлэх, TolonPrint, comandToolStripMenuItem });
             menuStrip1.Location = new Point(2, 3);
             menuStrip1.Name = "menuStrip1";
             menuStrip1.Padding = new Padding(4, 2, 0, 2);
@@ -4004,6 +4003,8 @@ namespace Welledor
             TolonPrint.Size = new Size(109, 49);
             TolonPrint.Text = "Толон(F12)";
             TolonPrint.Click += TolonPrint_Click;
+            // Added after their ShortcutKeys are set: Mono registers a shortcut only when its item joins the strip.
+            menuStrip1.Items.AddRange(new ToolStripItem[] { MОНГар, TooToolStripMenuItem, TolborF5ToolStripMenuItem, БаримтХэвлэх, TolonPrint, comandToolStripMenuItem });
             // 
             // comandToolStripMenuItem
             // 
@@ -4064,6 +4065,7 @@ namespace Welledor
             // тохиргооЦэсToolStripMenuItem
             // 
             тохиргооЦэсToolStripMenuItem.Name = "тохиргооЦэсToolStripMenuItem";
+            тохиргооЦэсToolStripMenuItem.ShortcutKeys = Keys.F11;
             тохиргооЦэсToolStripMenuItem.Size = new Size(213, 22);
             тохиргооЦэсToolStripMenuItem.Text = "Тохиргоо";
             тохиргооЦэсToolStripMenuItem.Click += Tohirgoo_Click;

@@ -43,11 +43,22 @@ namespace Welledor.Tests
             Assert.Equal(2, Sale.Rows.Count);
         }
 
+        static Func<Form, bool> Qty(string q) => f =>
+        {
+            if (!(f is TooZas z)) return false;
+            z.txtToo.Text = q;
+            Harness.Click(z, "BtOk_Click");
+            return true;
+        };
+
         [Fact]
-        public void F10_prints_the_current_slip_to_the_default_printer()
+        public void F10_prints_the_current_slip_with_a_wholesale_row_to_the_default_printer()
         {
             Shop();
+            Harness.Scalar("UPDATE Item SET Price = 1500, WholePrice = 1300 WHERE ItemID = 1");
             Scan("4901234567894");
+            Modal.Run(() => Harness.Call(k, "TooZasah"), Qty("12"));
+            Assert.Equal(("1,300", 15600.0), (Sale.Rows[0].Cells[3].Value, Sale.Rows[0].Cells["Amount"].Value));
             Assert.Empty(Modal.Run(() => Harness.Click(k, "БаримтХэвлэх_Click")));
             Assert.Equal(1, Sale.Rows.Count);
         }
@@ -72,17 +83,10 @@ namespace Welledor.Tests
             Scan("4901234567894");
             Scan("8650000000028");
             Sale.CurrentCell = Sale.Rows[0].Cells[1];
-            Func<Form, bool> qty(string q) => f =>
-            {
-                if (!(f is TooZas z)) return false;
-                z.txtToo.Text = q;
-                Harness.Click(z, "BtOk_Click");
-                return true;
-            };
-            Modal.Run(() => Harness.Call(k, "TooZasah"), qty("3"));
+            Modal.Run(() => Harness.Call(k, "TooZasah"), Qty("3"));
             Assert.Equal(("1", 3300.0), (Sale.Rows[0].Cells[10].Value, Sale.Rows[0].Cells["Amount"].Value));
 
-            Modal.Run(() => Harness.Call(k, "TooZasah"), qty("10"));
+            Modal.Run(() => Harness.Call(k, "TooZasah"), Qty("10"));
             Assert.Equal(("2", 9000.0, "11,000 ₮"), (Sale.Rows[0].Cells[10].Value, Sale.Rows[0].Cells["Amount"].Value, F<Label>("txtSum").Text));
 
             Sale.CurrentCell = Sale.Rows[1].Cells[1];
@@ -122,6 +126,26 @@ namespace Welledor.Tests
             Assert.Equal(19.0, Harness.Scalar("SELECT Qty FROM Remainder WHERE ItemID = 1"));
             Assert.Equal(4.0, Harness.Scalar("SELECT Qty FROM Remainder WHERE ItemID = 2"));
             Assert.Equal(1L, Harness.Scalar("SELECT IsPaid FROM Sales"));
+        }
+
+        /// <summary>A key press as the program receives it: WM_KEYDOWN through the focused scan box.</summary>
+        void Press(Keys key)
+        {
+            var box = F<TextBox>("TxtSearch");
+            var msg = Message.Create(box.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            box.PreProcessMessage(ref msg);
+        }
+
+        [Fact]
+        public void Menu_keys_F5_and_F11_open_the_payment_and_settings_windows()
+        {
+            Shop();
+            Scan("4901234567894");
+            var opened = new System.Collections.Generic.List<Type>();
+            using (new PosApi())
+                foreach (var key in new[] { Keys.F5, Keys.F11 })
+                    Modal.Run(() => Press(key), f => { opened.Add(f.GetType()); f.Close(); return true; });
+            Assert.Equal(new[] { typeof(Tolbor), typeof(Tohirgoo) }, opened);
         }
 
         [Fact]

@@ -38,7 +38,7 @@ namespace Welledor.Tests
                 {
                     if (!(f is Help h)) return false;
                     var keys = Harness.Field<ListView>(h, "listKeys").Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
-                    foreach (var key in new[] { "Insert", "F5", "F9", "F10", "F12", "F1", "Ctrl+E", "Ctrl+Shift+E", "Ctrl+B", "Ctrl+U" })
+                    foreach (var key in new[] { "Insert", "F5", "F9", "F10", "F11", "F12", "F1", "Ctrl+E", "Ctrl+Shift+E", "Ctrl+B", "Ctrl+U" })
                         Assert.Contains(key, keys);
                     h.Close();
                     return true;
