@@ -924,6 +924,7 @@ ORDER BY i.ItemID;
             if (sebPassword.TextLength > 30)
             {
                 BtLitsenz.Visible = true;
+                BtLitsenz.Enabled = true;
             }
         }
 

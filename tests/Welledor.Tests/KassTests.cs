@@ -29,7 +29,7 @@ namespace Welledor.Tests
 
             F<TextBox>("sebPassword").Text = new string('A', 40);
             Assert.True(F<Button>("BtLitsenz").Visible);
-            Assert.Single(Modal.Run(() => Harness.Click(k, "BtLitsenz_Click")));
+            Assert.Equal(new[] { "Анхаар: Идэвхжүүлэх нууц үг буруу байна" }, Modal.Run(() => F<Button>("BtLitsenz").PerformClick()));
             Assert.True(F<Panel>("Lestpanel").Visible);
             Assert.NotEqual(new string('A', 40), Welledor.Properties.Settings.Default.AktivactionKey);
         }

@@ -1,9 +1,11 @@
+using System.IO;
 using Microsoft.Win32;
 
 namespace Welledor.LicenseKey
 {
     /// <summary>
-    /// The machine id: the MachineGuid that Windows keeps under HKLM\SOFTWARE\Microsoft\Cryptography.
+    /// The machine id: the MachineGuid that Windows keeps under HKLM\SOFTWARE\Microsoft\Cryptography;
+    /// where the registry has none (Mono on Linux), the machine's own id in /etc/machine-id.
     /// </summary>
     public static class ComputerGetid
     {
@@ -11,8 +13,10 @@ namespace Welledor.LicenseKey
         {
             using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Cryptography"))
             {
-                return key?.GetValue("MachineGuid")?.ToString() ?? "";
+                string guid = key?.GetValue("MachineGuid")?.ToString();
+                if (!string.IsNullOrEmpty(guid)) return guid;
             }
+            return File.Exists("/etc/machine-id") ? File.ReadAllText("/etc/machine-id").Trim() : "";
         }
     }
 }
