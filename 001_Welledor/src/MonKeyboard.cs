@@ -9,7 +9,7 @@ namespace Welledor
     /// </summary>
     public partial class MonKeyboard : Form
     {
-        private const string Rows = "1234567890-|фцужэнгшүзкъ|йыбөахролдп|ячёсмитьвю.|ЕЩЕ";
+        private const string Rows = "1234567890-ещ|фцужэнгшүзкъ|йыбөахролдп|ячёсмитьвю.|ЕЩЕ";
         private Control _target;
 
         public MonKeyboard()

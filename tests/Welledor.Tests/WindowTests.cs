@@ -50,15 +50,19 @@ namespace Welledor.Tests
                 Harness.Call(k, "Input_Enter", box, EventArgs.Empty);
                 var kb = Harness.Field<MonKeyboard>(k, "_monK");
                 Assert.True(kb.Visible);
-                var key = Harness.Field<FlowLayoutPanel>(kb, "panelKeys").Controls.Cast<Button>().First(b => b.Text == "ө");
-                Harness.Call(kb, "Key_Click", key, EventArgs.Empty);
-                Assert.Equal("аөя", box.Text);
+                foreach (var letter in new[] { "ө", "е", "щ" })
+                {
+                    var key = Harness.Field<FlowLayoutPanel>(kb, "panelKeys").Controls.Cast<Button>().First(b => b.Text == letter);
+                    Harness.Call(kb, "Key_Click", key, EventArgs.Empty);
+                }
+                Assert.Equal("аөещя", box.Text);
                 kb.Close();
 
                 Registry.CurrentUser.DeleteSubKey("AdvanceUser", false);
                 Modal.Run(() => Harness.Click(k, "BtBurtgel_Click"), f =>
                 {
                     if (!(f is Burtgel b)) return false;
+                    Assert.NotEqual("", Harness.Field<TextBox>(b, "txtComID").Text);
                     Harness.Field<TextBox>(b, "txtName").Text = "Болд";
                     Assert.Single(Modal.Run(() => Harness.Click(b, "BtSave_Click")));
                     Assert.Null(Registry.CurrentUser.OpenSubKey("AdvanceUser")?.GetValue("ChekValue"));
