@@ -79,21 +79,30 @@ namespace Welledor
                 Height = 800
             })
             {
+                // Lets the user pick a printer before printing the same document again.
+                EventHandler print = (s, e) =>
+                {
+                    var pd = new PrintDialog { Document = doc };
+                    if (pd.ShowDialog() == DialogResult.OK)
+                    {
+                        // Mono's preview leaves its own preview controller on the document.
+                        doc.PrintController = new StandardPrintController();
+                        doc.Print();
+                    }
+                };
                 // If no ToolStrip is found, the preview still opens but without the extra button.
                 var ts = GetToolStrip(preview);
                 if (ts != null)
                 {
                     var btnPrint = new ToolStripButton("🖨 Хэвлэх");
-                    btnPrint.Click += (s, e) =>
-                    {
-                        // Lets the user pick a printer before printing the same document again.
-                        var pd = new PrintDialog { Document = doc };
-                        if (pd.ShowDialog() == DialogResult.OK)
-                            doc.Print();
-                    };
+                    btnPrint.Click += print;
                     ts.Items.Add(new ToolStripSeparator());
                     ts.Items.Add(btnPrint);
                 }
+                // Mono's preview holds a ToolBar instead, whose own print button (the first) prints nothing.
+                foreach (Control c in preview.Controls)
+                    if (c is ToolBar tb)
+                        tb.ButtonClick += (s, e) => { if (e.Button == tb.Buttons[0]) print(s, e); };
                 preview.ShowDialog();
             }
         }

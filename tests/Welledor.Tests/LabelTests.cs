@@ -1,4 +1,5 @@
 using System;
+using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -18,22 +19,29 @@ namespace Welledor.Tests
             Harness.Key(k, "TxtShSearch_KeyPress", '\r');
         }
 
-        /// <summary>Runs BtPrint_Click with one printer chosen; gives the preview's page count.</summary>
-        int Print(string radio)
+        /// <summary>
+        /// Runs BtPrint_Click with one printer chosen and presses the preview's own print button (the
+        /// first of Mono's ToolBar), then OK in the print dialog; gives the printer the pages went to.
+        /// </summary>
+        string Print(string radio)
         {
             F<RadioButton>(radio).Checked = true;
-            int pages = -1;
+            string printer = null;
             Modal.Run(() => Harness.Click(k, "BtPrint_Click"), f =>
             {
                 if (!(f is PrintPreviewDialog p)) return false;
-                var controller = new System.Drawing.Printing.PreviewPrintController();
-                p.Document.PrintController = controller;
-                p.Document.Print();
-                pages = controller.GetPreviewPageInfo().Length;
+                p.Document.EndPrint += (s, e) => { if (!p.Document.PrintController.IsPreview) printer = p.Document.PrinterSettings.PrinterName; };
+                var bar = p.Controls.OfType<ToolBar>().Single();
+                Modal.Run(() => Harness.Call(bar, "OnButtonClick", new ToolBarButtonClickEventArgs(bar.Buttons[0])), d =>
+                {
+                    var ok = d.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+                    ok?.PerformClick();
+                    return ok != null;
+                });
                 p.Close();
                 return true;
             });
-            return pages;
+            return printer;
         }
 
         [Fact]
@@ -52,10 +60,11 @@ namespace Welledor.Tests
             Harness.Click(k, "BtOpen_Click");
             Assert.Equal(2, grid.Rows.Count);
 
-            Assert.Equal(1, Print("rbBig"));
-            Assert.Equal(1, Print("rbSmall"));
+            string printer = new PrinterSettings().PrinterName;   // the default printer
+            Assert.Equal(printer, Print("rbBig"));
+            Assert.Equal(printer, Print("rbSmall"));
             grid.CurrentCell = grid.Rows[1].Cells[1];
-            Assert.Equal(1, Print("lbBar"));
+            Assert.Equal(printer, Print("lbBar"));
 
             Harness.Click(k, "BtDel_Click");
             Assert.Equal(0L, Harness.Scalar("SELECT COUNT(*) FROM Item WHERE Shoshigo = 1"));
