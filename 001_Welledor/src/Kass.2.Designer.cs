@@ -1931,6 +1931,7 @@ namespace Welledor
             DGVAvlaga.TabIndex = 20;
             DGVAvlaga.CurrentCellDirtyStateChanged += DGVAvlaga_CurrentCellDirtyStateChanged;
             DGVAvlaga.CellValueChanged += DGVAvlaga_CellValueChanged;
+            DGVAvlaga.CellContentClick += (s, e) => DGVAvlaga.EndEdit();
             // 
             // AID
             // 

@@ -242,8 +242,13 @@ WHERE BorrowerID = @id
                 }
             }
 
+            // The check box cells draw a bool (SQLite gives Tolov as a number)
+            var shown = dt.Clone();
+            shown.Columns["Tolov"].DataType = typeof(bool);
+            foreach (DataRow r in dt.Rows) shown.ImportRow(r);
+
             DGVAvlaga.AutoGenerateColumns = false;
-            DGVAvlaga.DataSource = dt;
+            DGVAvlaga.DataSource = shown;
 
             ASum();
         }
@@ -438,8 +443,8 @@ VALUES(@bid, @wd, @total, 0);
                 cmd.ExecuteNonQuery();
             }
 
-            // Дахин уншуулбал filter-ээ баримтлана
-            DGVRefresh();
+            // Дахин уншуулбал filter-ээ баримтлана (the grid finishes its commit first)
+            BeginInvoke((Action)DGVRefresh);
         }
 
         private static bool ToBool(object v)

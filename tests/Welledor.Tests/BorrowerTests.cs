@@ -58,12 +58,21 @@ namespace Welledor.Tests
             Money("2000");
             Assert.Equal("3,000 ₮", F<Label>("lbASum").Text);
 
+            // A click on the row's "Зөв" box: the cell in edit mode, its value toggled, the edit ended
+            // by the content click; then the queued refresh runs.
+            Harness.Tab(k, "Авлага");
             var grid = F<DataGridView>("DGVAvlaga");
-            grid.Rows[0].Cells["Tolov"].Value = true;
-            Assert.Equal(1L, Harness.Scalar("SELECT COUNT(*) FROM Loanfacts WHERE Tolov = 1"));
+            var cell = grid.Rows[0].Cells["Tolov"];
+            grid.CurrentCell = cell;
+            grid.BeginEdit(false);
+            ((IDataGridViewEditingCell)cell).EditingCellFormattedValue = true;
+            Harness.Call(grid, "OnCellContentClick", new DataGridViewCellEventArgs(cell.ColumnIndex, 0));
+            Application.DoEvents();
+            Assert.Equal(-2000L, Harness.Scalar("SELECT Total FROM Loanfacts WHERE Tolov = 1"));
             Assert.Equal(1, grid.Rows.Count);
             F<CheckBox>("CheckTolov").Checked = true;
             Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal(true, grid.Rows[0].Cells["Tolov"].FormattedValue);
         }
     }
 }
