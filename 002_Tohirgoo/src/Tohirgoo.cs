@@ -88,13 +88,12 @@ namespace Welledor
         public Tohirgoo()
         {
             // Text that parses as an int is looked up at 7 characters. Text that does not parse
-            // sets Lenchar to 10. The lambda captures Lenchar, so the new value stays for later
-            // edits.
+            // is looked up at 10. Each edit sets Lenchar anew from the text it leaves.
             int Lenchar = 7;
             InitializeComponent();
             txtCompaniReg.TextChanged += (sender, e) => {
                 try
-                { int.Parse(txtCompaniReg.Text); }
+                { int.Parse(txtCompaniReg.Text); Lenchar = 7; }
                 catch { Lenchar = 10; }
                 try
                 {
@@ -290,9 +289,10 @@ namespace Welledor
                                             cmd2.Parameters.AddWithValue("@barcode", dataTable.Rows[i]["BarCode"].ToString());
                                             con.Open();
                                             SqliteDataReader barcodeReader = cmd2.ExecuteReader();
-                                            // A barcode that already exists in the Barcode table
-                                            // skips the whole row, so no Item is created for it.
-                                            if (barcodeReader.HasRows)
+                                            // A barcode that already exists in the Barcode table,
+                                            // or on an earlier row of the sheet, skips the whole
+                                            // row, so no Item is created for it.
+                                            if (barcodeReader.HasRows || codes.Exists(c => c.BarCode == dataTable.Rows[i]["BarCode"].ToString()))
                                             {
                                                 con.Close();
                                             }
@@ -1213,8 +1213,8 @@ namespace Welledor
             // ChGover
             // 
             ChGover.AutoSize = true;
-            ChGover.Checked = true;
-            ChGover.CheckState = CheckState.Checked;
+            ChGover.Checked = false;
+            ChGover.CheckState = CheckState.Unchecked;
             ChGover.Enabled = false;
             ChGover.Location = new System.Drawing.Point(158, 35);
             ChGover.Name = "ChGover";
@@ -1241,8 +1241,8 @@ namespace Welledor
             // ChFree
             // 
             ChFree.AutoSize = true;
-            ChFree.Checked = true;
-            ChFree.CheckState = CheckState.Checked;
+            ChFree.Checked = false;
+            ChFree.CheckState = CheckState.Unchecked;
             ChFree.Enabled = false;
             ChFree.Location = new System.Drawing.Point(417, 112);
             ChFree.Name = "ChFree";

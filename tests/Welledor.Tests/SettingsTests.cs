@@ -43,6 +43,7 @@ namespace Welledor.Tests
             Harness.FreshDb();
             Settings(f =>
             {
+                Harness.Field<TextBox>(f, "txtCompaniReg").Text = "А";
                 Harness.Field<TextBox>(f, "txtCompaniReg").Text = "6123456";
                 Assert.Equal("Нарны худалдаа ХХК", Harness.Field<Label>(f, "lbCompName").Text);
                 Harness.Field<ComboBox>(f, "ComBranch").SelectedValue = "25";
@@ -95,7 +96,8 @@ namespace Welledor.Tests
 
                 var items = Sheet("Items", ItemColumns,
                     new object[] { "4901234567894", "Ус", 1000, 10, 900, 0, "ш", 1 },
-                    new object[] { "8650000000011", "Давхар", 500, 0, 0, 0, "ш", 0 });
+                    new object[] { "8650000000011", "Давхар", 500, 0, 0, 0, "ш", 0 },
+                    new object[] { "4901234567894", "Ус дахин", 1000, 0, 0, 0, "ш", 0 });
                 Assert.Contains("Амжилттай: 1 _  ширхэг Бараа бүртгэгдлээ", Modal.Run(() => Harness.Click(f, "btAddData_Click"), Modal.PickFile(items)));
                 Assert.Equal(2L, Harness.Scalar("SELECT COUNT(*) FROM Item"));
                 Assert.Equal("GS1", Harness.Scalar("SELECT CodeType FROM BarCode WHERE ItemID = 8"));
