@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
@@ -9,6 +10,7 @@ namespace Welledor
     {
         public bool b = false;
         readonly SqlConnection con = new SqlConnection(ForDB.ConnFor);
+        readonly List<int> ids = new List<int>();
         public ClassHylbar()
         {
             InitializeComponent();
@@ -29,33 +31,43 @@ namespace Welledor
         private void ClassName()
         {
             listBox1.Items.Clear();
-            SqlCommand cm = new SqlCommand("SELECT ClassName FROM Class", con);
+            ids.Clear();
+            SqlCommand cm = new SqlCommand("SELECT ID, ClassName FROM Class", con);
             con.Open();
-            SqlDataReader da = cm.ExecuteReader();
-            while (da.Read())
+            try
             {
-                if (da[0] != DBNull.Value)
+                SqlDataReader da = cm.ExecuteReader();
+                while (da.Read())
                 {
-                    listBox1.Items.Add(da.GetString(0));
+                    if (da[1] != DBNull.Value)
+                    {
+                        ids.Add(da.GetInt32(0));
+                        listBox1.Items.Add(da.GetString(1));
+                    }
                 }
             }
-            con.Close();
+            finally { con.Close(); }
         }
 
         private void HylbarName()
         {
             listBox1.Items.Clear();
-            SqlCommand cm = new SqlCommand("SELECT HylbarName FROM Hylbar", con);
+            ids.Clear();
+            SqlCommand cm = new SqlCommand("SELECT ID, HylbarName FROM Hylbar", con);
             con.Open();
-            SqlDataReader da = cm.ExecuteReader();
-            while (da.Read())
+            try
             {
-                if (da[0] != DBNull.Value)
+                SqlDataReader da = cm.ExecuteReader();
+                while (da.Read())
                 {
-                    listBox1.Items.Add(da.GetString(0));
+                    if (da[1] != DBNull.Value)
+                    {
+                        ids.Add(da.GetInt32(0));
+                        listBox1.Items.Add(da.GetString(1));
+                    }
                 }
             }
-            con.Close();
+            finally { con.Close(); }
         }
 
         private void BtSave_Click(object sender, EventArgs e)
@@ -70,8 +82,7 @@ namespace Welledor
                                                + "@Name" + ")", con);
                     sd.Parameters.AddWithValue("@Name", txtAdd.Text);
                     con.Open();
-                    sd.ExecuteNonQuery();
-                    con.Close();
+                    try { sd.ExecuteNonQuery(); } finally { con.Close(); }
                     ClassName();
                 }
                 else
@@ -82,8 +93,7 @@ namespace Welledor
                                                + "@Name" + ")", con);
                     sd.Parameters.AddWithValue("@Name", txtAdd.Text);
                     con.Open();
-                    sd.ExecuteNonQuery();
-                    con.Close();
+                    try { sd.ExecuteNonQuery(); } finally { con.Close(); }
                     HylbarName();
                 }
 
@@ -98,8 +108,7 @@ namespace Welledor
                     sd.Parameters.AddWithValue("@Name", txtAdd.Text);
                     sd.Parameters.AddWithValue("@ID", txtID.Text);
                     con.Open();
-                    sd.ExecuteNonQuery();
-                    con.Close();
+                    try { sd.ExecuteNonQuery(); } finally { con.Close(); }
                     ClassName();
                 }
                 else
@@ -110,8 +119,7 @@ namespace Welledor
                     sd.Parameters.AddWithValue("@Name", txtAdd.Text);
                     sd.Parameters.AddWithValue("@ID", txtID.Text);
                     con.Open();
-                    sd.ExecuteNonQuery();
-                    con.Close();
+                    try { sd.ExecuteNonQuery(); } finally { con.Close(); }
                     HylbarName();
                 }
             }
@@ -127,7 +135,7 @@ namespace Welledor
             {
                 return;
             }
-            txtID.Text = (Convert.ToInt32(listBox1.SelectedIndex) + 1).ToString();
+            txtID.Text = ids[listBox1.SelectedIndex].ToString();
             txtAdd.Text = listBox1.SelectedItem.ToString();
             if (!b)
             {
@@ -140,7 +148,7 @@ namespace Welledor
             txtAdd.Focus();
         }
 
-        private void TxtAdd_KeyPress(object sender, KeyPressEventArgs e)
+        private void TxtAdd_TextChanged(object sender, EventArgs e)
         {
             if (txtAdd.Text == "")
             {

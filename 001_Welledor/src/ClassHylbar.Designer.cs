@@ -65,7 +65,7 @@ namespace Welledor
             this.txtAdd.Name = "txtAdd";
             this.txtAdd.Size = new System.Drawing.Size(109, 20);
             this.txtAdd.TabIndex = 7;
-            this.txtAdd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TxtAdd_KeyPress);
+            this.txtAdd.TextChanged += new System.EventHandler(this.TxtAdd_TextChanged);
             // 
             // listBox1
             // 

@@ -84,8 +84,7 @@ namespace Welledor
                     SqliteCommand cmd = new SqliteCommand(@"INSERT INTO Class(ClassName) VALUES(@name)", con);
                     cmd.Parameters.AddWithValue("@name", txtAdd.Text);
                     con.Open();
-                    cmd.ExecuteNonQuery();
-                    con.Close();
+                    try { cmd.ExecuteNonQuery(); } finally { con.Close(); }
                     ClassName();
                 }
                 else
@@ -93,8 +92,7 @@ namespace Welledor
                     SqliteCommand cmd = new SqliteCommand(@"INSERT INTO Hylbar(HylbarName) VALUES(@name)", con);
                     cmd.Parameters.AddWithValue("@name", txtAdd.Text);
                     con.Open();
-                    cmd.ExecuteNonQuery();
-                    con.Close();
+                    try { cmd.ExecuteNonQuery(); } finally { con.Close(); }
                     HylbarName();
                 }
             }
@@ -106,8 +104,7 @@ namespace Welledor
                     cmd.Parameters.AddWithValue("@name", txtAdd.Text);
                     cmd.Parameters.AddWithValue("@id", txtID.Text);
                     con.Open();
-                    cmd.ExecuteNonQuery();
-                    con.Close();
+                    try { cmd.ExecuteNonQuery(); } finally { con.Close(); }
                     ClassName();
                 }
                 else
@@ -116,8 +113,7 @@ namespace Welledor
                     cmd.Parameters.AddWithValue("@name", txtAdd.Text);
                     cmd.Parameters.AddWithValue("@id", txtID.Text);
                     con.Open();
-                    cmd.ExecuteNonQuery();
-                    con.Close();
+                    try { cmd.ExecuteNonQuery(); } finally { con.Close(); }
                     HylbarName();
                 }
             }
@@ -142,7 +138,7 @@ namespace Welledor
             txtAdd.Focus();
         }
 
-        private void TxtAdd_KeyPress(object sender, KeyPressEventArgs e)
+        private void TxtAdd_TextChanged(object sender, EventArgs e)
         {
             if (txtAdd.Text == "")
             {

@@ -25,7 +25,7 @@ namespace Welledor
     {
         private void BtEdit_Click(object sender, EventArgs e)
         {
-            if (BarCodeLbox.Items == null || txtName.Text == "" || txtPrice.Text == "" || ComClass.Text == "")
+            if (BarCodeLbox.Items.Count == 0 || txtName.Text == "" || txtPrice.Text == "" || ComClass.Text == "")
             {
                 MessageBox.Show("* Барааны нэр _ \n * Зарах үнэ _ \n * Баркод бүртгэх _ \n * Тасаг сонгох _ \n    \n заавал бүртгэх ёстой", "Бараа бүртгэл дутуу байна !!!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -61,8 +61,7 @@ namespace Welledor
                         // separately, only in the photo branch.
                         AddItemParameters(act);
                         conn.Open();
-                        act.ExecuteNonQuery();
-                        conn.Close();
+                        try { act.ExecuteNonQuery(); } finally { conn.Close(); }
                     }
                     else 
                     { 
@@ -70,9 +69,12 @@ namespace Welledor
                         AddItemParameters(act);
                         conn.Open();
                         // The photo is saved as a JPEG file named after the item; its path is stored.
-                        act.Parameters.AddWithValue("@pic", SaveItemImageFullPath(pictureBox1.Image, Convert.ToInt32(txtID.Text)));
-                        act.ExecuteNonQuery();
-                        conn.Close();
+                        try
+                        {
+                            act.Parameters.AddWithValue("@pic", SaveItemImageFullPath(pictureBox1.Image, Convert.ToInt32(txtID.Text)));
+                            act.ExecuteNonQuery();
+                        }
+                        finally { conn.Close(); }
                     }
 
                     // A code that fails the GTIN check is still stored, as UNDEFINED. The 978/979
@@ -101,8 +103,7 @@ namespace Welledor
                                 Bar_cor.Parameters.AddWithValue("@code", item.ToString());
                                 Bar_cor.Parameters.AddWithValue("@type", CodeType);
                                 conn.Open();
-                                Bar_cor.ExecuteNonQuery();
-                                conn.Close();
+                                try { Bar_cor.ExecuteNonQuery(); } finally { conn.Close(); }
                     }
                     // Opening stock is written only when a new item is created, as an ActionHeader of
                     // type 1 with its ActionItem row. Updates never add stock here.
@@ -113,8 +114,7 @@ namespace Welledor
                             Act_a.Parameters.AddWithValue("@id", txtID.Text);
                             Act_a.Parameters.AddWithValue("@qty", txtUld.Text);
                             conn.Open();
-                            Act_a.ExecuteNonQuery();
-                            conn.Close();
+                            try { Act_a.ExecuteNonQuery(); } finally { conn.Close(); }
                         }
                 }
                 else 
@@ -126,17 +126,19 @@ namespace Welledor
                         SqliteCommand Act = new SqliteCommand("UPDATE item SET ItemName = @name, Price = @price, Cost = @cost, WholeQty = @wqty, WholePrice = @wprice, ClassID = '" + ClassID.ToString() + "', HylbarID = '" + HylbarID.ToString() + "', Unit = @unit, ENXAT = @nxat WHERE ItemID= @id", conn);
                         AddItemParameters(Act);
                         conn.Open();
-                        Act.ExecuteNonQuery();
-                        conn.Close();
+                        try { Act.ExecuteNonQuery(); } finally { conn.Close(); }
                     }
                     else
                     {
                         SqliteCommand Act = new SqliteCommand("UPDATE item SET ItemName = @name, Price = @price, Cost = @cost, WholeQty = @wqty,  WholePrice = @wprice, ClassID = '" + ClassID.ToString() + "', HylbarID = '" + HylbarID.ToString() + "', Unit = @unit, PicUrl = @pic, ENXAT = @nxat WHERE ItemID= @id", conn);
                         AddItemParameters(Act);
                         conn.Open();
-                        Act.Parameters.AddWithValue("@pic", SaveItemImageFullPath(pictureBox1.Image, Convert.ToInt32(txtID.Text)));
-                        Act.ExecuteNonQuery();
-                        conn.Close();
+                        try
+                        {
+                            Act.Parameters.AddWithValue("@pic", SaveItemImageFullPath(pictureBox1.Image, Convert.ToInt32(txtID.Text)));
+                            Act.ExecuteNonQuery();
+                        }
+                        finally { conn.Close(); }
                     }
                     // All of the item's barcodes are deleted and rebuilt from the list box, so the
                     // list box must hold the item's complete set. A code removed from the list
@@ -144,8 +146,7 @@ namespace Welledor
                     SqliteCommand action = new SqliteCommand("DELETE FROM Barcode WHERE itemID = @id", conn);
                     action.Parameters.AddWithValue("@id", txtID.Text);
                     conn.Open();
-                    action.ExecuteNonQuery();
-                    conn.Close();
+                    try { action.ExecuteNonQuery(); } finally { conn.Close(); }
 
 
                     foreach (var item in BarCodeLbox.Items)
@@ -171,8 +172,7 @@ namespace Welledor
                         Bar_cor.Parameters.AddWithValue("@code", item.ToString());
                         Bar_cor.Parameters.AddWithValue("@type", CodeType);
                         conn.Open();
-                        Bar_cor.ExecuteNonQuery();
-                        conn.Close();
+                        try { Bar_cor.ExecuteNonQuery(); } finally { conn.Close(); }
                     }
                 }
                 // The list is refreshed before the form is cleared, and the button is disabled so
@@ -405,7 +405,8 @@ namespace Welledor
         {
             ComClass.Items.Clear();
             FilterClass.Items.Clear();
-            SqliteCommand TClass = new SqliteCommand("SELECT ClassName FROM Class WHERE ID != 0 ORDER BY ID", conn);
+            ClassIdList.Clear();
+            SqliteCommand TClass = new SqliteCommand("SELECT ClassName, ID FROM Class WHERE ID != 0 ORDER BY ID", conn);
             conn.Open();
             SqliteDataReader sdr = TClass.ExecuteReader();
             while (sdr.Read())
@@ -414,6 +415,7 @@ namespace Welledor
                 {
                     ComClass.Items.Add(sdr.GetString(0));
                     FilterClass.Items.Add(sdr.GetString(0));
+                    ClassIdList.Add(sdr.GetInt32(1));
                 }
             }
             conn.Close();
@@ -421,7 +423,8 @@ namespace Welledor
         private void HylbarTasag()
         {
             ComboHylbar.Items.Clear();
-            SqliteCommand THyl = new SqliteCommand("SELECT HylbarName FROM Hylbar WHERE ID != 0 ORDER BY ID", conn);
+            HylbarIdList.Clear();
+            SqliteCommand THyl = new SqliteCommand("SELECT HylbarName, ID FROM Hylbar WHERE ID != 0 ORDER BY ID", conn);
             conn.Open();
             SqliteDataReader sdr1 = THyl.ExecuteReader();
             while (sdr1.Read())
@@ -429,20 +432,20 @@ namespace Welledor
                 if (sdr1[0] != DBNull.Value)
                 {
                     ComboHylbar.Items.Add(sdr1.GetString(0));
+                    HylbarIdList.Add(sdr1.GetInt32(1));
                 }
             }
             conn.Close();
         }
         private void ComClass_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The ID is taken as list position + 1, which assumes the Class rows load in ID order
-            // with no gaps.
-            ClassID = ComClass.SelectedIndex + 1;
+            // The ID is the one ClassTasag read for that list position; no selection gives 0.
+            ClassID = ComClass.SelectedIndex < 0 ? 0 : ClassIdList[ComClass.SelectedIndex];
         }
         private void ComboHylbar_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Same position + 1 mapping as ComClass, applied to Hylbar rows.
-            HylbarID = ComboHylbar.SelectedIndex + 1;
+            // Same mapping as ComClass, from the IDs HylbarTasag read.
+            HylbarID = ComboHylbar.SelectedIndex < 0 ? 0 : HylbarIdList[ComboHylbar.SelectedIndex];
         }
         private void ComboHylbar_Click(object sender, EventArgs e)
         {

@@ -291,9 +291,10 @@ LIMIT 1;";
                     PopUp.Items.Add("Борлуулалт шүүх").Name = "Filter";
                     PopUp.Items.Add("Орлого, Зарлага").Name = "Income";
                     PopUp.Show(DGItem, new Point(e.X, e.Y));
-                    // A new menu is built on each click. Item Name values are the keys that
-                    // ItemEdit switches on.
+                    // A new menu is built on each click and disposed once it has closed. Item Name
+                    // values are the keys that ItemEdit switches on.
                     PopUp.ItemClicked += new ToolStripItemClickedEventHandler(ItemEdit);
+                    PopUp.Closed += (s, a) => BeginInvoke((Action)PopUp.Dispose);
                 }
             }
         }
@@ -326,10 +327,10 @@ LIMIT 1;";
                     // the price box between them without reading the grid again.
                     txtOUne.Text = Convert.ToInt32(DGItem.Rows[ind].Cells[3].Value).ToString();
                     ItemPrice = Convert.ToInt32(DGItem.Rows[ind].Cells[3].Value).ToString();
+                    ItemCost = Convert.ToInt32(DGItem.Rows[ind].Cells[10].Value).ToString();
                     if (RbIncome.Checked == true)
                     {
                         txtOUne.Text = Convert.ToInt32(DGItem.Rows[ind].Cells[10].Value).ToString();
-                        ItemCost = Convert.ToInt32(DGItem.Rows[ind].Cells[10].Value).ToString();
                     }
                     // A zero price sends focus to the price box so one can be typed; otherwise
                     // focus goes straight to the quantity.
@@ -793,13 +794,14 @@ LIMIT 1;", conString))
             else
             {
                 DataGridViewRow r = dataGridView1.Rows[rowIndex];
-                // The amount, VAT and extra tax are rebuilt from the database price BUne times the
-                // new quantity. At 1100 going from 2 to 3 units, Amount becomes 3300 and VAT
-                // becomes 300.
+                // The amount is the row's own price times the new quantity, so a price changed in
+                // the grid or the quantity dialog stays in force; VAT and extra tax are rebuilt from
+                // the database price BUne. At 1100 going from 2 to 3 units, Amount becomes 3300 and
+                // VAT becomes 300.
                 double qty = Convert.ToDouble(r.Cells["Qty"].Value) + 1;
 
                 r.Cells["Qty"].Value = qty;
-                r.Cells["Amount"].Value = qty * BUne;
+                r.Cells["Amount"].Value = qty * Convert.ToDouble(r.Cells["Une"].Value);
                 r.Cells["VAT"].Value = qty * bVat;
                 r.Cells["NXATdun"].Value = qty * ENXATdun;
 
@@ -923,9 +925,9 @@ LIMIT 1;", conString))
 
         private void DataGridView1_EditingControlShowing(Object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            ((DataGridViewTextBoxEditingControl)e.Control).KeyPress += new KeyPressEventHandler(ZovhonToo);
-            // ZovhonToo is attached to the KeyPress of the editing control the grid provides for a
-            // cell edit.
+            ((DataGridViewTextBoxEditingControl)e.Control).KeyPress -= new KeyPressEventHandler(ZovhonToo);
+            // ZovhonToo is attached once to the KeyPress of the editing control the grid provides
+            // for a cell edit; the grid reuses that control, so the earlier attachment goes first.
             e.Control.KeyPress += new KeyPressEventHandler(ZovhonToo);
         }
 
@@ -1002,9 +1004,9 @@ LIMIT 1;", conString))
             int cellWidth = Math.Max(40, gap / cellsPerRow);
             int cellHeight = Math.Max(40, (int)Math.Round(cellWidth * 0.75));
 
-            // The category ID is the list position plus one, so the order of ListBox1 has to
-            // follow the Hylbar IDs 1, 2, 3 and so on. With no selection the ID is 0.
-            int hylbarId = ListBox1.SelectedIndex + 1;
+            // The category ID is the one ListHylbar read for that position. With no selection it
+            // is 0.
+            int hylbarId = ListBox1.SelectedIndex < 0 ? 0 : HylbarIdList[ListBox1.SelectedIndex];
 
             // 1) Өгөгдлийг DB-ээс татна
             DataTable ttable = new DataTable();
@@ -1030,7 +1032,8 @@ WHERE HylbarID = @hid;";
             // 2) Хуучин товчуудыг цэвэрлэнэ
             PanHylbar.SuspendLayout();
             // Layout is suspended while the panel is rebuilt, so the buttons are placed in one
-            // pass when layout resumes.
+            // pass when layout resumes. The old buttons and their photos are disposed.
+            foreach (Control old in PanHylbar.Controls.Cast<Control>().ToArray()) { old.BackgroundImage?.Dispose(); old.Dispose(); }
             PanHylbar.Controls.Clear();
 
             // 3) Байрлуулж эхэлнэ

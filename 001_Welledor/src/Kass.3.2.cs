@@ -253,8 +253,9 @@ namespace Welledor
         private void DataGridView1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             DataGridViewTextBoxEditingControl dgt = (DataGridViewTextBoxEditingControl)e.Control;
-            // ZovhonToo is attached to the editing control's KeyPress here.
-            dgt.KeyPress += new KeyPressEventHandler(ZovhonToo);
+            // ZovhonToo is attached once to the editing control's KeyPress here; the grid reuses
+            // that control, so the earlier attachment goes first.
+            dgt.KeyPress -= new KeyPressEventHandler(ZovhonToo);
             e.Control.KeyPress += new KeyPressEventHandler(ZovhonToo);
         }
 
@@ -324,6 +325,8 @@ namespace Welledor
             // reaches the panel width minus 70. Example: a 400-wide panel places x at 10, 95, 180
             // and 265, then wraps at 350.
             int x = 10, y = 10, count = dt.Rows.Count;
+            // The old buttons and their pictures are disposed (Dispose takes each off the panel).
+            while (panel6.Controls.Count > 0) { panel6.Controls[0].BackgroundImage?.Dispose(); panel6.Controls[0].Dispose(); }
             panel6.Controls.Clear();
             for (int i = 0; i < count; i++)
             {
@@ -468,6 +471,8 @@ namespace Welledor
         }
         private void FilterClass_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Only a picked class filters; clearing the pick leaves the other filters alone.
+            if (FilterClass.SelectedIndex < 0) return;
             txtFilter.Text = "";
             con.Open();
             SqlDataAdapter Search = new SqlDataAdapter("SELECT * FROM Baraa WHERE ClassID = (SELECT ID FROM Class WHERE ClassName = @ClassName)", con);
@@ -706,9 +711,13 @@ namespace Welledor
                 var request = new RestSharp.RestRequest(RestSharp.Method.GET);
                 request.AddHeader("Accept", "application/json");
                 RestSharp.IRestResponse response = client.Execute(request);
-                // A response of exactly "null\n" means no accounts are registered. Otherwise each
-                // account in the JSON array gets its own message box.
-                if (response.Content != "null\n")
+                // A failed request is reported. A response of exactly "null\n" means no accounts
+                // are registered. Otherwise each account in the JSON array gets its own message box.
+                if (!response.IsSuccessful)
+                {
+                    MessageBox.Show("Е-Баримт серверт холбогдох боломжгүй байна:\n" + response.ErrorMessage, "Алдаа", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else if (response.Content != "null\n")
                 {
                     foreach (JToken token in JArray.Parse(response.Content))
                     {
@@ -801,7 +810,7 @@ namespace Welledor
                 string itemsv = dr.Cells[2].Value.ToString().PadRight(16).Substring(0, 14);
                 string qtyv = dr.Cells[4].Value.ToString().PadLeft(4);
                 // Price and amount are rounded to whole numbers for the receipt.
-                string pricev = Convert.ToInt32(dr.Cells[3].Value).ToString().PadLeft(6);
+                string pricev = Convert.ToInt32(Convert.ToDouble(dr.Cells[3].Value)).ToString().PadLeft(6);
                 string amountv = Convert.ToInt32(dr.Cells[6].Value).ToString().PadLeft(7);
                 string body = itemsv + pricev + qtyv + amountv;
                 graph.DrawString(body, fontHead, new SolidBrush(Color.Black), startX, startY + Offset);

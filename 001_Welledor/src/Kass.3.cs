@@ -55,6 +55,9 @@ ORDER BY ItemID;";
 
         private void FilterClass_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Only a picked class filters; clearing the pick (the name and barcode filters do)
+            // leaves their results and typed text alone.
+            if (FilterClass.SelectedIndex < 0) return;
             txtFilter.Text = "";
             DataTable db = new DataTable();
 
@@ -384,7 +387,7 @@ WHERE ClassID = (
 
         private void UpdateToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var client = new WebClient();
+            using var client = new WebClient();
             DialogResult result;
 
             try
@@ -405,7 +408,10 @@ WHERE ClassID = (
                     MessageBox.Show("Шинэчилсэн хувилбар гараагүй байна");
                 }
             }
-            catch { };
+            catch (Exception ex)
+            {
+                MessageBox.Show("Шинэчлэл хийх боломжгүй байна:\n" + ex.Message, "Алдаа", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void Bankinfo_Click(object sender, EventArgs e)
@@ -417,7 +423,11 @@ WHERE ClassID = (
                 request.AddHeader("Accept", "application/json");
                 var BankJson = client1.Execute(request);
 
-                if (BankJson.Content != "null\n")
+                if (!BankJson.IsSuccessful)
+                {
+                    MessageBox.Show("Е-Баримт серверт холбогдох боломжгүй байна:\n" + BankJson.ErrorMessage, "Алдаа", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else if (BankJson.Content != "null\n")
                 {
                     var json = JArray.Parse(BankJson.Content);
                     foreach (var item in json)

@@ -202,6 +202,7 @@ namespace Welledor
                             con.Close();
                         }
                     }
+                    else return;
                 }
                 // Every control in groupBox1 is cast to RadioButton; any other control placed
                 // there throws here.
@@ -355,7 +356,7 @@ namespace Welledor
             con.Open();
             // The result fills the form fields; if several rows match, the last one read stays on
             // screen.
-            cmd = new SqlCommand("SELECT BorrowerID, Register, BorrowerName, Profession, Address, Zereglel FROM Borrower WHERE BorrowerID=(SELECT BorrowerID FROM BorrowerPhone WHERE BorrowerPhone=@utas) or Register= @regs", con);
+            cmd = new SqlCommand("SELECT BorrowerID, Register, BorrowerName, Profession, Address, Zereglel FROM Borrower WHERE BorrowerID=(SELECT BorrowerID FROM BorrowerPhone WHERE BorrowerPhone=@utas) or (Register= @regs AND @regs <> '')", con);
             cmd.Parameters.AddWithValue("@utas", utas ?? "");
             cmd.Parameters.AddWithValue("@regs", Regs ?? "");
 
@@ -829,15 +830,16 @@ namespace Welledor
         }          
           
         /// <summary>
-        /// Lists the sales of one barcode from the date in DateTimePicker1 up to the day after
-        /// DatePicker1, so the end day is included. Example: 1st to 5th queries up to the 6th.
+        /// Lists the sales of one barcode from the date in DateTimePicker1 up to the last second of
+        /// DatePicker1's day, so the end day is included. Example: 1st to 5th queries up to the
+        /// 5th, 23:59:59.
         /// </summary>
         private void SalesItem()
         {
            int Sum = 0;
             int To = 0;
 
-            DateTime dat2 = Convert.ToDateTime(DatePicker1.Text).AddDays(1);
+            DateTime dat2 = Convert.ToDateTime(DatePicker1.Text).AddDays(1).AddSeconds(-1);
             DataTable DT = new DataTable();
             con.Open();
       
@@ -1004,7 +1006,7 @@ namespace Welledor
 
         /// <summary>
         /// Digits and control keys only; Enter adds a line when the quantity is above zero. An
-        /// empty quantity makes Convert.ToInt32 throw.
+        /// empty quantity adds nothing.
         /// </summary>
         private void TxtOToo_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -1016,7 +1018,7 @@ namespace Welledor
             {
                 
                 
-                if (Convert.ToInt32(TxtOToo.Text) > 0)
+                if (int.TryParse(TxtOToo.Text, out int too) && too > 0)
                 {
                     // Column 4 holds unit value times quantity. Example: 2,500 times 4 gives
                     // 10000.
@@ -1053,10 +1055,10 @@ namespace Welledor
         /// </summary>
         private void OZSum()
         {
-            int SUM = 0;
+            double SUM = 0;
             for (int i = 0; i < IncomeDGV.Rows.Count; ++i)
             {
-                SUM += Convert.ToInt32(IncomeDGV.Rows[i].Cells[4].Value);                   
+                SUM += Convert.ToDouble(IncomeDGV.Rows[i].Cells[4].Value);                   
             }
             OZToo.Text = IncomeDGV.RowCount.ToString();
             OZDun.Text = SUM.ToString();

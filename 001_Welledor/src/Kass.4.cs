@@ -119,12 +119,12 @@ WHERE i.ItemID = (
 
                         txtOUne.Text = ((int)prc).ToString(System.Globalization.CultureInfo.InvariantCulture);
                         ItemPrice = ((int)prc).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                        ItemCost = ((int)cst).ToString(System.Globalization.CultureInfo.InvariantCulture);
 
                         // Орлого горимд өртөг үнийг (Cost) харуулна
                         if (RbIncome.Checked)
                         {
                             txtOUne.Text = ((int)cst).ToString(System.Globalization.CultureInfo.InvariantCulture);
-                            ItemCost = ((int)cst).ToString(System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }
                     else
@@ -228,11 +228,11 @@ WHERE i.ItemID = (
 
         private void OZSum()
         {
-            int sum = 0;
+            decimal sum = 0;
 
             for (int i = 0; i < IncomeDGV.Rows.Count; i++)
             {
-                sum += Convert.ToInt32(IncomeDGV.Rows[i].Cells[4].Value); // Дүн багана
+                sum += ToDec(IncomeDGV.Rows[i].Cells[4].Value); // Дүн багана
             }
 
             OZToo.Text = IncomeDGV.RowCount.ToString();
@@ -328,9 +328,9 @@ VALUES(@aid, @item, @qty);
                             if (!long.TryParse(row.Cells[0].Value?.ToString(), out long itemId)) continue;
 
                             string name = row.Cells[1].Value?.ToString() ?? "";
-                            long price = 0; long.TryParse(row.Cells[2].Value?.ToString(), out price);
+                            long price = (long)ToDec(row.Cells[2].Value);
                             double qty = 0; double.TryParse(row.Cells[3].Value?.ToString(), NumberStyles.Any, CultureInfo.InvariantCulture, out qty);
-                            long amt = 0; long.TryParse(row.Cells[4].Value?.ToString(), out amt);
+                            long amt = (long)ToDec(row.Cells[4].Value);
 
                             if (isIn && cmdInc != null)
                             {

@@ -43,6 +43,8 @@ namespace Welledor
             {
                 components.Dispose();
             }
+            // A running camera is stopped first, so that no frame is handed to a closed window.
+            if (disposing && videoSource != null && videoSource.IsRunning) { videoSource.SignalToStop(); videoSource.WaitForStop(); }
             base.Dispose(disposing);
         }
     }

@@ -537,9 +537,8 @@ namespace Welledor
                     // the NXAT flag from its ENot column.
                     Bill_Name = dt.Rows[0]["BName"].ToString();
                     Bnot = Convert.ToBoolean(dt.Rows[0]["ENot"]);
-                    // Substring(0, 10) throws when the stored date text is shorter than 10
-                    // characters.
-                    lblProDate.Text = dt.Rows[0]["Ognoo"].ToString().Substring(0, 10);
+                    // The registration date is shown as year, month and day, whatever the culture.
+                    lblProDate.Text = Convert.ToDateTime(dt.Rows[0]["Ognoo"]).ToString("yyyy-MM-dd");
                     BurtgelID = dt.Rows[0]["ComID"].ToString();
                     BAID = dt.Rows[1]["Password"].ToString();
                     NXAT = Convert.ToBoolean(dt.Rows[1]["ENot"]);

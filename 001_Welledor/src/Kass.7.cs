@@ -59,17 +59,21 @@ namespace Welledor
             txtName.Focus();
         }
 
-        /// <summary>The quick groups, in ID order without row 0, since Hyl_Duud takes position + 1 as the ID.</summary>
+        /// <summary>The quick groups, in ID order without row 0, as ComboHylbar lists them; their IDs go to HylbarIdList for Hyl_Duud.</summary>
         private void ListHylbar()
         {
             ListBox1.Items.Clear();
+            HylbarIdList.Clear();
             using (var c = new SqliteConnection(ForDB.ConnLite))
-            using (var cmd = new SqliteCommand("SELECT HylbarName FROM Hylbar WHERE ID != 0 ORDER BY ID", c))
+            using (var cmd = new SqliteCommand("SELECT HylbarName, ID FROM Hylbar WHERE ID != 0 ORDER BY ID", c))
             {
                 c.Open();
                 using (var r = cmd.ExecuteReader())
                     while (r.Read())
+                    {
                         ListBox1.Items.Add(r.GetString(0));
+                        HylbarIdList.Add(r.GetInt32(1));
+                    }
             }
         }
 

@@ -724,9 +724,9 @@ VALUES(@bid, @wd, @total, 0);
         {
             long pricea = 0, qq = 0;
 
-            // Цагаар сонгох интервал
+            // Цагаар сонгох интервал: up to the last second of the end day
             DateTime fromDT = DateTime.Parse(DateTimePicker1.Text);
-            DateTime toDT = DateTime.Parse(DatePicker1.Text).AddDays(1);
+            DateTime toDT = DateTime.Parse(DatePicker1.Text).AddDays(1).AddSeconds(-1);
 
             string fromStr = fromDT.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             string toStr = toDT.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);

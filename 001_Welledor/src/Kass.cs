@@ -43,8 +43,8 @@ namespace Welledor
         /// </summary>
         private VideoCaptureDevice videoSource;
         /// <summary>
-        /// VideoSource_NewFrame replaces this with a clone of each incoming frame and puts the same
-        /// bitmap into pictureBox1.
+        /// VideoSource_NewFrame replaces this with a clone of each incoming frame, puts the same
+        /// bitmap into pictureBox1 and disposes the one it replaces.
         /// </summary>
         private Bitmap currentFrame;
         int _DefDays = 30;
@@ -112,6 +112,11 @@ namespace Welledor
         string InfoTin;
         int ClassID;
         int HylbarID;
+        /// <summary>
+        /// The Class and Hylbar IDs of the ComClass and ComboHylbar (and ListBox1) entries, in list
+        /// order.
+        /// </summary>
+        readonly System.Collections.Generic.List<int> ClassIdList = new System.Collections.Generic.List<int>(), HylbarIdList = new System.Collections.Generic.List<int>();
         bool BNXAT;
         int ind;
         string ItemPrice;
@@ -680,13 +685,14 @@ LIMIT 1;
         }
 
         /// <summary>
-        /// The capture library raises this for every frame. Each frame is cloned into currentFrame,
-        /// and the same bitmap is shown in pictureBox1, replacing the previous image.
+        /// The capture library raises this for every frame, on its own thread. Each frame is cloned
+        /// and handed to the UI thread, which keeps it in currentFrame and shows the same bitmap in
+        /// pictureBox1, replacing and disposing the previous frame.
         /// </summary>
         private void VideoSource_NewFrame(object sender, NewFrameEventArgs eventArgs)
         {
-            currentFrame = (Bitmap)eventArgs.Frame.Clone();
-            pictureBox1.Image = currentFrame;
+            Bitmap frame = (Bitmap)eventArgs.Frame.Clone();
+            BeginInvoke((Action)(() => { Bitmap old = currentFrame; currentFrame = frame; pictureBox1.Image = frame; old?.Dispose(); }));
         }
         /// <summary>
         /// Asks the local receipt service to send its stored receipts and reports the outcome in a

@@ -20,16 +20,19 @@ namespace Welledor
         private void BtOFilter_Click(object sender, EventArgs e)
         {
             con.Open();
-            string z = OID.Text == "" ?
-            "SELECT * FROM Income WHERE WorkDate BETWEEN @data1 AND @data2" :
-            "SELECT * FROM Income WHERE WorkDate BETWEEN @data1 AND @data2 AND ItemID = '" + Convert.ToInt32(OID.Text) + "'";
-            var da = new SqlDataAdapter(z, con);
-            da.SelectCommand.Parameters.AddWithValue("@data1", dateTimeOZ1.Text);
-            da.SelectCommand.Parameters.AddWithValue("@data2", dateTimeOZ2.Text);
-            var dt = new DataTable();
-            da.Fill(dt);
-            OfilterDGV.DataSource = dt;
-            con.Close();
+            try
+            {
+                string z = OID.Text == "" ?
+                "SELECT * FROM Income WHERE WorkDate BETWEEN @data1 AND @data2" :
+                "SELECT * FROM Income WHERE WorkDate BETWEEN @data1 AND @data2 AND ItemID = '" + Convert.ToInt32(OID.Text) + "'";
+                var da = new SqlDataAdapter(z, con);
+                da.SelectCommand.Parameters.AddWithValue("@data1", dateTimeOZ1.Text);
+                da.SelectCommand.Parameters.AddWithValue("@data2", dateTimeOZ2.Text);
+                var dt = new DataTable();
+                da.Fill(dt);
+                OfilterDGV.DataSource = dt;
+            }
+            finally { con.Close(); }
         }
         private void BtClear_Click(object sender, EventArgs e)
         {
@@ -100,24 +103,28 @@ namespace Welledor
         {
             string z = "";
             con.Open();
-            SqlCommand cmd3 = new SqlCommand("SELECT ItemID, Barcode, ItemName, Price FROM Baraa WHERE ItemID=(SELECT ItemID FROM Barcode WHERE Barcode=@BCode)", con);
-            cmd3.Parameters.AddWithValue("@BCode", BCode ?? "");
-            SqlDataReader dr = cmd3.ExecuteReader();
-            if (dr.HasRows)
+            try
             {
-                while (dr.Read())
+                SqlCommand cmd3 = new SqlCommand("SELECT ItemID, Barcode, ItemName, Price FROM Baraa WHERE ItemID=(SELECT ItemID FROM Barcode WHERE Barcode=@BCode)", con);
+                cmd3.Parameters.AddWithValue("@BCode", BCode ?? "");
+                SqlDataReader dr = cmd3.ExecuteReader();
+                if (dr.HasRows)
                 {
-                    z = dr["ItemID"].ToString();
-                    dataGridView5.Rows.Add(dr["ItemID"], dr["Barcode"], dr["ItemName"], Convert.ToDouble(dr["Price"]), 1);
+                    while (dr.Read())
+                    {
+                        z = dr["ItemID"].ToString();
+                        dataGridView5.Rows.Add(dr["ItemID"], dr["Barcode"], dr["ItemName"], Convert.ToDouble(dr["Price"]), 1);
+                    }
+                    con.Close();
+                    SqlCommand cmoth = new SqlCommand("UPDATE Item SET Shoshigo = 'True' WHERE ItemID = @ItemID", con);
+                    cmoth.Parameters.AddWithValue("@ItemID", z);
+                    con.Open();
+                    cmoth.ExecuteNonQuery();
+                    con.Close();
                 }
-                con.Close();
-                SqlCommand cmoth = new SqlCommand("UPDATE Item SET Shoshigo = 'True' WHERE ItemID = @ItemID", con);
-                cmoth.Parameters.AddWithValue("@ItemID", z);
-                con.Open();
-                cmoth.ExecuteNonQuery();
-                con.Close();
+                else { MessageBox.Show("Энэ код бүртгэлгүй байна"); con.Close(); }
             }
-            else { MessageBox.Show("Энэ код бүртгэлгүй байна"); con.Close(); }
+            finally { con.Close(); }
             txtShSearch.Focus();
         }
 

@@ -185,7 +185,7 @@ namespace Welledor
             {
                 // Radius 12 gives 6-unit corners, because RoundedRect uses it as the arc's
                 // diameter.
-                var path = RoundedRect(new RectangleF(x, y, w, h), 12);
+                using var path = RoundedRect(new RectangleF(x, y, w, h), 12);
                 g.FillPath(bg, path);
                 g.DrawPath(pen, path);
             }

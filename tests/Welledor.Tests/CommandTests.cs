@@ -17,7 +17,8 @@ namespace Welledor.Tests
             Welledor.Properties.Settings.Default.Local = true;
             try
             {
-                using (new PosApi())
+                var api = new PosApi();
+                using (api)
                 using (var fx = new KassFixture())
                 {
                     var k = fx.Kass;
@@ -38,6 +39,8 @@ namespace Welledor.Tests
 
                     typeof(Kass).GetField("InfoTin", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(k, "12300000451");
                     Assert.Contains(Modal.Run(() => Harness.Click(k, "Bankinfo_Click")), m => m.Contains("Данс бүртгэгдээгүй"));
+                    api.Dispose();
+                    Assert.Contains(Modal.Run(() => Harness.Click(k, "Bankinfo_Click")), m => m.StartsWith("Алдаа: Е-Баримт серверт холбогдох боломжгүй"));
                 }
             }
             finally

@@ -46,6 +46,17 @@ namespace Welledor.Tests
             F<DateTimePicker>("dateTimeOZ2").Value = DateTime.Now.AddDays(-2);
             Harness.Click(k, "BtOFilter_Click");
             Assert.Equal(0, F<DataGridView>("OfilterDGV").Rows.Count);
+
+            // A price with a fraction (pasted into the price box).
+            F<RadioButton>("RbIncome").Checked = true;
+            F<TextBox>("TxtOsearch").Text = "8650000000028";
+            Harness.Key(k, "TxtOsearch_KeyPress", '\r');
+            F<TextBox>("txtOUne").Text = "1500.25";
+            F<TextBox>("TxtOToo").Text = "1";
+            Harness.Key(k, "TxtOToo_KeyPress", '\r');
+            Assert.Equal("1,500", F<Label>("OZDun").Text);
+            Harness.Click(k, "BtInvise_Click");
+            Assert.Equal(1500L, Harness.Scalar("SELECT PriceAmounts FROM Income WHERE ItemID = 2"));
         }
     }
 }

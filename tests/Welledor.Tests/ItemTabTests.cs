@@ -59,14 +59,18 @@ namespace Welledor.Tests
             Assert.Equal(("1", "1100"), (F<Label>("txtID").Text, F<TextBox>("txtPrice").Text));
             Menu("Filter");
             Assert.Equal(1, F<DataGridView>("DGVTItems").Rows.Count);
+            F<RadioButton>("rbOutcome").Checked = true;
             Menu("Income");
-            Assert.Equal(("1", "Ус"), (F<Label>("OID").Text, F<TextBox>("OName").Text));
+            Assert.Equal(("1", "Ус", "1100"), (F<Label>("OID").Text, F<TextBox>("OName").Text, F<TextBox>("txtOUne").Text));
+            F<RadioButton>("RbIncome").Checked = true;
+            Assert.Equal("800", F<TextBox>("txtOUne").Text);   // the item's cost
         }
 
         [Fact]
         public void Stock_report_is_written_to_an_Excel_file()
         {
             Harness.Shop();
+            Harness.Scalar("INSERT INTO BarCode(BarCode, ItemID) VALUES('12345670', 1)");   // Ус has two codes
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
             Modal.Run(() => Harness.Click(k, "BtSendExcel_Click"), Modal.PickFile(path));
             using (var wb = new XLWorkbook(path))

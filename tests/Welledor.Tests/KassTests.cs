@@ -46,12 +46,15 @@ namespace Welledor.Tests
         public void Item_is_saved_with_barcodes_and_stock_found_changed_and_deleted()
         {
             Harness.FreshDb();
-            Harness.Scalar("INSERT INTO Class(ClassName) VALUES('Хүнс')");
+            // Class 1 was deleted: the one left has ID 3.
+            Harness.Scalar("INSERT INTO Class(ID, ClassName) VALUES(3, 'Хүнс')");
             Harness.Call(k, "ClassTasag");
             Harness.Click(k, "NewItem_Click");
             F<TextBox>("txtName").Text = "Ус 0.5л";
             F<TextBox>("txtPrice").Text = "1500";
             F<ComboBox>("ComClass").SelectedIndex = 0;
+            Assert.Contains(Modal.Run(() => Harness.Call(k, "BtEdit_Click", F<Button>("btEdit"), EventArgs.Empty)), m => m.StartsWith("Бараа бүртгэл дутуу"));
+            Assert.Equal(0L, Harness.Scalar("SELECT COUNT(*) FROM Item"));
             F<TextBox>("txtUld").Text = "10";
             F<TextBox>("txtNewCode").Text = "4901234567894";
             Harness.Key(k, "TxtNewCode_KeyPress", '\r');
@@ -63,7 +66,7 @@ namespace Welledor.Tests
             Assert.Equal(2L, Harness.Scalar("SELECT COUNT(*) FROM BarCode WHERE ItemID = @i", ("@i", id)));
             Assert.Equal("GS1", Harness.Scalar("SELECT CodeType FROM BarCode WHERE BarCode = '4901234567894'"));
             Assert.Equal(10.0, Harness.Scalar("SELECT SUM(Qty) FROM ActionItem WHERE ItemID = @i", ("@i", id)));
-            Assert.Equal(1L, Harness.Scalar("SELECT ClassID FROM Item WHERE ItemID = @i", ("@i", id)));
+            Assert.Equal(3L, Harness.Scalar("SELECT ClassID FROM Item WHERE ItemID = @i", ("@i", id)));
 
             F<TextBox>("TxtBBsearch").Text = "4901234567894";
             Harness.Key(k, "TxtBBsearch_KeyPress", '\r');
@@ -79,6 +82,19 @@ namespace Welledor.Tests
             Modal.Run(() => Harness.Call(k, "DelItem_Click", F<Button>("DelItem"), EventArgs.Empty), Modal.Answer("Yes"));
             Assert.Equal(0L, Harness.Scalar("SELECT COUNT(*) FROM Item"));
             Assert.Equal(0L, Harness.Scalar("SELECT COUNT(*) FROM BarCode"));
+
+            // The code generated for the next item (5810002) is already another item's: the save
+            // fails and the form's connection is closed again.
+            Harness.Scalar("INSERT INTO Item(ItemID, ItemName) VALUES(5810001, 'Сүү')");
+            Harness.Scalar("INSERT INTO BarCode(BarCode, ItemID) VALUES('98100026', 5810001)");
+            Harness.Click(k, "NewItem_Click");
+            F<TextBox>("txtName").Text = "Тараг";
+            F<TextBox>("txtPrice").Text = "900";
+            F<ComboBox>("ComClass").SelectedIndex = 0;
+            Harness.Click(k, "NewBarCode_Click");
+            Assert.Equal("98100026", F<ListBox>("BarCodeLbox").Items[0]);
+            Assert.ThrowsAny<Exception>(() => Harness.Call(k, "BtEdit_Click", F<Button>("btEdit"), EventArgs.Empty));
+            Assert.Equal(System.Data.ConnectionState.Closed, F<Microsoft.Data.Sqlite.SqliteConnection>("conn").State);
         }
 
         /// <summary>Adds a name in the ClassHylbar window, then renames it when a new name is given.</summary>
@@ -121,11 +137,19 @@ namespace Welledor.Tests
             Harness.Call(k, "HylbarTasag");
             F<TextBox>("TxtBBsearch").Text = "4901234567894";
             Harness.Key(k, "TxtBBsearch_KeyPress", '\r');
+            var photo = F<PictureBox>("pictureBox1");
             Harness.Click(k, "USB_Cam_Click");
             System.Threading.Thread.Sleep(300);
+            Assert.Null(photo.Image);   // the camera's frames reach the picture on the window's thread only
+            void Pump() { for (int i = 0; i < 15; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); } }
+            Pump();
+            var first = photo.Image;
+            Pump();
             Harness.Click(k, "BtPcSend_Click");
-            var photo = F<PictureBox>("pictureBox1");
+            Pump();
             Assert.NotNull(photo.Image);
+            Assert.NotSame(first, photo.Image);
+            Assert.Throws<ArgumentException>(() => first.Width);   // a replaced frame is disposed
             Modal.Run(() => Harness.Call(k, "BtEdit_Click", F<Button>("btEdit"), EventArgs.Empty));
             string pic = (string)Harness.Scalar("SELECT PicUrl FROM Item WHERE ItemID = 1");
             Assert.True(System.IO.File.Exists(pic));
@@ -133,7 +157,10 @@ namespace Welledor.Tests
             Harness.Call(k, "ListHylbar");
             F<ListBox>("ListBox1").SelectedIndex = 0;
             Harness.Call(k, "Hyl_Duud");
-            Assert.NotNull(F<Panel>("PanHylbar").Controls.OfType<Button>().Single().BackgroundImage);
+            var button = F<Panel>("PanHylbar").Controls.OfType<Button>().Single();
+            Assert.NotNull(button.BackgroundImage);
+            Harness.Call(k, "Hyl_Duud");
+            Assert.True(button.IsDisposed);
 
             F<TextBox>("TxtBBsearch").Text = "4901234567894";
             Harness.Key(k, "TxtBBsearch_KeyPress", '\r');

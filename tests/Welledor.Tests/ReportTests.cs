@@ -39,6 +39,8 @@ namespace Welledor.Tests
             Harness.Click(k, "DGTolon_Click");
             Assert.Equal((1, "2,200"), (F<DataGridView>("DGVTItems").Rows.Count, F<Label>("lbTdun").Text));
 
+            Harness.Scalar(@"INSERT INTO SalesItem(SalesID, ItemID, BarCode, ItemName, Qty, Price, PriceAmounts, UpdateDate)
+                VALUES(3, 1, '4901234567894', 'Ус', 5, 1100, 5500, date('now','localtime','+1 day') || ' 00:00:00')");   // the next day
             F<TextBox>("TxtBBorluulalt").Text = "4901234567894";
             Harness.Key(k, "TxtBBorluulalt_KeyPress", '\r');
             Assert.Equal(("2 ш", "2,200"), (F<Label>("lbToo").Text, F<Label>("lbTdun").Text));

@@ -88,6 +88,8 @@ namespace Welledor.Tests
 
             Modal.Run(() => Harness.Call(k, "TooZasah"), Qty("10"));
             Assert.Equal(("2", 9000.0, "11,000 ₮"), (Sale.Rows[0].Cells[10].Value, Sale.Rows[0].Cells["Amount"].Value, F<Label>("txtSum").Text));
+            Scan("4901234567894");   // one more at the row's price
+            Assert.Equal((11.0, 9900.0), (Sale.Rows[0].Cells["Qty"].Value, Sale.Rows[0].Cells["Amount"].Value));
 
             Sale.CurrentCell = Sale.Rows[1].Cells[1];
             Modal.Run(() => Harness.Call(k, "DataGridView1_KeyUp", Sale, new KeyEventArgs(Keys.Delete)), Modal.Answer("Yes"));

@@ -57,7 +57,8 @@ PRAGMA foreign_keys = ON;
             {
                 // Every statement uses IF NOT EXISTS or INSERT OR IGNORE, so running the script on
                 // an existing file is harmless, but an edited column list or view body is not
-                // applied to a database that already has that table or view. The CHECK on ConfigID
+                // applied to a database that already has that table or view (Remainder, dropped
+                // first, excepted). The CHECK on ConfigID
                 // keeps AppConfig to one row, with ID 1. Class and Hylbar get a row 0 because
                 // Item's ClassID and HylbarID default to 0 and are foreign keys, so an item saved
                 // without a category still satisfies the constraint. Money columns are INTEGER,
@@ -341,7 +342,8 @@ GROUP BY WorkDate,
          CAST(strftime('%Y', WorkDate) AS INTEGER),
          CAST(strftime('%m', WorkDate) AS INTEGER);
 
--- MSSQL: dbo.Remainder
+-- MSSQL: dbo.Remainder (made anew on each start, so a file made before carries this body too)
+DROP VIEW IF EXISTS Remainder;
 CREATE VIEW IF NOT EXISTS Remainder AS
 SELECT
   a.ItemID,
@@ -354,8 +356,8 @@ SELECT
   a.Price,
   SUM(p.Qty) AS Qty
 FROM Item a
-JOIN BarCode b ON a.ItemID = b.ItemID
 JOIN ActionItem p ON a.ItemID = p.ItemID
+WHERE EXISTS (SELECT 1 FROM BarCode b WHERE b.ItemID = a.ItemID)
 GROUP BY a.ItemID, a.ItemName, a.Price;
 
 ";
@@ -364,8 +366,9 @@ GROUP BY a.ItemID, a.ItemName, a.Price;
                 // text order; with codes of lengths 8, 13 and 14, the 13-character one is shown.
                 // BillQuery derives Hariult as Cash minus TotalAmounts, so 10000 paid on 8500
                 // gives 1500. Grafik sums sales per hour taken from UpdateDate, not WorkDate.
-                // Remainder uses inner joins, so an item with no barcode or no ActionItem rows
-                // does not appear in it.
+                // Remainder joins ActionItem and asks only that a barcode exists, so an item with
+                // no barcode or no ActionItem rows does not appear in it, and one with several
+                // barcodes counts each stock row once.
                 cmd.ExecuteNonQuery();
                 // ---- default/minimal data seed (to avoid "empty system" issues) ----
                 cmd.CommandText = @"
