@@ -1,6 +1,5 @@
 /*
- * Members of Kass that the designer wires and the other parts call, and that no other file holds:
- * the item form's reset, the quick-group list, PosAPI information, the input helpers, the clock, the
+ * The item form's reset, the quick-group list, PosAPI information, the input helpers, the clock, the
  * warning-box timer and the empty-sale hint.
  */
 using System;

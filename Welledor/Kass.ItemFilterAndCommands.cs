@@ -310,12 +310,12 @@ WHERE ClassID = (
             {
                 Bill_Name = shineUtsag;
             };
-            f11.OnUserBurtgelSaved += (compReg, districtCode, vat, userType) =>
+            f11.OnUserBurtgelSaved += (compReg, districtCode, vat, cityTax) =>
             {
                 label4.Text = compReg;
                 BAID = districtCode;
                 Bnot = vat;
-                NXAT = userType;
+                NXAT = cityTax;
             };
 
             f11.txtName.Text = Bill_Name;
@@ -433,10 +433,10 @@ WHERE ClassID = (
                     foreach (var item in json)
                     {
                         JObject strjson = (JObject)item;
-                        var BN = (string)strjson["bankAccountNo"];
-                        var txt = (string)strjson["bankAccountName"];
-                        var txtBankName = (string)strjson["bankName"];
-                        MessageBox.Show(" Банк нэр :  " + txtBankName + " \n\n Данс :_  " + BN + "  \n\n " + txt, "Компаны данс", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        var accountNo = (string)strjson["bankAccountNo"];
+                        var accountName = (string)strjson["bankAccountName"];
+                        var bankName = (string)strjson["bankName"];
+                        MessageBox.Show(" Банк нэр :  " + bankName + " \n\n Данс :_  " + accountNo + "  \n\n " + accountName, "Компаны данс", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
                 else
@@ -474,38 +474,37 @@ WHERE ClassID = (
         {
             Graphics graphics = e.Graphics;
             Font font = new Font("Courier New", 7, FontStyle.Bold);
-            Font height = new Font("Courier New", 8, FontStyle.Bold);
+            Font headFont = new Font("Courier New", 8, FontStyle.Bold);
 
             float fontHeight = font.GetHeight();
             int startX = 0;
             int startY = 0;
             int Offset = 100;
-            string znID = Bill_Name;
-            graphics.DrawString(znID, new Font("Courier New", 11, FontStyle.Bold),
+            graphics.DrawString(Bill_Name, new Font("Courier New", 11, FontStyle.Bold),
             new SolidBrush(Color.Black), startX + 30, startY);
 
             Pen blackPen = new Pen(Color.Black, 2);
             Rectangle rect = new Rectangle(-1, 75, 191, 20);
             graphics.DrawRectangle(blackPen, rect);
-            string txt = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            graphics.DrawString(txt, height, new SolidBrush(Color.Black),
+            string currentDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            graphics.DrawString(currentDate, headFont, new SolidBrush(Color.Black),
             startX, startY + 30);
 
             string itemNameString = "Барааны нэр".PadLeft(6);
-            string txtRow = "Тоо".PadLeft(4);
+            string qtyHeader = "Тоо".PadLeft(4);
             string itemPriceString = "Үнэ".PadLeft(6);
 
             string sumHeader = "Дүн".PadLeft(5);
-            string headerLine = itemNameString + itemPriceString + txtRow + sumHeader;
+            string headerLine = itemNameString + itemPriceString + qtyHeader + sumHeader;
 
-            graphics.DrawString(headerLine, height, new SolidBrush(Color.Black), startX, startY + 80);
+            graphics.DrawString(headerLine, headFont, new SolidBrush(Color.Black), startX, startY + 80);
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
                 string itemName = row.Cells[2].Value.ToString().PadRight(16).Substring(0, 14);
-                string Name = row.Cells[4].Value.ToString().PadLeft(4); 
+                string itemQty = row.Cells[4].Value.ToString().PadLeft(4);
                 string itemPrice = Convert.ToInt32(Convert.ToDouble(row.Cells[3].Value)).ToString().PadLeft(6);
                 string ItemSum = Convert.ToInt32(row.Cells[6].Value).ToString().PadLeft(7);
-                string itemLine = itemName + itemPrice + Name + ItemSum;
+                string itemLine = itemName + itemPrice + itemQty + ItemSum;
                 
                 graphics.DrawString(itemLine, font, new SolidBrush(Color.Black), startX, startY + Offset);
                 Offset = Offset + (int)fontHeight + 5;
@@ -517,9 +516,9 @@ WHERE ClassID = (
             graphics.DrawLine(blackSolid, 0, startY + Offset, 189, startY + Offset);
 
             Offset = Offset + (int)fontHeight + 3;
-            string ss = "Төлөх дүн:".PadRight(7);
+            string totalLabel = "Төлөх дүн:".PadRight(7);
             string itemSumPrice = txtSum.Text.PadRight(9);
-            string itemSumLine = ss + itemSumPrice;
+            string itemSumLine = totalLabel + itemSumPrice;
             graphics.DrawString(itemSumLine, font, new SolidBrush(Color.Black), startX, startY + Offset);
 
             Offset = Offset + (int)fontHeight + 15;

@@ -259,8 +259,8 @@ namespace Welledor
             {
                 e.Handled = true;
             }
-            // Enter (13) commits the typed code to the list.
-            if (e.KeyChar == 13)
+            // Enter commits the typed code to the list.
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ShineBarCode();
                 btEdit.Enabled = true;
@@ -276,7 +276,7 @@ namespace Welledor
             // Builds a 14-character string laid out like a padded GTIN-8: six zeros, a 9, the item
             // ID without its first digit, and a placeholder 1 where the check digit goes. The
             // length assumes a 7-digit ID. Example: ID 5810001 gives "00000098100011".
-            string id_barcode = "0000009" + txtID.Text.Substring(1) + (1).ToString();
+            string id_barcode = "0000009" + txtID.Text.Substring(1) + "1";
             // Same weighting as IsValidGtin, over the first 13 characters only, so the placeholder
             // 1 never enters the sum. For "00000098100011" the sum is 27 + 8 + 3 + 3 = 41 and the
             // check digit is 9.
@@ -300,7 +300,7 @@ namespace Welledor
             // digit give an 8-digit code, for example "98100019". IsValidGtin accepts that code,
             // so it is saved as GS1.
             string i_barcode = Convert.ToInt32(id_barcode).ToString();
-            string full_barcode = i_barcode.ToString().Substring(0, 7) + mod.ToString();
+            string full_barcode = i_barcode.Substring(0, 7) + mod.ToString();
 
             // A clash with a code already in the list disables NewBarCode, and that also stops the
             // Add below.
@@ -362,7 +362,7 @@ namespace Welledor
                 {
                     foreach (var ite in BarCodeLbox.Items)
                     {
-                        if (txtNewCode.Text.ToString() == ite.ToString())
+                        if (txtNewCode.Text == ite.ToString())
                         {
                             MessageBox.Show("Энэ баркод сая бүртгэгдсэн давхцаж байна", "Анхаар", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             txtNewCode.Text = ""; txtNewCode.Focus();

@@ -260,9 +260,8 @@ LIMIT 1;";
             }
             else
             {
-                // Key code 13 is Enter, which barcode scanners send after the code, so the lookup
-                // runs once per scan.
-                if ((int)e.KeyChar == 13)
+                // Barcode scanners send Enter after the code, so the lookup runs once per scan.
+                if (e.KeyChar == (char)Keys.Enter)
                 {
                     TSearch(TxtBBsearch.Text);
                 }
@@ -302,7 +301,7 @@ LIMIT 1;";
         {
             // Columns of DGItem as used here are: 0 item ID, 1 barcode, 2 name, 3 price, and 10
             // the value used as the income price.
-            switch (e.ClickedItem.Name.ToString())
+            switch (e.ClickedItem.Name)
             {
                 case "Edit":
                     TabControl1.SelectTab(tabPage3);
@@ -401,7 +400,7 @@ LIMIT 1;";
             {
                 // imgLocation keeps the chosen path. Setting ImageLocation makes the PictureBox
                 // load the file for preview.
-                imgLocation = openFileDialog.FileName.ToString();
+                imgLocation = openFileDialog.FileName;
                 pictureBox1.ImageLocation = imgLocation;
             }
         }
@@ -620,7 +619,7 @@ LIMIT 1;";
             }
 
             // Enter дарснан үед л barcode-оор бараа илрүүлнэ
-            if (e.KeyChar != (char)13)
+            if (e.KeyChar != (char)Keys.Enter)
                 return;
 
             // Surrounding whitespace is trimmed so that an extra space from the scanner does not
@@ -935,12 +934,11 @@ LIMIT 1;", conString))
         {
             if (e.KeyCode == Keys.Delete)
             {
-                // After confirmation, the row at CurrentRow's index is removed and the total is
+                // After confirmation, the current row is removed and the total is
                 // recalculated.
                 if (MessageBox.Show(dataGridView1.SelectedCells[2].Value.ToString() + "... _гэсэн барааг хасах уу ?", "Борлуулалтаас хасах", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    int RCount = dataGridView1.CurrentRow.Index;
-                    dataGridView1.Rows.Remove(dataGridView1.Rows[RCount]);
+                    dataGridView1.Rows.Remove(dataGridView1.CurrentRow);
                     Dun();
                     TxtSearch.Focus();
                 }
@@ -979,7 +977,7 @@ LIMIT 1;", conString))
         {
             // SelectedIndex is -1 when nothing is selected, so this test is true for any real
             // selection.
-            if (ListBox1.SelectedIndex + 1 >= 1)
+            if (ListBox1.SelectedIndex >= 0)
             {
                 Hyl_Duud();
             }
@@ -1059,11 +1057,11 @@ WHERE HylbarID = @hid;";
 
                 // The row and column come from the index. With 6 per row, i = 7 gives row 1,
                 // column 1, at x = 10+131 = 141 and y = 10+101 = 111.
-                int grid = i / cellsPerRow;
-                int grid1 = i % cellsPerRow;
+                int row = i / cellsPerRow;
+                int col = i % cellsPerRow;
 
-                int x = margin + grid1 * (cellWidth + margin);
-                int y = margin + grid * (cellHeight + margin);
+                int x = margin + col * (cellWidth + margin);
+                int y = margin + row * (cellHeight + margin);
                 btnCell.Location = new Point(x, y);
 
                 string picPath = ttable.Rows[i]["PicUrl"] == DBNull.Value
