@@ -8,7 +8,7 @@ namespace Welledor
 {
     public partial class ClassHylbar : Form
     {
-        public bool b = false;
+        public bool HylbarMode = false;
         readonly SqlConnection con = new SqlConnection(ForDB.ConnFor);
         readonly List<int> ids = new List<int>();
         public ClassHylbar()
@@ -18,7 +18,7 @@ namespace Welledor
 
         private void ClassHylbar_Load(object sender, EventArgs e)
         {
-            if (!b)
+            if (!HylbarMode)
             {
                 ClassName();
             }
@@ -74,7 +74,7 @@ namespace Welledor
         {
             if (txtID.Text == "")
             {
-                if (!b)
+                if (!HylbarMode)
                 {
                     SqlCommand sd = new SqlCommand("INSERT INTO Class("
                                                + "ClassName"
@@ -100,7 +100,7 @@ namespace Welledor
             }
             else
             {
-                if (!b)
+                if (!HylbarMode)
                 {
                     SqlCommand sd = new SqlCommand("Update Class set " +
                     "ClassName = @Name " +
@@ -137,7 +137,7 @@ namespace Welledor
             }
             txtID.Text = ids[listBox1.SelectedIndex].ToString();
             txtAdd.Text = listBox1.SelectedItem.ToString();
-            if (!b)
+            if (!HylbarMode)
             {
                 lbTasagHylbar.Text = "Тасаг засах";
             }
@@ -162,7 +162,7 @@ namespace Welledor
 
         private void LbTasagHylbar_Click(object sender, EventArgs e)
         {
-            if (!b)
+            if (!HylbarMode)
             {
                 lbTasagHylbar.Text = "Тасаг нэмэх";
             }

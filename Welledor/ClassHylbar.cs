@@ -9,7 +9,7 @@ namespace Welledor
 {
     public partial class ClassHylbar : Form
     {
-        public bool b;
+        public bool HylbarMode;
         readonly SqliteConnection con = new SqliteConnection(ForDB.ConnLite);
         readonly List<int> ids = new List<int>();
         public ClassHylbar()
@@ -18,7 +18,7 @@ namespace Welledor
         }
         private void ClassHylbar_Load(object sender, EventArgs e)
         {
-            if(b==false)
+            if(HylbarMode==false)
             {
                 ClassName();
             }
@@ -79,7 +79,7 @@ namespace Welledor
         {
             if (txtID.Text == "")
             {
-                if(b==false)
+                if(HylbarMode==false)
                 {
                     SqliteCommand cmd = new SqliteCommand(@"INSERT INTO Class(ClassName) VALUES(@name)", con);
                     cmd.Parameters.AddWithValue("@name", txtAdd.Text);
@@ -98,7 +98,7 @@ namespace Welledor
             }
             else
             {
-                if(b==false)
+                if(HylbarMode==false)
                 {
                     SqliteCommand cmd = new SqliteCommand("UPDATE Class SET ClassName = @name WHERE ID= @id", con);
                     cmd.Parameters.AddWithValue("@name", txtAdd.Text);
@@ -127,7 +127,7 @@ namespace Welledor
             if (listBox1.SelectedIndex < 0 || listBox1.SelectedIndex >= ids.Count) return;
             txtID.Text = ids[listBox1.SelectedIndex].ToString();
             txtAdd.Text = listBox1.SelectedItem.ToString();
-            if (b == false)
+            if (HylbarMode == false)
             {
                 lbTasagHylbar.Text = "Тасаг засах";
             }
@@ -152,7 +152,7 @@ namespace Welledor
 
         private void LbTasagHylbar_Click(object sender, EventArgs e)
         {
-            if (b == false)
+            if (HylbarMode == false)
             {
                 lbTasagHylbar.Text = "Тасаг нэмэх";
             }

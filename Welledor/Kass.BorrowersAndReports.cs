@@ -68,7 +68,7 @@ namespace Welledor
 
         private void TxtAreg_TextChanged(object sender, EventArgs e)
         {
-            if (reg) return;
+            if (FillingRegister) return;
 
             // 10 оронтой үед л шалгана
             if (TxtAreg.TextLength != 10) return;
@@ -104,14 +104,14 @@ namespace Welledor
             if (TxtAsearch.Text == "")
             {
                 if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
-                { UT = true; }
+                { SearchByRegister = true; }
                 else
-                { UT = false; }
+                { SearchByRegister = false; }
             }
 
             if (e.KeyChar == (char)Keys.Return && TxtAsearch.Text != "")
             {
-                if (UT == false)
+                if (SearchByRegister == false)
                 { ASearch(TxtAsearch.Text, ""); }
                 else
                 { ASearch("", TxtAsearch.Text); }
@@ -158,7 +158,7 @@ LIMIT 1;
                             return;
                         }
 
-                        reg = true;
+                        FillingRegister = true;
 
                         bid = reader.GetInt64(0);
                         txtAID.Text = bid.ToString();
@@ -169,7 +169,7 @@ LIMIT 1;
                         txtAhayag.Text = reader.IsDBNull(4) ? "" : reader.GetString(4);
                         rbn = reader.IsDBNull(5) ? "" : reader.GetString(5);
 
-                        reg = false;
+                        FillingRegister = false;
                     }
                 }
 
@@ -199,7 +199,7 @@ LIMIT 1;
 
             // UI
             BtAsave.Enabled = true;
-            Av = true;
+            BorrowerLoaded = true;
             BtDelPhone.Enabled = false;
             panlATootsoo.Visible = true;
             BtNew.Visible = true;
@@ -284,7 +284,7 @@ WHERE BorrowerID = @id
             BtNew.Visible = false;
 
             BtAsave.Enabled = false;
-            Av = false;
+            BorrowerLoaded = false;
             // DataGridView цэвэрлэх
             if (DGVAvlaga.Rows.Count > 0)
                 ((DataTable)DGVAvlaga.DataSource).Rows.Clear();

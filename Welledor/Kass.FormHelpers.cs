@@ -19,13 +19,13 @@ namespace Welledor
         /// True while the item form holds an item that TSearch loaded, so BtEdit_Click updates it;
         /// false for a new item.
         /// </summary>
-        bool b;
+        bool ItemLoaded;
         readonly object _hideFileLock = new object();
 
         /// <summary>Empties the item form, its barcode list and photo, ready for a new item.</summary>
         private void ItemClear()
         {
-            b = false;
+            ItemLoaded = false;
             txtID.Text = "";
             txtName.Text = "";
             txtPrice.Text = "";

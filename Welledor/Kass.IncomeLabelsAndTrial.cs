@@ -426,8 +426,7 @@ WHERE WorkDate BETWEEN @d1 AND @d2
             {
                 if (MessageBox.Show(IncomeDGV.SelectedCells[1].Value.ToString()+"... _гэсэн барааг хасах уу ?", "Борлуулалтаас хасах",MessageBoxButtons.YesNo, MessageBoxIcon.Question ) == DialogResult.Yes)
                 {
-                    int i = IncomeDGV.CurrentRow.Index;
-                    IncomeDGV.Rows.Remove(IncomeDGV.Rows[i]);
+                    IncomeDGV.Rows.Remove(IncomeDGV.CurrentRow);
                 }
                 OZSum();
             }
@@ -438,7 +437,7 @@ WHERE WorkDate BETWEEN @d1 AND @d2
 
             if (DGVTItems.SelectedCells.Count > 0)
             {
-                DataGridViewCell cell = (DataGridViewCell)DGVTItems.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                DataGridViewCell cell = DGVTItems.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 // The tooltip takes the first 10 characters of column 7; a shorter value makes
                 // Substring throw.
                 cell.ToolTipText = DGVTItems.Rows[e.RowIndex].Cells[7].Value.ToString().Substring(0, 10);
@@ -471,10 +470,10 @@ WHERE WorkDate BETWEEN @d1 AND @d2
                     label48.Visible = true;
                     btDel.Visible = true;
                     btOpen.Enabled = true;
-                    O = true;
+                    LabelListOpen = true;
                 }
 
-                if (Rb == 1)
+                if (LabelType == 1)
                 {
                     if (dataGridView5.RowCount == 36 || dataGridView5.RowCount == 72 || dataGridView5.RowCount == 108)
                     {
@@ -483,7 +482,7 @@ WHERE WorkDate BETWEEN @d1 AND @d2
                     }
                     txtShSearch.Text = "";
                 }
-                if (Rb == 2)
+                if (LabelType == 2)
                 {
                     if (dataGridView5.RowCount == 51 || dataGridView5.RowCount == 102 || dataGridView5.RowCount == 153)
                     {
@@ -601,26 +600,26 @@ WHERE b.ItemID = (
         private void RbBig_CheckedChanged(object sender, EventArgs e)
         {
             label48.Text = "Нэг нүүрэнд 36 ширхэг хэвлэгдэнэ";
-            Rb = 1;
+            LabelType = 1;
         }
 
         private void RbSmall_CheckedChanged(object sender, EventArgs e)
         {
             label48.Text = "Нэг нүүрэнд 51 ширхэг хэвлэгдэнэ";
-            Rb = 2;
+            LabelType = 2;
         }
 
         private void RbBar_CheckedChanged(object sender, EventArgs e)
         {
             label48.Text = "Бар Код 1282 хэвлэх гэж байна";
-            Rb = 3;
+            LabelType = 3;
 
         }
 
         private void BtOpen_Click(object sender, EventArgs e)
         {
             // ===== Нээх горим =====
-            if (!O)
+            if (!LabelListOpen)
             {
                 dataGridView5.Rows.Clear();
 
@@ -672,7 +671,7 @@ ORDER BY i.ItemID;
                     btOpen.Text = "Буцах";
                     btDel.Visible = true;
                     btPrint.Visible = true;
-                    O = true;
+                    LabelListOpen = true;
                 }
             }
             // ===== Буцах горим =====
@@ -683,7 +682,7 @@ ORDER BY i.ItemID;
                 btDel.Visible = false;
                 btPrint.Visible = false;
                 lbBaraanii_Too.Text = "0";
-                O = false;
+                LabelListOpen = false;
             }
         }
 

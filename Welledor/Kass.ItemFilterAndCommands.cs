@@ -616,7 +616,7 @@ WHERE ClassID = (
                 using (var tx = conn.BeginTransaction())
                 {
                     // ---------- INSERT (new) ----------
-                    if (!Av) 
+                    if (!BorrowerLoaded) 
                     {
                         long newId;
 

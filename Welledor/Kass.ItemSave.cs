@@ -46,9 +46,9 @@ namespace Welledor
                     HylbarID = 0;
                 }
                 string CodeType;
-                // b is false for a new item and true after TSearch has loaded an existing one. It
-                // chooses between INSERT and UPDATE.
-                if (!b)
+                // ItemLoaded is false for a new item and true after TSearch has loaded an existing
+                // one. It chooses between INSERT and UPDATE.
+                if (!ItemLoaded)
                 {
                     NewID();
                     if (pictureBox1.Image == null)
@@ -393,7 +393,7 @@ namespace Welledor
         private void BtHylbar_Click(object sender, EventArgs e)
         {
             ClassHylbar fc = new ClassHylbar();
-            fc.lbTasagHylbar.Text = "Хялбар товч нэмэх"; fc.b = true;
+            fc.lbTasagHylbar.Text = "Хялбар товч нэмэх"; fc.HylbarMode = true;
             fc.ShowDialog();
             dataGridView1.DefaultCellStyle.Font = new Font("Arial Mon", 14);
 

@@ -210,7 +210,7 @@ LIMIT 1;";
                 NewBarCode.Enabled = false;
                 DelItem.Enabled = true;
                 btEdit.Enabled = true;
-                b = true;
+                ItemLoaded = true;
 
                 // View reads PicUrl by txtID, so it must run after txtID has been filled.
                 View(); // image

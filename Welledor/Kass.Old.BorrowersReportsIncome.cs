@@ -140,8 +140,9 @@ namespace Welledor
             }
             else
             {
-                // Av is false for a new customer and true once ASearch has loaded an existing one.
-                if (Av == false)
+                // BorrowerLoaded is false for a new customer and true once ASearch has loaded an
+                // existing one.
+                if (BorrowerLoaded == false)
                 {
                     SqlCommand cmd = new SqlCommand("INSERT INTO Borrower(BorrowerID, Register, BorrowerName, Profession, Address, Zereglel, Ognoo) VALUES(@id, @reg, @name, @prof, @addr, @zereglel, getdate())", con);
                     cmd.Parameters.AddWithValue("@id", txtAID.Text);
@@ -278,9 +279,9 @@ namespace Welledor
 
         private void TxtAreg_TextChanged(object sender, EventArgs e)
         {
-            // reg is raised while ASearch fills the register box, so loading a customer does not
-            // set off this duplicate check against its own register.
-            if (reg == false)
+            // FillingRegister is raised while ASearch fills the register box, so loading a
+            // customer does not set off this duplicate check against its own register.
+            if (FillingRegister == false)
             {
                 // Exactly 10 characters triggers the check; an existing register is rejected and
                 // the box cleared.
@@ -316,11 +317,11 @@ namespace Welledor
             {
                 if (char.IsControl(e.KeyChar) || char.IsDigit(e.KeyChar))
                 {
-                    UT = false;
+                    SearchByRegister = false;
                 }
                 else
                 {
-                    UT= true;
+                    SearchByRegister= true;
                 }            
             }
 
@@ -329,7 +330,7 @@ namespace Welledor
             {
                 if (TxtAsearch.Text != "")
                 {
-                    if(UT == false)
+                    if(SearchByRegister == false)
                     { 
                     ASearch(TxtAsearch.Text,"");
                     }
@@ -366,7 +367,7 @@ namespace Welledor
 
                 while (Rdr.Read())
                 {
-                    reg = true;
+                    FillingRegister = true;
                     // GetString on a NULL register, name, profession, address or rank throws, so
                     // those columns are expected to be filled.
                     txtAID.Text = Rdr.GetInt32(0).ToString();
@@ -375,7 +376,7 @@ namespace Welledor
                     txtAajil.Text = Rdr.GetString(3);
                     txtAhayag.Text = Rdr.GetString(4);
                     rbn = Rdr.GetString(5);
-                    reg = false;
+                    FillingRegister = false;
 
 
                 }
@@ -412,7 +413,7 @@ namespace Welledor
                 }
                 con.Close();
                 BtAsave.Enabled = true;
-                Av = true;
+                BorrowerLoaded = true;
                 BtDelPhone.Enabled = false;
                 panlATootsoo.Visible = true;
 
@@ -466,8 +467,8 @@ namespace Welledor
         }
 
         /// <summary>
-        /// Resets the customer form to the new-entry state: Av false, no ID, empty phone list and
-        /// an emptied debt grid.
+        /// Resets the customer form to the new-entry state: BorrowerLoaded false, no ID, empty phone
+        /// list and an emptied debt grid.
         /// </summary>
         private void NewClear()
         {
@@ -496,7 +497,7 @@ namespace Welledor
             BtNew.Visible = false;
             BtAsave.Enabled = false;
             
-            Av = false;
+            BorrowerLoaded = false;
             
 
 

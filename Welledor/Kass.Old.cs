@@ -43,7 +43,7 @@ namespace Welledor
         int _Runed = 31;
         private bool NXAT = false;
         private string BurtgelID;
-        bool b = false;
+        bool ItemLoaded = false;
         int ClassID = 0;
         int HylbarID = 0;
         bool BNXAT = false;
@@ -73,16 +73,16 @@ namespace Welledor
         DataTable dt;
         double PrEd = 0;
         bool h = false, m = false;
-        private bool Av = false;
-        private bool UT = false;
+        private bool BorrowerLoaded = false;
+        private bool SearchByRegister = false;
         private readonly string Newsec;
-        private bool reg = false;
+        private bool FillingRegister = false;
 
         string rbn = "";
         String Svalue = "";
-        int Rb = 1;
+        int LabelType = 1;
 
-        bool O = false;
+        bool LabelListOpen = false;
         private bool Act = false;
         private bool KID = false;
 

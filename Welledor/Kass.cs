@@ -100,7 +100,7 @@ namespace Welledor
         /// sets both the field and the setting to false after a successful send.
         /// </summary>
         bool LHchek;
-        int Rb = 1;
+        int LabelType = 1;
         string OpName;
         string OrganName;
         string PosId;
@@ -126,10 +126,10 @@ namespace Welledor
         double PrEd;
         MonKeyboard _monK;
         bool Ac;
-        bool Av;
-        bool UT;
-        bool reg;
-        bool O;
+        bool BorrowerLoaded;
+        bool SearchByRegister;
+        bool FillingRegister;
+        bool LabelListOpen;
         bool _licenseChecked;
         /// <summary>
         /// Compared with ComID in ValidateLicenseAndApplyUI. A null value counts as empty there, so

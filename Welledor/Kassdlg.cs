@@ -77,9 +77,9 @@ namespace Welledor
                     label48.Visible = true;
                     btDel.Visible = true;
                     btOpen.Enabled = true;
-                    O = true;
+                    LabelListOpen = true;
                 }
-                if (Rb == 1)
+                if (LabelType == 1)
                 {
                     if (dataGridView5.RowCount == (36) || dataGridView5.RowCount == 72 || dataGridView5.RowCount == 108)
                     {
@@ -87,7 +87,7 @@ namespace Welledor
                     }
                     txtShSearch.Text = "";
                 }
-                if (Rb == 2)
+                if (LabelType == 2)
                 {
                     if (dataGridView5.RowCount == (51) || dataGridView5.RowCount == 102 || dataGridView5.RowCount == 153)
                     {
@@ -130,20 +130,20 @@ namespace Welledor
 
         private void BtPrint_Click(object sender, EventArgs e)
         {
-            if (Rb == 3)
+            if (LabelType == 3)
             {
                 PrBarCode crs = new PrBarCode
                 {
                     BcCode = dataGridView5.CurrentRow.Cells[1].Value.ToString(),
                     BcName = dataGridView5.CurrentRow.Cells[2].Value.ToString(),
-                    cr = Rb
+                    cr = LabelType
                 }; crs.ShowDialog();
             }
             else
             {
                 PrShoshgo crs = new PrShoshgo(dataGridView5)
                 {
-                    cr = Rb,
+                    cr = LabelType,
                     Delgur = Bill_Name
                 }; crs.ShowDialog();
             }
@@ -152,23 +152,23 @@ namespace Welledor
         private void RbBig_CheckedChanged(object sender, EventArgs e)
         {
             label48.Text = "Нэг нүүрэнд 36 ширхэг хэвлэгдэнэ";
-            Rb = 1;
+            LabelType = 1;
 
         }
         private void RbSmall_CheckedChanged(object sender, EventArgs e)
         {
             label48.Text = "Нэг нүүрэнд 51 ширхэг хэвлэгдэнэ";
-            Rb = 2;
+            LabelType = 2;
         }
         private void RbBar_CheckedChanged(object sender, EventArgs e)
         {
             label48.Text = "Бар Код 1282 хэвлэх гэж байна";
-            Rb = 3;
+            LabelType = 3;
         }
 
         private void BtOpen_Click(object sender, EventArgs e)
         {
-            if (!O)
+            if (!LabelListOpen)
             {
                 con.Open();
                 SqlCommand cmoth = new SqlCommand("SELECT dbo.Item.ItemID, (SELECT TOP (1) BarCode FROM dbo.BarCode WHERE (ItemID = dbo.Item.ItemID)) BarCode " +
@@ -190,7 +190,7 @@ namespace Welledor
                     btOpen.Text = "Буцах";
                     btDel.Visible = true;
                     btPrint.Visible = true;
-                    O = true;
+                    LabelListOpen = true;
                 }
             }
             else
@@ -200,7 +200,7 @@ namespace Welledor
                 btDel.Visible = false;
                 btPrint.Visible = false;
                 lbBaraanii_Too.Text = "0";
-                O = false;
+                LabelListOpen = false;
             }
         }
 
