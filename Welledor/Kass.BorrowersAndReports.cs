@@ -332,10 +332,10 @@ WHERE BorrowerID = @id
 
             if (!string.IsNullOrWhiteSpace(TxtOrlogo.Text))
             {
-                long xj;
-                if (long.TryParse(TxtOrlogo.Text.Replace(",", "").Trim(), out xj))
+                long amount;
+                if (long.TryParse(TxtOrlogo.Text.Replace(",", "").Trim(), out amount))
                 {
-                    TxtOrlogo.Text = xj.ToString("#,##0", System.Globalization.CultureInfo.InvariantCulture);
+                    TxtOrlogo.Text = amount.ToString("#,##0", System.Globalization.CultureInfo.InvariantCulture);
                     TxtOrlogo.SelectionStart = TxtOrlogo.Text.Length;
                 }
             }
@@ -388,10 +388,10 @@ VALUES(@bid, @wd, @total, 0);
 
         private void ASum()
         {
-            double total1 = 0;
+            double total = 0;
             for (int i = 0; i < DGVAvlaga.Rows.Count; i++)
             {
-                total1 = total1 + Convert.ToDouble(DGVAvlaga.Rows[i].Cells["Total"].Value);
+                total = total + Convert.ToDouble(DGVAvlaga.Rows[i].Cells["Total"].Value);
 
                 //  /* Эрэмлээгүй бол цэнхэр ногдуулсан */
                 if (Convert.ToString(DGVAvlaga.Rows[i].Cells[4].Value) == "True")
@@ -404,7 +404,7 @@ VALUES(@bid, @wd, @total, 0);
                 }
             }
 
-            lbASum.Text = total1.ToString();
+            lbASum.Text = total.ToString();
             lbASum.Text = string.Format("{0:#,###0} ₮", double.Parse(lbASum.Text));
         }
 
@@ -722,7 +722,7 @@ VALUES(@bid, @wd, @total, 0);
 
         private void SalesItem(string Svalue)
         {
-            long pricea = 0, qq = 0;
+            long totalAmount = 0, totalQty = 0;
 
             // Цагаар сонгох интервал: up to the last second of the end day
             DateTime fromDT = DateTime.Parse(DateTimePicker1.Text);
@@ -791,16 +791,16 @@ ORDER BY si.UpdateDate;
                 if (row.IsNewRow) continue;
 
                 if (long.TryParse(row.Cells[4].Value?.ToString(), out long q))  // Qty (4)
-                    qq += q;
+                    totalQty += q;
 
                 if (long.TryParse(row.Cells[6].Value?.ToString(), out long pa))  // PriceAmounts (6)
-                    pricea += pa;
+                    totalAmount += pa;
             }
 
             label32.Visible = true;
             lbToo.Visible = true;
-            lbToo.Text = qq.ToString("#,##0", System.Globalization.CultureInfo.InvariantCulture) + " ш";
-            lbTdun.Text = pricea.ToString("#,##0", System.Globalization.CultureInfo.InvariantCulture);
+            lbToo.Text = totalQty.ToString("#,##0", System.Globalization.CultureInfo.InvariantCulture) + " ш";
+            lbTdun.Text = totalAmount.ToString("#,##0", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /* Тайлангийн хэсэг Statistic */
@@ -821,7 +821,7 @@ ORDER BY si.UpdateDate;
 
             int year = 0, month = 0;
             int.TryParse(YearUpDown.Text, out year);
-            int.TryParse(HourUpDown.Text, out month);
+            int.TryParse(MonthUpDown.Text, out month);
 
             DataTable dt = new DataTable();
             using (var conn = new SqliteConnection(ForDB.ConnLite))

@@ -283,7 +283,7 @@ namespace Welledor
             chart1 = new Chart();
             lbTailbar = new Label();
             YearUpDown = new NumericUpDown();
-            HourUpDown = new NumericUpDown();
+            MonthUpDown = new NumericUpDown();
             label36 = new Label();
             lbuToo = new Label();
             label38 = new Label();
@@ -397,7 +397,7 @@ namespace Welledor
             tabPage6.SuspendLayout();
             ((ISupportInitialize)chart1).BeginInit();
             ((ISupportInitialize)YearUpDown).BeginInit();
-            ((ISupportInitialize)HourUpDown).BeginInit();
+            ((ISupportInitialize)MonthUpDown).BeginInit();
             ((ISupportInitialize)DGVs).BeginInit();
             panel17.SuspendLayout();
             panel3.SuspendLayout();
@@ -3139,7 +3139,7 @@ namespace Welledor
             tabPage6.Controls.Add(chart1);
             tabPage6.Controls.Add(lbTailbar);
             tabPage6.Controls.Add(YearUpDown);
-            tabPage6.Controls.Add(HourUpDown);
+            tabPage6.Controls.Add(MonthUpDown);
             tabPage6.Controls.Add(label36);
             tabPage6.Controls.Add(lbuToo);
             tabPage6.Controls.Add(label38);
@@ -3201,19 +3201,19 @@ namespace Welledor
             YearUpDown.TabIndex = 164;
             YearUpDown.Value = new decimal(new int[] { 2021, 0, 0, 0 });
             // 
-            // HourUpDown
+            // MonthUpDown
             // 
-            HourUpDown.BackColor = Color.PaleTurquoise;
-            HourUpDown.BorderStyle = BorderStyle.None;
-            HourUpDown.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold);
-            HourUpDown.ForeColor = SystemColors.MenuHighlight;
-            HourUpDown.Location = new Point(92, 28);
-            HourUpDown.Maximum = new decimal(new int[] { 12, 0, 0, 0 });
-            HourUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-            HourUpDown.Name = "HourUpDown";
-            HourUpDown.Size = new Size(32, 18);
-            HourUpDown.TabIndex = 163;
-            HourUpDown.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            MonthUpDown.BackColor = Color.PaleTurquoise;
+            MonthUpDown.BorderStyle = BorderStyle.None;
+            MonthUpDown.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold);
+            MonthUpDown.ForeColor = SystemColors.MenuHighlight;
+            MonthUpDown.Location = new Point(92, 28);
+            MonthUpDown.Maximum = new decimal(new int[] { 12, 0, 0, 0 });
+            MonthUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            MonthUpDown.Name = "MonthUpDown";
+            MonthUpDown.Size = new Size(32, 18);
+            MonthUpDown.TabIndex = 163;
+            MonthUpDown.Value = new decimal(new int[] { 1, 0, 0, 0 });
             // 
             // label36
             // 
@@ -4176,7 +4176,7 @@ namespace Welledor
             tabPage6.PerformLayout();
             ((ISupportInitialize)chart1).EndInit();
             ((ISupportInitialize)YearUpDown).EndInit();
-            ((ISupportInitialize)HourUpDown).EndInit();
+            ((ISupportInitialize)MonthUpDown).EndInit();
             ((ISupportInitialize)DGVs).EndInit();
             panel17.ResumeLayout(false);
             panel17.PerformLayout();

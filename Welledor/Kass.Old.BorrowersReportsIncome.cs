@@ -882,10 +882,10 @@ namespace Welledor
             chart1.Visible = false;
             lbTailbar.Visible = false;
 
-            // The Sar filter takes the value of HourUpDown.
+            // The Sar filter takes the value of MonthUpDown.
             SqlDataAdapter sda = new SqlDataAdapter("SELECT * FROM Statist WHERE Jil = @jil AND Sar = @sar", con);
             sda.SelectCommand.Parameters.AddWithValue("@jil", YearUpDown.Text);
-            sda.SelectCommand.Parameters.AddWithValue("@sar", HourUpDown.Text);
+            sda.SelectCommand.Parameters.AddWithValue("@sar", MonthUpDown.Text);
             DataTable DT = new DataTable();
             sda.Fill(DT);
             DGVs.DataSource = DT;

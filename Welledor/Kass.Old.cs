@@ -284,7 +284,7 @@ namespace Welledor
         private TabPage tabPage6;
         private Label lbTailbar;
         private NumericUpDown YearUpDown;
-        private NumericUpDown HourUpDown;
+        private NumericUpDown MonthUpDown;
         private Label label36;
         private Label lbuToo;
         private Label label38;
@@ -559,9 +559,9 @@ namespace Welledor
             dateTimeOZ1.Value = sysDate.AddDays(-7);
 
             YearUpDown.Text = sysDate.Year.ToString();
-            // The HourUpDown control holds the month. Together with YearUpDown it selects the
+            // The MonthUpDown control holds the month. Together with YearUpDown it selects the
             // month for the statistics filter.
-            HourUpDown.Text = sysDate.Month.ToString();
+            MonthUpDown.Text = sysDate.Month.ToString();
             timer1.Start();
 
             ClassTasag();

@@ -320,7 +320,7 @@ namespace Welledor
         private System.Windows.Forms.TabPage tabPage6;
         private System.Windows.Forms.Label lbTailbar;
         private System.Windows.Forms.NumericUpDown YearUpDown;
-        private System.Windows.Forms.NumericUpDown HourUpDown;
+        private System.Windows.Forms.NumericUpDown MonthUpDown;
         private System.Windows.Forms.Label label36;
         private System.Windows.Forms.Label lbuToo;
         private System.Windows.Forms.Label label38;
@@ -552,9 +552,9 @@ LIMIT 1;
             DateTimePicker1.Value = now.AddDays(-10);
             dateTimeOZ1.Value = now.AddDays(-7);
             // The numeric boxes are set through Text. YearUpDown gets the four-digit year, and
-            // HourUpDown gets the month number from 1 to 12, not an hour.
+            // MonthUpDown gets the month number from 1 to 12.
             YearUpDown.Text = now.Year.ToString();
-            HourUpDown.Text = now.Month.ToString();
+            MonthUpDown.Text = now.Month.ToString();
 
             // timer1 starts before ClassTasag, HylbarTasag and any network call, so it already
             // ticks while they run.

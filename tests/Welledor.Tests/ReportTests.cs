@@ -52,7 +52,7 @@ namespace Welledor.Tests
             Sold();
             Modal.Run(() => Harness.Tab(k, "Статистик"));
             F<NumericUpDown>("YearUpDown").Text = DateTime.Now.Year.ToString();
-            F<NumericUpDown>("HourUpDown").Text = DateTime.Now.Month.ToString();
+            F<NumericUpDown>("MonthUpDown").Text = DateTime.Now.Month.ToString();
             Harness.Click(k, "BtStfilter_Click");
             var days = F<DataGridView>("DGVs");
             Assert.Equal((1, "2", "4,200"), (days.Rows.Count, F<Label>("lbuToo").Text, F<Label>("lbOllsum").Text));
