@@ -80,8 +80,7 @@ FROM BillQuery WHERE WorkDate = @d ORDER BY SalesNo", "@d", datePicker.Value.ToS
         private void BtBarimt_Click(object sender, EventArgs e)
         {
             if (SalesID == 0 || LokHchek) return;
-            long salesId = SalesID;
-            if (Tolbor.SendReceipt(salesId, MyTin, BAID, Bnot, NXAT, out string error) == null)
+            if (Tolbor.SendReceipt(SalesID, MyTin, BAID, Bnot, NXAT, out string error) == null)
             {
                 MessageBox.Show("Е-Баримт гараагүй: " + error, "Е-Баримт", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

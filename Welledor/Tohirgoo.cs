@@ -235,8 +235,8 @@ namespace Welledor
         {
             ognoo = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             NewID();
-            // csheck counts how many required columns are present in the sheet.
-            int csheck = 0;
+            // foundColumns counts how many required columns are present in the sheet.
+            int foundColumns = 0;
             int count = 0;
 
             using (OpenFileDialog openFileDialog1 = new OpenFileDialog
@@ -271,12 +271,12 @@ namespace Welledor
                                         || column.ColumnName == "Price" || column.ColumnName == "WholeQty"
                                         || column.ColumnName == "WholePrice" || column.ColumnName == "ClassID" || column.ColumnName == "hemj" || column.ColumnName == "ENXAT")
                                     {
-                                        csheck++;
+                                        foundColumns++;
                                     }
                                 }
                                 // All eight column names must appear exactly as written, with
                                 // matching case. Extra columns are ignored.
-                                if (csheck == 8)
+                                if (foundColumns == 8)
                                 {
                                     List<Item> items = new List<Item>();
                                     List<BaraaCode> codes = new List<BaraaCode>();
@@ -318,19 +318,19 @@ namespace Welledor
                                                     ItemID = NewItemID.ToString(),
                                                     BarCode = dataTable.Rows[i]["BarCode"].ToString()
                                                 };
-                                                bool Valid = IsValidGtin(dataTable.Rows[i]["BarCode"].ToString());
-                                                string CT;
-                                                if (Valid)
+                                                bool isGtin = IsValidGtin(dataTable.Rows[i]["BarCode"].ToString());
+                                                string codeType;
+                                                if (isGtin)
                                                 {
                                                     // Substring(0, 3) only runs once IsValidGtin has
                                                     // passed, which needs at least 8 digits, so it
                                                     // cannot run past the end of the string.
                                                     if (dataTable.Rows[i]["BarCode"].ToString().Substring(0, 3) == "978" || dataTable.Rows[i]["BarCode"].ToString().Substring(0, 3) == "979")
-                                                        CT = "ISBN";
-                                                    else CT = "GS1";
+                                                        codeType = "ISBN";
+                                                    else codeType = "GS1";
                                                 }
-                                                else CT = "UNDEFINED";
-                                                codload.CodeType = CT;
+                                                else codeType = "UNDEFINED";
+                                                codload.CodeType = codeType;
                                                 codes.Add(codload);
                                                 // The item and its barcode share this ItemID. The
                                                 // counter advances only for rows that are queued.
@@ -341,7 +341,7 @@ namespace Welledor
                                         }
                                         catch (Exception ex)
                                         {
-                                            _ = MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                                            MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                         }
                                     }
                                     // Items are written before their barcodes, which refer to them.
@@ -397,16 +397,16 @@ namespace Welledor
                                             }
                                         }
 
-                                        _ = MessageBox.Show(count + " _  ширхэг Бараа бүртгэгдлээ", "Амжилттай", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                        MessageBox.Show(count + " _  ширхэг Бараа бүртгэгдлээ", "Амжилттай", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                     }
                                     catch (Exception ex)
                                     {
-                                        _ = MessageBox.Show(ex.Message, "Баркод давхацаж болохгүй", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                        MessageBox.Show(ex.Message, "Баркод давхацаж болохгүй", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     }
                                 }
                                 else MessageBox.Show("Баганын нэр өөрчилсөн байна", "Алдаа гарлаа", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
-                            else { _ = MessageBox.Show("Sheet нэр өөрчилсөн байна Items", "Алдаа гарлаа", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+                            else { MessageBox.Show("Sheet нэр өөрчилсөн байна Items", "Алдаа гарлаа", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                         }
                     }
                 }
@@ -461,9 +461,9 @@ namespace Welledor
                 int.Parse(code[12].ToString())*3
             };
             int sum = codes[0] + codes[1] + codes[2] + codes[3] + codes[4] + codes[5] + codes[6] + codes[7] + codes[8] + codes[9] + codes[10] + codes[11] + codes[12];
-            int item1 = (10 - (sum % 10)) % 10;
-            int item2 = int.Parse(code[13].ToString());
-            return item1 == item2;
+            int mod = (10 - (sum % 10)) % 10;
+            int iCheckSum = int.Parse(code[13].ToString());
+            return mod == iCheckSum;
         }
 
         private void btSendExcel_Click(object sender, EventArgs e)
@@ -476,11 +476,10 @@ namespace Welledor
             using (SqliteDataReader rd = da.ExecuteReader())
                 dt.Load(rd);
             con.Close();
-            SaveFileDialog saveFileDialog = new SaveFileDialog
+            using (SaveFileDialog exceldata = new SaveFileDialog
             {
                 Filter = "Excel Workbook|*.xlsx"
-            };
-            using (SaveFileDialog exceldata = saveFileDialog)
+            })
             {
                 if (exceldata.ShowDialog() == DialogResult.OK)
                 {
@@ -491,7 +490,7 @@ namespace Welledor
                             // The empty Qty column, together with the sheet name "Items" and the
                             // ItemID column, matches what btBrowse_Click reads. An exported file
                             // can be filled in and imported back as opening stock.
-                            DataColumn Qty = dt.Columns.Add("Qty", typeof(int));
+                            dt.Columns.Add("Qty", typeof(int));
                             IXLWorksheet worksheet = wb.Worksheets.Add(dt, "Items");
                             // Only the header text of columns 3 and 4 is replaced. The ItemID and
                             // Qty headers stay as btBrowse_Click expects them.
@@ -504,11 +503,11 @@ namespace Welledor
                             worksheet.SheetView.Freeze(1, 5);
                             wb.SaveAs(exceldata.FileName);
                         }
-                        _ = MessageBox.Show("Бүртгэлтэй барааг Excel пайлд бэлдлээ", "Мэдээлэл", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show("Бүртгэлтэй барааг Excel пайлд бэлдлээ", "Мэдээлэл", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     catch (Exception ex)
                     {
-                        _ = MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                        MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     }
                 }
             }
@@ -516,13 +515,12 @@ namespace Welledor
 
         private void btBrowse_Click(object sender, EventArgs e)
         {
-            int csheck = 0;
+            int foundColumns = 0;
 
-            OpenFileDialog openFileDialog1 = new OpenFileDialog
+            using (OpenFileDialog filedialog1 = new OpenFileDialog
             {
                 Filter = "Excel Workbook|*.xlsx|Excel 97-2003 Workbook|*.xls"
-            };
-            using (OpenFileDialog filedialog1 = openFileDialog1)
+            })
             {
                 if (filedialog1.ShowDialog() == DialogResult.OK)
                 {
@@ -547,10 +545,10 @@ namespace Welledor
                                 {
                                     if (column.ColumnName == "ItemID" || column.ColumnName == "Qty")
                                     {
-                                        csheck++;
+                                        foundColumns++;
                                     }
                                 }
-                                if (csheck == 2)
+                                if (foundColumns == 2)
                                 {
                                     List<BUld> builts = new List<BUld>();
                                     for (int i = 0; i < dataTable.Rows.Count; i++)
@@ -575,7 +573,7 @@ namespace Welledor
                                         // import therefore replaces the stock rather than adding
                                         // to it.
                                         SqliteCommand dltCmd = new SqliteCommand("DELETE FROM ActionItem;", con);
-                                        _ = dltCmd.ExecuteNonQuery();
+                                        dltCmd.ExecuteNonQuery();
                                         // The new stock is one ActionHeader of ActionType 1 (opening stock).
                                         SqliteCommand headCmd = new SqliteCommand("INSERT INTO ActionHeader (ActionType, WorkDate) VALUES (1, @date); SELECT last_insert_rowid();", con);
                                         headCmd.Parameters.AddWithValue("@date", ognoo);
@@ -600,12 +598,12 @@ namespace Welledor
                                                 newCon.Close();
                                             }
                                         }
-                                        _ = MessageBox.Show("Барааны эхний үлдэгдэл орлоо", "Амжилттай", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                        MessageBox.Show("Барааны эхний үлдэгдэл орлоо", "Амжилттай", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                     }
 
                                     catch (Exception ex)
                                     {
-                                        _ = MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                                        MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                     }
                                 }
                                 else MessageBox.Show("Баганын нэр өөрчилсөн байна ItemID, Qty", "Алдаа гарлаа", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -703,11 +701,11 @@ namespace Welledor
 
         private void AimagCombo()
         {
-            var client1 = new RestClient(Settings.Default.InfoApiUrl + "getBranchInfo");
-            var request1 = new RestRequest { Method = Method.Get };
-            request1.AddHeader("Accept", "application/javascript, application/xml, application/json");
-            RestResponse response1 = client1.Execute(request1);
-            DistrictAdress Branchrequest = JsonConvert.DeserializeObject<DistrictAdress>(response1.Content);
+            var client = new RestClient(Settings.Default.InfoApiUrl + "getBranchInfo");
+            var request = new RestRequest { Method = Method.Get };
+            request.AddHeader("Accept", "application/javascript, application/xml, application/json");
+            RestResponse response = client.Execute(request);
+            DistrictAdress Branchrequest = JsonConvert.DeserializeObject<DistrictAdress>(response.Content);
             dt = ConvertToDataTable(Branchrequest.Data);
             // Keeps one row per branchName, the one with the lowest branchCode, so each district
             // appears once in ComBranch. CopyToDataTable throws if the service returns no rows.
@@ -745,8 +743,7 @@ namespace Welledor
             // While the data source is being bound, SelectedValue can still be the bound row
             // rather than the code. TryParse filters that out, so the lookup below only runs with
             // a numeric branch code.
-            bool success = int.TryParse(ComBranch.SelectedValue.ToString(), out int ItemType);
-            if (success)
+            if (int.TryParse(ComBranch.SelectedValue.ToString(), out _))
             {
                 // The filter quotes the code as text, and the sub-branches are sorted by
                 // subBranchCode in descending order.
