@@ -506,9 +506,7 @@ LIMIT 1;
             // column name from Rows[0] rather than through the reader.
             ds.Load(reader);
 
-            int rowCount = ds.Rows.Count;
-
-            if (rowCount >= 1)
+            if (ds.Rows.Count >= 1)
             {
                 Bill_Name = Convert.ToString(ds.Rows[0]["StoreName"]);
                 ErhiinPass = Convert.ToString(ds.Rows[0]["StorePass"]);

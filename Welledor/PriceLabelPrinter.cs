@@ -130,19 +130,19 @@ namespace Welledor
             float cellW = _labelW + _gapX;
             float cellH = _labelH + _gapY;
 
-            int col = 0;
+            int labelIndex = 0;
 
-            // col is local, so it starts at zero on each page. Labels then fill each page from the
-            // top left.
+            // labelIndex is local, so it starts at zero on each page. Labels then fill each page
+            // from the top left.
             while (_rowIndex < _dgv.Rows.Count)
             {
                 var row = _dgv.Rows[_rowIndex];
-                // The grid's placeholder row is skipped without advancing col, so it leaves no
-                // gap.
+                // The grid's placeholder row is skipped without advancing labelIndex, so it leaves
+                // no gap.
                 if (row.IsNewRow) { _rowIndex++; continue; }
 
-                int localCol = col % _cols;
-                int localRow = col / _cols;
+                int localCol = labelIndex % _cols;
+                int localRow = labelIndex / _cols;
 
                 float x = startX + localCol * cellW;
                 // Example: top margin 40 gives y = 20 + localRow*130. With a bottom of 1129, rows
@@ -165,7 +165,7 @@ namespace Welledor
 
                 DrawOneLabel(g, x, y, itemName, price, barcode, imgPath);
 
-                col++;
+                labelIndex++;
                 _rowIndex++;
             }
 
@@ -228,7 +228,7 @@ namespace Welledor
                 g.DrawString(name, f, Brushes.Black, rect);
             }
             string small = "ҮНЭ ";
-            string big = price.ToString();
+            string big = price;
 
             using (var fSmall = new Font("Segoe UI", 10, FontStyle.Regular))
             using (var fBig = new Font("Segoe UI", 13, FontStyle.Bold))
