@@ -934,8 +934,7 @@ LIMIT 1;", conString))
         {
             if (e.KeyCode == Keys.Delete)
             {
-                // After confirmation, the current row is removed and the total is
-                // recalculated.
+                // After confirmation, the current row is removed and the total is recalculated.
                 if (MessageBox.Show(dataGridView1.SelectedCells[2].Value.ToString() + "... _гэсэн барааг хасах уу ?", "Борлуулалтаас хасах", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     dataGridView1.Rows.Remove(dataGridView1.CurrentRow);
