@@ -949,7 +949,7 @@ LIMIT 1;", conString))
             // together with the sum and DGRCount computed by Dun.
             if (dataGridView1.RowCount > 0)
             {
-                Tolbor tolbor = new Tolbor(this.dataGridView1)
+                using (Tolbor tolbor = new Tolbor(this.dataGridView1)
                 {
                     Bill_Name = this.Bill_Name,
                     MyTin = this.InfoTin,
@@ -959,15 +959,17 @@ LIMIT 1;", conString))
                     NXAT = this.NXAT,
                     Tolborsum = sum,
                     DGRCount = DGRCount
-                };
-                tolbor.txtTolbor.Text = sum.ToString();
-                if (tolbor.ShowDialog() == DialogResult.OK)
+                })
                 {
-                    // After an OK, the returned text goes into txthariu and the displayed totals
-                    // read zero. The sum field itself is not reset here.
-                    txthariu.Text = tolbor.GetText;
-                    txtSum.Text = "0";
-                    RowCount.Text = "0";
+                    tolbor.txtTolbor.Text = sum.ToString();
+                    if (tolbor.ShowDialog() == DialogResult.OK)
+                    {
+                        // After an OK, the returned text goes into txthariu and the displayed totals
+                        // read zero. The sum field itself is not reset here.
+                        txthariu.Text = tolbor.GetText;
+                        txtSum.Text = "0";
+                        RowCount.Text = "0";
+                    }
                 }
 
             }
